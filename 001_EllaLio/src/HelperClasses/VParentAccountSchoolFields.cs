@@ -1,0 +1,33 @@
+using EllaLio;
+using EllaLio.FactoryClasses;
+using EllaLio.HelperClasses;
+using SD.LLBLGen.Pro.ORMSupportClasses;
+
+using EllaLio.RelationClasses;
+namespace EllaLio.HelperClasses
+{
+	/// <summary>Field Creation Class for entity VParentAccountSchoolEntity</summary>
+	public class VParentAccountSchoolFields
+	{
+		/// <summary>Creates a new EntityField2 object which ... 
+		public static EntityField2 AccountId { get { return (EntityField2)EntityFieldFactory.Create(VParentAccountSchoolFieldIndex.AccountId);}}
+		/// <summary>Creates a new EntityField2 object which ... 
+		public static EntityField2 ParentId { get { return (EntityField2)EntityFieldFactory.Create(VParentAccountSchoolFieldIndex.ParentId);}}
+		/// <summary>Creates a new EntityField2 object which ... 
+		public static EntityField2 AccountBalance { get { return (EntityField2)EntityFieldFactory.Create(VParentAccountSchoolFieldIndex.AccountBalance);}}
+		/// <summary>Creates a new EntityField2 object which ... 
+		public static EntityField2 Dlu { get { return (EntityField2)EntityFieldFactory.Create(VParentAccountSchoolFieldIndex.Dlu);}}
+		/// <summary>Creates a new EntityField2 object which ... 
+		public static EntityField2 SchoolId { get { return (EntityField2)EntityFieldFactory.Create(VParentAccountSchoolFieldIndex.SchoolId);}}
+		/// <summary>Creates a new EntityField2 object which ... 
+		public static EntityField2 AllowTopups { get { return (EntityField2)EntityFieldFactory.Create(VParentAccountSchoolFieldIndex.AllowTopups);}}
+		/// <summary>Creates a new EntityField2 object which ... 
+		public static EntityField2 EndDate { get { return (EntityField2)EntityFieldFactory.Create(VParentAccountSchoolFieldIndex.EndDate);}}
+		/// <summary>Creates a new EntityField2 object which ... 
+		public static EntityField2 StartDate { get { return (EntityField2)EntityFieldFactory.Create(VParentAccountSchoolFieldIndex.StartDate);}}
+		/// <summary>Creates a new EntityField2 object which ... 
+		public static EntityField2 SchoolName { get { return (EntityField2)EntityFieldFactory.Create(VParentAccountSchoolFieldIndex.SchoolName);}}
+		/// <summary>Creates a new EntityField2 object which ... 
+		public static EntityField2 MerchantAccountId { get { return (EntityField2)EntityFieldFactory.Create(VParentAccountSchoolFieldIndex.MerchantAccountId);}}
+	}
+}

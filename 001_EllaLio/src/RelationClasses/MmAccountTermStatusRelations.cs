@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+
+namespace EllaLio.RelationClasses
+{
+	/// <summary>
+	/// Implements the relations factory for the entity: MmAccountTermStatus. 
+	/// </summary>
+	public class MmAccountTermStatusRelations
+	{
+		/// <summary>CTor</summary>
+		public MmAccountTermStatusRelations()
+		{
+		}
+
+		/// <summary>Gets all relations of the MmAccountTermStatusEntity as a list of IEntityRelation objects.</summary>
+		/// <returns>a list of IEntityRelation objects</returns>
+		public virtual List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation> GetAllRelations()
+		{
+			// This entity has no relations, so the list is always empty. It is still a new
+			// instance, never null, so callers can enumerate it without a check.
+			List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation> toReturn = new List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation>();
+			return toReturn;
+		}
+
+		/// <summary>Gets the relation to the subtype with the given name; this entity has no subtypes, so null is returned.</summary>
+		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation GetSubTypeRelation(string subTypeEntityName)
+		{
+			// Null is returned whatever name is passed, because nothing inherits from this entity.
+			return null;
+		}
+
+		/// <summary>Gets the relation to the supertype; this entity has no supertype, so null is returned.</summary>
+		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation GetSuperTypeRelation()
+		{
+			return null;
+		}
+	}
+}

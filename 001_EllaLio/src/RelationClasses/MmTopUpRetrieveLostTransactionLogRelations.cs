@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+
+namespace EllaLio.RelationClasses
+{
+	/// <summary>
+	/// Implements the relations factory for the entity: MmTopUpRetrieveLostTransactionLog. 
+	/// </summary>
+	public class MmTopUpRetrieveLostTransactionLogRelations
+	{
+		/// <summary>CTor</summary>
+		public MmTopUpRetrieveLostTransactionLogRelations()
+		{
+		}
+
+		/// <summary>Gets all relations of the MmTopUpRetrieveLostTransactionLogEntity as a list of IEntityRelation objects.</summary>
+		/// <returns>a list of IEntityRelation objects</returns>
+		public virtual List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation> GetAllRelations()
+		{
+			// This log entity has no relations, so callers always get a new empty list, never
+			// null. Joins through it must be built by hand.
+			List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation> toReturn = new List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation>();
+			return toReturn;
+		}
+
+		/// <summary>Gets the relation to the subtype with the given name; this entity has no subtypes, so null is returned.</summary>
+		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation GetSubTypeRelation(string subTypeEntityName)
+		{
+			// Null is returned for any name because nothing derives from this entity.
+			return null;
+		}
+
+		/// <summary>Gets the relation to the supertype; this entity has no supertype, so null is returned.</summary>
+		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation GetSuperTypeRelation()
+		{
+			return null;
+		}
+	}
+}

@@ -1,0 +1,38 @@
+using System.Collections.Generic;
+
+namespace EllaLio.RelationClasses
+{
+	/// <summary>
+	/// Implements the relations factory for the entity: VInvoiceAndSettlement. 
+	/// </summary>
+	public class VInvoiceAndSettlementRelations
+	{
+		/// <summary>CTor</summary>
+		public VInvoiceAndSettlementRelations()
+		{
+		}
+
+		/// <summary>Gets all relations of the VInvoiceAndSettlementEntity as a list of IEntityRelation objects.</summary>
+		/// <returns>a list of IEntityRelation objects</returns>
+		public virtual List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation> GetAllRelations()
+		{
+			// This entity has no relations, so callers always get a new empty list, not null. Each
+			// call returns a separate instance.
+			List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation> toReturn = new List<SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation>();
+			return toReturn;
+		}
+
+		/// <summary>Gets the relation to the subtype with the given name; this entity has no subtypes, so null is returned.</summary>
+		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation GetSubTypeRelation(string subTypeEntityName)
+		{
+			// Null is returned for every name because this entity has no subtypes.
+			return null;
+		}
+
+		/// <summary>Gets the relation to the supertype; this entity has no supertype, so null is returned.</summary>
+		public virtual SD.LLBLGen.Pro.ORMSupportClasses.IEntityRelation GetSuperTypeRelation()
+		{
+			return null;
+		}
+	}
+}
