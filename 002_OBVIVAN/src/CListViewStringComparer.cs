@@ -13,9 +13,6 @@ using System.IO.Ports;
 using System.Net.Http;
 using System.Net.Http.Headers;
 
-using MMGenericPOS;
-using MMLib;
-
 namespace OBVIVAN
 {
     /// <summary>

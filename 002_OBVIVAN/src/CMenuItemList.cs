@@ -120,7 +120,7 @@ namespace OBVIVAN
 
                         selectCommand.Connection = connection;
                         selectCommand.CommandType = CommandType.StoredProcedure;
-                        if (mealPeriodId == CMealPeriod.enMealPeriod.Any)
+                        if (mealPeriodId == CMealPeriod.enMealPeriod.AllDay)
                         {
                             selectCommand.CommandText = "spGetMenuItemsByDay";
                             selectCommand.Parameters.Add("@ServingDate", SqlDbType.DateTime).Value = servingDate;

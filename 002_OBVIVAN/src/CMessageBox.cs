@@ -182,7 +182,7 @@ namespace OBVIVAN
     public DynaWindowButton Display(string inText, string title, DynaWindowButtons buttons, DynaWindowIcon inIcon,
                                     DynaWindowButton defaultButton, long timeout)
     {
-      _labelText.Location = new Point(20 + (inIcon == DynaWindowIcon.None ? 0 : 46), 12);
+      _labelText.Location = new Point(20 + (inIcon == DynaWindowIcon.NoIcon ? 0 : 46), 12);
       _labelText.Text = inText;
       _labelText.Size = new Size(_labelText.PreferredWidth > 600 ? 600 : _labelText.PreferredWidth,
                                  _labelText.PreferredHeight * (_labelText.PreferredWidth / 600 + 1));
@@ -197,7 +197,7 @@ namespace OBVIVAN
 
       FormBorderStyle = FormBorderStyle.FixedDialog;
       Font = new Font("Verdana", 10, FontStyle.Bold);
-      int dlgNewWidth = _labelText.Size.Width + (inIcon == DynaWindowIcon.None ? 20 : 150);
+      int dlgNewWidth = _labelText.Size.Width + (inIcon == DynaWindowIcon.NoIcon ? 20 : 150);
       Size = new Size(dlgNewWidth < 300 ? 300 : dlgNewWidth, _labelText.Size.Height + 200);
       Text = title;
 
@@ -271,7 +271,7 @@ namespace OBVIVAN
         return DynaWindowButton.Abort;
       }
 
-      if (inIcon != DynaWindowIcon.None)
+      if (inIcon != DynaWindowIcon.NoIcon)
       {
         _iconDisplay = new PictureBox
         {

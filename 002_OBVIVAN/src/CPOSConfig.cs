@@ -1060,10 +1060,10 @@ namespace OBVIVAN
         }
 
         public static DynaWindowButton MessageBox(string message,
-                                                  DynaWindowButtons buttons,
-                                                  DynaWindowIcon icons,
-                                                  DynaWindowButton defaultButton,
-                                                  long timeout)
+                                                  DynaWindowButtons buttons = DynaWindowButtons.Ok,
+                                                  DynaWindowIcon icons = DynaWindowIcon.NoIcon,
+                                                  DynaWindowButton defaultButton = DynaWindowButton.Ok,
+                                                  long timeout = 0)
         {
             var msgBox = new CMessageBox();
             return msgBox.Display(message, ApplicationDisplayName, buttons, icons, defaultButton, timeout);

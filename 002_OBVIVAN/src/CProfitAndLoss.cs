@@ -3,8 +3,6 @@ using System.Data;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using SD.LLBLGen.Pro.ORMSupportClasses;
-using MMPOSDAL;
-using MMPOSDAL.HelperClasses;
 
 namespace OBVIVAN
 {

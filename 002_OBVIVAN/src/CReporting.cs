@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.Reporting.WinForms;
-using OBVIVAN.BusinessLogic;
 using OBVIVAN.RptClasses;
 using OBVIVAN.Classes;
 
@@ -151,7 +150,7 @@ namespace OBVIVAN
                         Freport.reportViewer1.LocalReport.ReportEmbeddedResource = "OBVIVAN.Reports." + rep.ReportFileName + "_SchoolShop.rdlc";
 
                     }
-                    Freport.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("OBVIVAN_CRptOrdersByMenuItem", CRptOrdersByMenuItem.GetRptOrdersByMenuItem(dateFrom, dateTo, true, inShopID)));
+                    Freport.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("OBVIVAN_CRptOrdersByMenuItem", CPrintOrders.GetPrintOrders(dateFrom, dateTo, true, inShopID)));
 
                     List<ReportParameter> parlist = new List<ReportParameter>();
 
@@ -232,7 +231,7 @@ namespace OBVIVAN
 
                 try
                 {
-                    Freport.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("OBVIVAN_CRptOrdersByYearLevel", CRptOrdersByYearLevel.GetRptOrdersByYearLevel(dateFrom, dateTo, true, inShopID)));
+                    Freport.reportViewer1.LocalReport.DataSources.Add(new ReportDataSource("OBVIVAN_CRptOrdersByYearLevel", CPrintOrders.GetOrderTallyByYear(dateFrom, dateTo, true, inShopID)));
 
                     List<ReportParameter> parlist = new List<ReportParameter>();
                     if(inShopID != CShop.enShops.Canteen)

@@ -504,6 +504,29 @@ namespace OBVIVAN
         }
 
         /// <summary>
+        /// Stores one day as a school day or a holiday, replacing any row for that date; the new
+        /// row has no TransferDT, so the next sync sends it.
+        /// </summary>
+        public static void SaveSchoolCalendarDay(CSchoolCalendarDay day)
+        {
+            using (SqlCommand p_Command = new SqlCommand())
+            {
+                p_Command.Connection = CPOSConnection.DBConnection;
+                p_Command.CommandType = CommandType.Text;
+                p_Command.CommandText = "DELETE FROM SchoolCalendar WHERE CalendarDate = @CalendarDate";
+                p_Command.Parameters.Add("@CalendarDate", SqlDbType.DateTime).Value = day.CalendarDate.Date;
+                p_Command.ExecuteNonQuery();
+
+                p_Command.CommandText = "INSERT INTO SchoolCalendar (CalendarDate, SchoolID, IsSchoolDay, DLU, ULU) VALUES (@CalendarDate, @SchoolID, @IsSchoolDay, @DLU, @ULU)";
+                p_Command.Parameters.Add("@SchoolID", SqlDbType.Int).Value = CPOSConfig.School.SchoolId;
+                p_Command.Parameters.Add("@IsSchoolDay", SqlDbType.Bit).Value = day.IsSchoolDay;
+                p_Command.Parameters.Add("@DLU", SqlDbType.DateTime).Value = DateTime.Now;
+                p_Command.Parameters.Add("@ULU", SqlDbType.VarChar, 50).Value = CPOSConfig.CurrentUser.UserName;
+                p_Command.ExecuteNonQuery();
+            }
+        }
+
+        /// <summary>
         /// Same as GetSchoolCalendar, but returns only days whose TransferDT is null, which are the
         /// ones not yet marked by SetCalendarTransferDate.
         /// </summary>

@@ -1,6 +1,4 @@
 using System.Data.SqlClient;
-using OBVIVAN.BusinessLogic;
-using OBVIVAN.NonUIClasses;
 
 namespace OBVIVAN
 {

@@ -99,6 +99,24 @@ namespace OBVIVAN
             return functionReturnValue;
         }
 
+        /// <summary>
+        /// Removes every button of one tab (a favourite tab by FavTabID), so the tab can be saved
+        /// again cell by cell.
+        /// </summary>
+        public static void DeleteTabLocations(CShop.enShops shopID, int tabID, bool isFav)
+        {
+            using (SqlCommand comm = new SqlCommand())
+            {
+                comm.Connection = CPOSConnection.DBConnection;
+                comm.CommandType = CommandType.Text;
+                comm.CommandText = isFav ? "DELETE FROM FavTabMenuItem WHERE FavTabID = @TabID"
+                                         : "DELETE FROM TabMenuItem WHERE TabID = @TabID AND ShopID = @ShopID";
+                comm.Parameters.Add("@TabID", SqlDbType.Int).Value = tabID;
+                comm.Parameters.Add("@ShopID", SqlDbType.Int).Value = (int)shopID;
+                comm.ExecuteNonQuery();
+            }
+        }
+
         #endregion Save & Delete Methods
 
         #region Load Methods

@@ -4,10 +4,8 @@ using System.Data;
 using System.Data.SqlClient;
 using System.Transactions;
 
-using CConfigManager = OBVIVAN.Classes.CConfigManager;
 using CMealPeriod = OBVIVAN.Classes.CMealPeriod;
 using CPaymentType = OBVIVAN.Classes.CPaymentType;
-using CSchool = OBVIVAN.Classes.CSchool;
 using CSession = OBVIVAN.Classes.CSession;
 
 namespace OBVIVAN
@@ -798,7 +796,7 @@ namespace OBVIVAN
         /// those before adding lines. It also marks the transaction dirty so the next Save writes
         /// it.
         /// </summary>
-        public void AddTransactionDetail(int OrderDetID, int MenuItemID, int MenuItemQty, decimal MenuItemAmt, decimal ACFeeAmt, decimal MenuItemCost, bool bPartOfMeal)
+        public void AddTransactionDetail(int OrderDetID, int MenuItemID, int MenuItemQty, decimal MenuItemAmt, decimal ACFeeAmt, decimal MenuItemCost, bool bPartOfMeal = false)
         {
             try
             {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using OBVIVAN.Classes;
 using EllaLio.EntityClasses;
 using EllaLio.HelperClasses;
-using EllaLio.DatabaseSpecific;
 using EllaLio.FactoryClasses;
 using SD.LLBLGen.Pro.ORMSupportClasses;
 using System.Runtime.InteropServices;

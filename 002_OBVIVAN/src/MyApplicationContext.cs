@@ -518,7 +518,7 @@ namespace OBVIVAN
                 {
                     try
                     {
-                        TaskScheduler.ScheduledTasks tasks = new TaskScheduler.ScheduledTasks();
+                        global::TaskScheduler.ScheduledTasks tasks = new global::TaskScheduler.ScheduledTasks();
 
                         // Any other enum value leaves the name empty.
                         string tsTaskName = string.Empty;
@@ -539,7 +539,7 @@ namespace OBVIVAN
                         }
 
 
-                        TaskScheduler.Task task = tasks.OpenTask(tsTaskName);
+                        global::TaskScheduler.Task task = tasks.OpenTask(tsTaskName);
                         task.SetAccountInformation(System.Environment.MachineName + @"\" + "RalmeLin", "<password>");
 
                         task.ApplicationName = @System.Windows.Forms.Application.ExecutablePath;
@@ -622,6 +622,8 @@ namespace OBVIVAN
                     }
                 }
             }
+            // Mono has no WMI: the machine name stands for the board serial there.
+            catch (NotImplementedException) { return Environment.MachineName; }
             catch { }
 
             return null;

@@ -1,5 +1,3 @@
-using CashlessPOS.Settings;
-using DynaLib;
 using System;
 using System.Drawing;
 using System.Windows.Forms;

@@ -1,5 +1,4 @@
 using OBVIVAN.Classes;
-using SelveTix.Classes;
 using System;
 using System.Collections;
 using System.ComponentModel;

@@ -325,7 +325,7 @@ namespace OBVIVAN
                 // Asks only for a student not already deleted. The dialog defaults to No, so a
                 // stray Enter does not delete.
                 if (!student.IsDeleted && CPOSConfig.MessageBox("Deleting Student " + student.ToString() + "!\r" + "Are you sure?",
-                    DynaWindowButtons.YesNo, DynaWindowIcon.Question, DynaWindowButton.No, 0) == DynaWindowDialog.Yes)
+                    DynaWindowButtons.YesNo, DynaWindowIcon.Question, DynaWindowButton.No, 0) == DynaWindowButton.Yes)
                 {
                     student.IsDeleted = true;
 
@@ -514,7 +514,7 @@ namespace OBVIVAN
                     student.Load();
 
                     if (student.IsDeleted && CPOSConfig.MessageBox("Undeleting Student " + student.ToString() + "!\r" + "Are you sure?",
-                        DynaWindowButtons.YesNo, DynaWindowIcon.Question, DynaWindowButton.No, 0) == DynaWindowDialog.Yes)
+                        DynaWindowButtons.YesNo, DynaWindowIcon.Question, DynaWindowButton.No, 0) == DynaWindowButton.Yes)
                     {
                         student.IsDeleted = false;
 
@@ -546,7 +546,7 @@ namespace OBVIVAN
                 if (lvStudents.SelectedItems.Count > 0)
                 {
                     if (CPOSConfig.MessageBox("Clearing Student's Card.\r" + "Are you sure?",
-                        DynaWindowButtons.YesNo, DynaWindowIcon.Question, DynaWindowButton.No, 0) == DynaWindowDialog.Yes)
+                        DynaWindowButtons.YesNo, DynaWindowIcon.Question, DynaWindowButton.No, 0) == DynaWindowButton.Yes)
                     {
                         CMMListViewNode node = (CMMListViewNode)lvStudents.SelectedItems[0];
 

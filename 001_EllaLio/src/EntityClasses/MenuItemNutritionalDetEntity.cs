@@ -15,8 +15,6 @@ using EllaLio.HelperClasses;
 using EllaLio.RelationClasses;
 using EllaLio.EntityClasses;
 using EllaLio.FactoryClasses;
-using EllaLio.ValidatorClasses;
-using EllaLio.LinqSupportClasses;
 
 // __LLBLGENPRO_USER_CODE_REGION_START AdditionalUsingStatements
 // __LLBLGENPRO_USER_CODE_REGION_END

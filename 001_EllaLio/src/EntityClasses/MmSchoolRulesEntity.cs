@@ -13,7 +13,6 @@ using EllaLio.FactoryClasses;
 using EllaLio.RelationClasses;
 
 
-using EllaLio.LinqSupportClasses;
 
 
 

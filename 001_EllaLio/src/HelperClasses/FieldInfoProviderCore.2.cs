@@ -6,7 +6,6 @@ using System.Linq.Expressions;
 using EllaLio.FactoryClasses;
 using EllaLio.RelationClasses;
 using EllaLio.HelperClasses;
-using EllaLio.ElementFactoryClasses;
 
 namespace EllaLio.HelperClasses
 {

@@ -537,7 +537,7 @@ namespace OBVIVAN.Classes
     {
       bool result = false;
       // The form edits this same instance. Only an OK result counts as success.
-      using (Forms.frmClassEdit EditClassForm = new Forms.frmClassEdit(this))
+      using (OBVIVAN.frmClassEdit EditClassForm = new OBVIVAN.frmClassEdit(this))
       {
         if (EditClassForm.ShowForm() == DialogResult.OK)
         {
@@ -551,7 +551,7 @@ namespace OBVIVAN.Classes
     {
       bool result = false;
       // Uses the same edit form as Edit, bound to this instance.
-      using (Forms.frmClassEdit AddClassForm = new Forms.frmClassEdit(this))
+      using (OBVIVAN.frmClassEdit AddClassForm = new OBVIVAN.frmClassEdit(this))
       {
         if (AddClassForm.ShowForm() == DialogResult.OK)
         {

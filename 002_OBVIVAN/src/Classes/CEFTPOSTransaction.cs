@@ -66,7 +66,7 @@ namespace OBVIVAN.Classes
 
         #region Methods
         public void AddEFTPOSTransactionDetail(int OrderDetID, int MenuItemID, int MenuItemQty, decimal MenuItemAmt,
-            decimal ACFeeAmt, decimal MenuItemCost, bool bPartOfMeal, int refTransactionDetID, int reversedQuantity = 0)
+            decimal ACFeeAmt, decimal MenuItemCost, bool bPartOfMeal = false, int refTransactionDetID = 0, int reversedQuantity = 0)
         {
             try
             {

@@ -19,6 +19,7 @@ namespace OBVIVAN.Classes
             MealPeriod2 = 2,
             MealPeriod3 = 3,
             MealPeriod4 = 4,
+            enNone = -1,
 
         }
 

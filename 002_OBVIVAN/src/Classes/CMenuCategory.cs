@@ -1,5 +1,4 @@
 using OBVIVAN.Forms;
-using OBVIVAN.Shops;
 using System;
 using System.Collections.Generic;
 using System.Data;

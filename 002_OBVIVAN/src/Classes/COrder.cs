@@ -425,7 +425,7 @@ namespace OBVIVAN.Classes
                 // throws.
                 switch (searchBy)
                 {
-                    case CSearchBy.enSearchBy.Name:
+                    case CSearchBy.enSearchBy.StudentName:
                         strCommand = @" SELECT s.FirstName + ' ' + s.Surname as StudentName, o.*  FROM [Order] o INNER JOIN Student s
     ON s.StudentID = o.StudentID 
  WHERE s.FirstName like '%' + @SearchData + '%' OR s.Surname like '%' + @SearchData + '%'";

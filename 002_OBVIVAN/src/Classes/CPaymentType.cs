@@ -25,7 +25,8 @@ namespace OBVIVAN.Classes
             CCard,
             Voucher,
             Cancel,
-			EftposRfd
+			EftposRfd,
+			Unknown
 
 		}
 	}

@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.Windows.Forms;
-using OBVIVAN.Reports;
 using System.Data.SqlClient;
 
 namespace OBVIVAN.Classes

@@ -7,8 +7,6 @@ using System.Drawing;
 using System.Windows.Forms;
 
 using OBVIVAN.Forms;
-using OBVIVAN.Dialog;
-using OBVIVAN.DesignComponents;
 using System.Web.Services;
 
 namespace OBVIVAN.Classes
@@ -1132,9 +1130,20 @@ namespace OBVIVAN.Classes
         /// </summary>
         public bool UpdateAccountBalance(decimal decAdjustment, CMealPeriod.enMealPeriod mealPeriodID, CShop.enShops shopID, CPaymentType.PaymentType paymentType)
         {
+            return UpdateAccountBalance(decAdjustment, mealPeriodID, shopID, paymentType, null, CPOSConnection.DBConnection, null);
+        }
+
+        /// <summary>
+        /// Runs on the caller's connection and transaction, so the balance change commits or rolls
+        /// back with the caller's other work. The transaction reference is not sent to the procedure.
+        /// </summary>
+        public bool UpdateAccountBalance(decimal decAdjustment, CMealPeriod.enMealPeriod mealPeriodID, CShop.enShops shopID, CPaymentType.PaymentType paymentType,
+            string transactionRef, SqlConnection connection, SqlTransaction transaction)
+        {
             using (SqlCommand command = new SqlCommand())
             {
-                command.Connection = CPOSConnection.DBConnection;
+                command.Connection = connection;
+                command.Transaction = transaction;
                 command.CommandType = CommandType.StoredProcedure;
                 command.CommandText = "spUpdateAccountBalance";
                 command.Parameters.Clear();

@@ -183,7 +183,7 @@ namespace OBVIVAN.Classes
         /// <summary>
         /// Returns a list of CStudentInfo objects that are filtered by class
         /// </summary>
-        public static List<CStudentInfo> GetStudentsByClassID(int classID, bool viewDeleted, bool viewUnmatched, frmStudentList.formFunction matchField)
+        public static List<CStudentInfo> GetStudentsByClassID(int classID, bool viewDeleted = false, bool viewUnmatched = false, frmStudentList.formFunction matchField = frmStudentList.formFunction.StudentList)
         {
             //list to add students to.
             List<CStudentInfo> theStudentInfoList = new List<CStudentInfo>();
@@ -237,7 +237,7 @@ namespace OBVIVAN.Classes
         /// <summary>
         /// Returns a list of CStudentInfo objects whose first name or surname matches the search string
         /// </summary>
-        public static List<CStudentInfo> GetStudentsBySearch(String searchString, bool viewDeleted, bool viewUnmatched, frmStudentList.formFunction mode)
+        public static List<CStudentInfo> GetStudentsBySearch(String searchString, bool viewDeleted, bool viewUnmatched = false, frmStudentList.formFunction mode = frmStudentList.formFunction.StudentList)
         {
             //list to add students to.
             List<CStudentInfo> theStudentInfoList = new List<CStudentInfo>();

@@ -101,12 +101,12 @@ namespace OBVIVAN.Forms
             this.picExclamation = new System.Windows.Forms.Panel();
             this.lblAllergies = new System.Windows.Forms.Label();
             this.cmdHiddenPanel = new System.Windows.Forms.Button();
-            this.ucScanForItem = new OBVIVAN.Forms.UcScannerInput();
-            this.dgvFavItems = new OBVIVAN.Forms.CDataGridView();
-            this.dgv2 = new OBVIVAN.Forms.CDataGridView();
-            this.dgv3 = new OBVIVAN.Forms.CDataGridView();
-            this.dgv4 = new OBVIVAN.Forms.CDataGridView();
-            this.dgv5 = new OBVIVAN.Forms.CDataGridView();
+            this.ucScanForItem = new OBVIVAN.UcScannerInput();
+            this.dgvFavItems = new OBVIVAN.CDataGridView();
+            this.dgv2 = new OBVIVAN.CDataGridView();
+            this.dgv3 = new OBVIVAN.CDataGridView();
+            this.dgv4 = new OBVIVAN.CDataGridView();
+            this.dgv5 = new OBVIVAN.CDataGridView();
             this.tabCanteeenTabs.SuspendLayout();
             this.tab0.SuspendLayout();
             this.pnlHidden.SuspendLayout();
@@ -995,7 +995,7 @@ namespace OBVIVAN.Forms
             this.ucScanForItem.Size = new System.Drawing.Size(141, 30);
             this.ucScanForItem.TabIndex = 129;
             this.ucScanForItem.Visible = false;
-            this.ucScanForItem.OnScanInput += new OBVIVAN.Forms.UcScannerInput.ScannerInputEventHandler(this.ucScanForItem_OnScanInput);
+            this.ucScanForItem.OnScanInput += new OBVIVAN.UcScannerInput.ScannerInputEventHandler(this.ucScanForItem_OnScanInput);
             // 
             // dgvFavItems
             // 
@@ -1202,11 +1202,11 @@ namespace OBVIVAN.Forms
         private Label lblSnackRemaining;
         private TabPage tab0;
         private TabPage tab4;
-        private Forms.CDataGridView dgvFavItems; 
-        private Forms.CDataGridView dgv2;
-        private Forms.CDataGridView dgv3;
-        private Forms.CDataGridView dgv4;
-        private Forms.CDataGridView dgv5;         
+        private OBVIVAN.CDataGridView dgvFavItems; 
+        private OBVIVAN.CDataGridView dgv2;
+        private OBVIVAN.CDataGridView dgv3;
+        private OBVIVAN.CDataGridView dgv4;
+        private OBVIVAN.CDataGridView dgv5;         
         private Label label6;
         private Label label7;
         private Label label8;

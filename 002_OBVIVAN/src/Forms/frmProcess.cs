@@ -7,10 +7,6 @@ using System.Drawing;
 using System.Threading.Tasks;
 using System.Windows.Forms;
 using OBVIVAN.Classes;
-using OBVIVAN.CommerceGatewayService;
-using OBVIVAN.CommerceGatewayService.Enums;
-using OBVIVAN.Helpers;
-using OBVIVAN.Helpers.Extensions;
 using OBVIVAN.Properties;
 
 namespace OBVIVAN.Forms

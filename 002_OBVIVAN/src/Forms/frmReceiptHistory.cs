@@ -431,7 +431,7 @@ namespace OBVIVAN.Forms
 				try
 				{
 					// On NOTSTARTED the saved record keeps the status it was saved with.
-					if (status != CEFTPOSTransaction.TransactionStatusType.NOTSTARTED)
+					if (status != CEFTPOSTransaction.TransactionStatusType.INITIATED)
 					{
 						CEFTPOSTransaction.UpdateEftposTransactionStatus(eftposTransactionId, status, cnn, sqlTran);
 					}

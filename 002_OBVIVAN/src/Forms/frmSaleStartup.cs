@@ -4,7 +4,6 @@ using System.Text;
 using System.Windows.Forms;
 using OBVIVAN.Classes;
 using System.Linq;
-using CShop = OBVIVAN.Classes.CShop;
 
 namespace OBVIVAN.Forms
 {

@@ -5,7 +5,6 @@ using System.Windows.Forms;
 using System.Data.SqlClient;
 using OBVIVAN.Classes;
 using MenuCategory = OBVIVAN.Classes.CMenuCategory;
-using l = OBVIVAN.Classes.CFont;
 
 namespace OBVIVAN.Forms
 {

@@ -4,10 +4,7 @@ using System.ComponentModel;
 using System.Drawing;
 using System.Windows.Forms;
 using OBVIVAN.Classes;
-using MenuType = OBVIVAN.Forms.frmPosMenu.EnPosMenuTabType;
-using MenuTabList = System.Collections.Generic.List<OBVIVAN.Forms.frmPosMenu.MenuTab>;
 using System.Resources;
-using l = OBVIVAN.Classes.CFont;
 
 namespace OBVIVAN.Forms
 {

@@ -1,0 +1,35 @@
+using System;
+using OBVIVAN.Models;
+using Xunit;
+
+namespace OBVIVAN.Tests
+{
+    /// <summary>
+    /// The start path of Main: database version, the EF warm-up, the school, and the login checks.
+    /// </summary>
+    [Collection("Database")]
+    public class StartupTests
+    {
+        [Fact]
+        public void DatabaseVersionAndWarmUpReadTheScriptedDatabase()
+        {
+            Assert.Equal(new Version(1, 0, 0, 0), CPOSUtils.GetDatabaseVersion());
+            using (var context = new OBVIVANContext(CPOSConnection.ConnectionString))
+            {
+                Assert.NotNull(context.MealPeriods.Find(1));
+            }
+            Assert.False(string.IsNullOrEmpty(CPOSConfig.School.SchooName));
+        }
+
+        [Fact]
+        public void LoginAcceptsTheFirstUserAndRefusesAWrongPassword()
+        {
+            var user = new CUser();
+            Assert.True(user.IsValidUser("admin"));
+            user.Load();
+            Assert.True(user.IsValidPassword("admin"));
+            Assert.False(user.IsValidPassword("wrong"));
+            Assert.False(new CUser().IsValidUser("nobody"));
+        }
+    }
+}
