@@ -6,7 +6,7 @@ here=$(cd "$(dirname "$0")" && pwd)
 cd "$here"
 dotnet build OBVIVAN.slnx -nologo -v q || exit 1
 runner=$(ls ~/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe)
-export MONO_IOMAP=all
+export MONO_IOMAP=all LANG=en_AU.UTF-8
 out=$(mktemp)
 xvfb-run -a mono "$runner" tests/OBVIVAN.Tests/bin/Debug/net48/OBVIVAN.Tests.dll -noshadow -parallel none 2>&1 | tee "$out"
 line=$(grep -E 'Total: [0-9]+, Errors: [0-9]+, Failed: [0-9]+, Skipped: [0-9]+' "$out" | tail -n 1)

@@ -31,6 +31,9 @@ if [ ! -f "$config" ]; then
   } >"$config"
 fi
 cd "$exe_dir"
-export MONO_IOMAP=all
+# Before the settings are loaded the program logs under its Windows default folder
+# (C:\RalmeLin\<name>\Backups\Data\Logs); Mono opens that path relative to this folder.
+mkdir -p "C:/RalmeLin/l-RalmeLinPOS/Backups/Data/Logs"
+export MONO_IOMAP=all LANG=en_AU.UTF-8
 if [ -n "${DISPLAY:-}" ]; then exec mono OBVIVAN.exe "$@"; fi
 exec xvfb-run -a -s "-screen 0 1280x1024x24" mono OBVIVAN.exe "$@"

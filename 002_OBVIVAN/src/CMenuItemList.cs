@@ -102,7 +102,7 @@ namespace OBVIVAN
         }
 
         /// <summary>
-        /// Opens its own connection, so it does not depend on the shared one. A meal period of Any
+        /// Opens its own connection, so it does not depend on the shared one. A meal period of AllDay
         /// queries by date only. Errors are only logged, which leaves the list empty or partly
         /// filled.
         /// </summary>

@@ -146,8 +146,11 @@ namespace OBVIVAN
 
             var paper = settings.DefaultPageSettings.PaperSize;
             bool landscape = settings.DefaultPageSettings.Landscape;
-            float width = landscape ? paper.Height : paper.Width;
-            float height = landscape ? paper.Width : paper.Height;
+            // A4 when the driver gives no paper size.
+            float paperWidth = paper != null && paper.Width > 0 ? paper.Width : 827f;
+            float paperHeight = paper != null && paper.Height > 0 ? paper.Height : 1169f;
+            float width = landscape ? paperHeight : paperWidth;
+            float height = landscape ? paperWidth : paperHeight;
             string deviceInfo = string.Format(CultureInfo.InvariantCulture,
                 "<DeviceInfo><OutputFormat>EMF</OutputFormat><PageWidth>{0}in</PageWidth><PageHeight>{1}in</PageHeight>" +
                 "<MarginTop>{2}</MarginTop><MarginLeft>{3}</MarginLeft><MarginRight>{4}</MarginRight><MarginBottom>{5}</MarginBottom>" +
@@ -155,7 +158,6 @@ namespace OBVIVAN
                 width / 100f, height / 100f, TopMargin, LeftMargin, RightMargin, BottomMargin);
 
             var streams = new List<Stream>();
-            var pages = new List<Image>();
             try
             {
                 Warning[] warnings;
@@ -165,12 +167,7 @@ namespace OBVIVAN
                     streams.Add(s);
                     return s;
                 }, out warnings);
-                foreach (var s in streams)
-                {
-                    s.Position = 0;
-                    pages.Add(Image.FromStream(s));
-                }
-                if (pages.Count == 0)
+                if (streams.Count == 0)
                 {
                     throw new CPOSException("The report '" + ReportName + "' has no pages to print.");
                 }
@@ -185,20 +182,23 @@ namespace OBVIVAN
                     doc.PrintPage += (s, e) =>
                     {
                         // The rendered page is the whole sheet, margins included; the printable
-                        // area starts at the hard margins.
-                        var bounds = e.PageBounds;
-                        var target = new RectangleF(bounds.Left - e.PageSettings.HardMarginX, bounds.Top - e.PageSettings.HardMarginY, bounds.Width, bounds.Height);
-                        e.Graphics.DrawImage(pages[next], target);
+                        // area starts at the hard margins. Pages are read one at a time.
+                        streams[next].Position = 0;
+                        using (var page = Image.FromStream(streams[next]))
+                        {
+                            var bounds = e.PageBounds;
+                            var target = new RectangleF(bounds.Left - e.PageSettings.HardMarginX, bounds.Top - e.PageSettings.HardMarginY, bounds.Width, bounds.Height);
+                            e.Graphics.DrawImage(page, target);
+                        }
                         next++;
-                        e.HasMorePages = next < pages.Count;
+                        e.HasMorePages = next < streams.Count;
                     };
                     doc.Print();
                 }
-                CLogger.AddLog(string.Format("Report '{0}' printed on '{1}': {2} page(s), {3} copies.", ReportName, settings.PrinterName, pages.Count, settings.Copies));
+                CLogger.AddLog(string.Format("Report '{0}' printed on '{1}': {2} page(s), {3} copies.", ReportName, settings.PrinterName, streams.Count, settings.Copies));
             }
             finally
             {
-                foreach (var p in pages) p.Dispose();
                 foreach (var s in streams) s.Dispose();
             }
         }

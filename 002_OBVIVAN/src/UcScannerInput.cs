@@ -158,6 +158,7 @@ namespace OBVIVAN
 							if (!Globals.IsSerialPortInUse)
 							{
 								scanSerialPort.Open();
+								CSerialDataPump.Attach(scanSerialPort);
 								Globals.SetGlobalInt(true);
 							}
 							else

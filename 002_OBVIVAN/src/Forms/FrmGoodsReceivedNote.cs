@@ -73,7 +73,6 @@ namespace OBVIVAN.Forms
                 Name = "GoodsReceivedID",
                 DataPropertyName = "GoodsReceivedID",
                 HeaderText = "GoodsReceivedID", 
-                Width = 0, 
                 Resizable = DataGridViewTriState.False,
                 Visible = false
             };

@@ -55,7 +55,6 @@ namespace OBVIVAN.Forms
                 Name = "MenuItemID",
                 DataPropertyName = "MenuItemID",
                 HeaderText = "MenuItemID",
-                Width = 0,
                 Resizable = DataGridViewTriState.False,
                 Visible = false
             };

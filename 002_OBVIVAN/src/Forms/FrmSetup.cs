@@ -351,13 +351,6 @@ namespace OBVIVAN.Forms
                 txtCashDrawExecutablePath.Focus();
                 return false;
             }
-            if (chkEnableProxy.Checked && txtProxyAddress.Text.Trim().Length == 0)
-            {
-                tabSettings.SelectedTab = tabWeb;
-                CPOSConfig.MessageBox("Please enter the proxy address, or clear the proxy.", DynaWindowButtons.Ok, DynaWindowIcon.Error);
-                txtProxyAddress.Focus();
-                return false;
-            }
             foreach (var url in new[] { txtUrlMMWebServices, txtUrlMMdbBackup, txtUrlPOSUpdate })
             {
                 string text = url.Text.Trim();

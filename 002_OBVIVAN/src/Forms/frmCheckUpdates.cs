@@ -44,7 +44,8 @@ namespace OBVIVAN.Forms
                 Url = CPOSConfig.UrlPOSUpdate,
                 Timeout = CPOSConfig.WebServicesTimeout
             };
-            if (CPOSConfig.EnableProxy)
+            // EnableProxy reads as on while it is unset, so a proxy is used only with an address.
+            if (CPOSConfig.EnableProxy && !string.IsNullOrWhiteSpace(CPOSConfig.ProxyAddress))
             {
                 var networkProxy = new WebProxy(CPOSConfig.ProxyAddress);
                 if (CPOSConfig.EnableProxyCredentials)

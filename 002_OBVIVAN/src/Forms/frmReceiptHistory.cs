@@ -430,7 +430,7 @@ namespace OBVIVAN.Forms
 
 				try
 				{
-					// On NOTSTARTED the saved record keeps the status it was saved with.
+					// On INITIATED (no final answer) the saved record keeps the status it was saved with.
 					if (status != CEFTPOSTransaction.TransactionStatusType.INITIATED)
 					{
 						CEFTPOSTransaction.UpdateEftposTransactionStatus(eftposTransactionId, status, cnn, sqlTran);
