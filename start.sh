@@ -23,6 +23,7 @@ if [ ! -f "$config" ]; then
     item URL_MMWebServices "http://127.0.0.1:8085/ServiceCenter/ServiceCenter.asmx"
     item URL_MMDBBackup "http://127.0.0.1:8085/POSBackup/Service1.asmx"
     item URL_POSUpdate "http://127.0.0.1:8085/POSUpdates/POSUpdateService.asmx"
+    item EnableProxy 0
     item WebServicesUserID obvivan
     item WebServicesPassword obvivan
     item LinklyAuthUrl "http://127.0.0.1:8085/linkly-auth"

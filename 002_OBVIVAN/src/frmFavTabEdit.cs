@@ -123,7 +123,7 @@ namespace OBVIVAN
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.cmdCancel;
-            this.ClientSize = new System.Drawing.Size(361, 108);
+            this.ClientSize = new System.Drawing.Size(361, 132);
             this.ControlBox = false;
             this.Controls.Add(this.label1);
             this.Controls.Add(this.txtTabName);

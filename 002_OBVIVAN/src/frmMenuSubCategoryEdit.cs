@@ -40,18 +40,22 @@ namespace OBVIVAN
             chkOverrideCatColours.Checked = menuSubCategory.OverrideCatColours;
 
             // Colours are stored as ColorConverter strings; an empty or unknown one keeps the
-            // sample's default.
+            // sample's default, and so does a new sub-category (the class defaults Control on
+            // ButtonFace would hide the text).
             System.Drawing.ColorConverter converter = new System.Drawing.ColorConverter();
-            try
+            if (menuSubCategory.MenuSubCategoryID > 0)
             {
-                object objBackColour = converter.ConvertFromString(menuSubCategory.BackColour ?? "");
-                if (objBackColour != null && !((Color)objBackColour).IsEmpty) { cmdSample.BackColor = (Color)objBackColour; }
-                object objForeColour = converter.ConvertFromString(menuSubCategory.ForeColour ?? "");
-                if (objForeColour != null && !((Color)objForeColour).IsEmpty) { cmdSample.ForeColor = (Color)objForeColour; }
-            }
-            catch (Exception ex)
-            {
-                CLogger.AddErrorLog(ex);
+                try
+                {
+                    object objBackColour = converter.ConvertFromString(menuSubCategory.BackColour ?? "");
+                    if (objBackColour != null && !((Color)objBackColour).IsEmpty) { cmdSample.BackColor = (Color)objBackColour; }
+                    object objForeColour = converter.ConvertFromString(menuSubCategory.ForeColour ?? "");
+                    if (objForeColour != null && !((Color)objForeColour).IsEmpty) { cmdSample.ForeColor = (Color)objForeColour; }
+                }
+                catch (Exception ex)
+                {
+                    CLogger.AddErrorLog(ex);
+                }
             }
 
             return ShowDialog();
@@ -262,7 +266,7 @@ namespace OBVIVAN
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.cmdCancel;
-            this.ClientSize = new System.Drawing.Size(394, 268);
+            this.ClientSize = new System.Drawing.Size(394, 292);
             this.ControlBox = false;
             this.Controls.Add(this.label1);
             this.Controls.Add(this.txtSubCategoryName);

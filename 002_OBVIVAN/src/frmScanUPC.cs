@@ -235,7 +235,7 @@ namespace OBVIVAN
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.cmdCancel;
-            this.ClientSize = new System.Drawing.Size(426, 214);
+            this.ClientSize = new System.Drawing.Size(426, 238);
             this.ControlBox = false;
             this.Controls.Add(this.ucScanForItem);
             this.Controls.Add(this.lblMenuItem);

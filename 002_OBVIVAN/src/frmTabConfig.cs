@@ -374,7 +374,7 @@ namespace OBVIVAN
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.cmdCancel;
-            this.ClientSize = new System.Drawing.Size(1018, 607);
+            this.ClientSize = new System.Drawing.Size(1018, 631);
             this.ControlBox = false;
             this.Controls.Add(this.lblTab);
             this.Controls.Add(this.pnlGrid);

@@ -11,7 +11,8 @@ namespace OBVIVAN.Tests
     /// </summary>
     public class DatabaseFixture
     {
-        public const string Name = "OBVIVAN_TEST";
+        /// <summary>OBVIVAN_TEST, or the name in OBVIVAN_TEST_DB.</summary>
+        public static readonly string Name = Environment.GetEnvironmentVariable("OBVIVAN_TEST_DB") ?? "OBVIVAN_TEST";
 
         public DatabaseFixture()
         {

@@ -22,6 +22,34 @@ namespace OBVIVAN.Tests
         }
 
         [Fact]
+        public void VersionRowAddedThroughEntityFrameworkGetsItsIdentity()
+        {
+            int id;
+            using (var context = new OBVIVANContext(CPOSConnection.ConnectionString))
+            {
+                var row = context.DBVersions.Add(new DBVersion("1.0.0.0", "SYSTEM"));
+                context.SaveChanges();
+                id = row.DBVersionID;
+            }
+            Assert.True(id > 0);
+            Assert.Equal(new Version(1, 0, 0, 0), CPOSUtils.GetDatabaseVersion());
+        }
+
+        [Fact]
+        public void SyncProblemsAreLoggedAndFlaggedUntilCleared()
+        {
+            CProcessLog.ClearLogs();
+            CProcessLog.AddLog(CProcessLog.enLogType.Info, "Menus sent", "SyncMenus()");
+            Assert.Empty(CProcessLog.GetLogs(true));
+            CProcessLog.AddLog(CProcessLog.enLogType.Error, "It's down: 'x'", "SyncGetOrders()");
+            var errors = CProcessLog.GetLogs(true);
+            Assert.Equal("It's down: 'x'", Assert.Single(errors).LogMsg);
+            Assert.Equal(2, CProcessLog.GetLogs(false).Count);
+            CProcessLog.ClearLogs();
+            Assert.Empty(CProcessLog.GetLogs(false));
+        }
+
+        [Fact]
         public void LoginAcceptsTheFirstUserAndRefusesAWrongPassword()
         {
             var user = new CUser();

@@ -151,7 +151,7 @@ namespace OBVIVAN.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.cmdCancel;
-            this.ClientSize = new System.Drawing.Size(467, 264);
+            this.ClientSize = new System.Drawing.Size(467, 288);
             this.ControlBox = false;
             this.Controls.Add(this.pnlCapture);
             this.Controls.Add(this.cmdOpenImage);

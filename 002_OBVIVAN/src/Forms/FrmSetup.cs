@@ -437,6 +437,13 @@ namespace OBVIVAN.Forms
             table.Controls.Add(control, 1, row);
         }
 
+        /// <summary>An empty last row takes the spare height, so the rows above keep their size.</summary>
+        private static void EndTable(TableLayoutPanel table)
+        {
+            table.RowCount = table.RowCount + 1;
+            table.RowStyles.Add(new RowStyle(SizeType.Percent, 100F));
+        }
+
         private static TextBox NewPassword()
         {
             return new TextBox { UseSystemPasswordChar = true };
@@ -581,6 +588,10 @@ namespace OBVIVAN.Forms
             AddRow(tblLinkly, "Environment", txtLinklyEnvironment);
             AddRow(tblLinkly, "Authentication URL", txtLinklySetupUrl);
             AddRow(tblLinkly, "Request URI", txtLinklyRequestUri);
+            foreach (var table in new[] { tblGeneral, tblSales, tblLabels, tblDevices, tblWeb, tblPaths, tblLinkly })
+            {
+                EndTable(table);
+            }
             // 
             // tabSettings
             // 

@@ -262,7 +262,7 @@ namespace OBVIVAN.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.cmdCancel;
-            this.ClientSize = new System.Drawing.Size(650, 255);
+            this.ClientSize = new System.Drawing.Size(650, 279);
             this.ControlBox = false;
             this.Controls.Add(this.lblNameHeader);
             this.Controls.Add(this.lblStartHeader);

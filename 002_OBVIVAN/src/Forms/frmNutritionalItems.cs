@@ -69,6 +69,8 @@ namespace OBVIVAN.Forms
             {
                 lvNutritionalItems.EndUpdate();
             }
+            if (lvNutritionalItems.SelectedItems.Count == 0 && lvNutritionalItems.Items.Count > 0)
+                lvNutritionalItems.Items[0].Selected = true;
             ShowSelected();
         }
 
@@ -246,7 +248,7 @@ namespace OBVIVAN.Forms
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.cmdClose;
-            this.ClientSize = new System.Drawing.Size(684, 386);
+            this.ClientSize = new System.Drawing.Size(684, 410);
             this.ControlBox = false;
             this.Controls.Add(this.lvNutritionalItems);
             this.Controls.Add(this.groupBox1);
