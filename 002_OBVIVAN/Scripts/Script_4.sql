@@ -13,9 +13,10 @@ GO
 -- The school (spGetSchoolDetails reads the first row). Renamed through the school settings.
 INSERT IGNORE INTO [School] ([SchoolID], [SchoolName], [Address1], [PostCode], [State],
     [AllowOrdersPastEndOfTerm], [SchoolParkPreorders], [AllowOrders], [DLU], [ULU],
-    [OrderCutoffTime], [LastStudentUpdateDT], [AcctAdjFee], [CashAdjFee], [MenuPriceAdj], [AccFeePerTerm])
+    [OrderCutoffTime], [LastStudentUpdateDT], [AcctAdjFee], [CashAdjFee], [MenuPriceAdj], [AccFeePerTerm],
+    [StartOrdersDT], [StopOrdersDT])
 SELECT 1, 'Demo School', '', 2000, 'NSW', 0, 0, 1, NOW(3), 'SYSTEM',
-    '1900-01-01 09:30:00', '1900-01-01 00:00:00', 0, 0, 0, 0 FROM DUAL
+    '1900-01-01 09:30:00', '1900-01-01 00:00:00', 0, 0, 0, 0, CURDATE(), CURDATE() + INTERVAL 1 YEAR FROM DUAL
 WHERE NOT EXISTS (SELECT 1 FROM [School])
 GO
 -- Shops (CShop.enShops: 1 Canteen, 2 SchoolShop; 0 AllShops has no row).

@@ -298,6 +298,25 @@ namespace OBVIVAN
             }
         }
 
+        private void cmdAdd_Click(object sender, System.EventArgs e)
+        {
+            try
+            {
+                if (new CStudent().Add())
+                {
+                    if (this.searchedBy == searchMethod.byName)
+                        this.DoSearchByName();
+                    else
+                        this.DoSearchByClass();
+                }
+            }
+            catch (Exception ex)
+            {
+                CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok, 0);
+                CLogger.AddErrorLog(ex);
+            }
+        }
+
         private void lstStudents_MouseDoubleClick(object sender, System.Windows.Forms.MouseEventArgs e)
         {
             this.cmdEdit_Click(sender, e);
@@ -890,7 +909,7 @@ namespace OBVIVAN
             this.cmdAdd.Size = new System.Drawing.Size(95, 33);
             this.cmdAdd.TabIndex = 4;
             this.cmdAdd.Text = "&Add";
-            this.cmdAdd.Enabled = false;
+            this.cmdAdd.Click += new System.EventHandler(this.cmdAdd_Click);
             this.cmdAdd.UseCompatibleTextRendering = true;
             this.cmdAdd.UseVisualStyleBackColor = true;
             // 

@@ -213,7 +213,7 @@ namespace OBVIVAN.Forms
             }
             else
             {
-                this.dateDOB.Text = this._oStudent.DOB.ToString();
+                this.dateDOB.Value = this._oStudent.DOB;
             }
             this.txtEmergencyContact.Text = this._oStudent.EmergencyContact;
             this.txtEmergencyContactPhone.Text = this._oStudent.EmergencyContactPhone;
@@ -764,7 +764,6 @@ namespace OBVIVAN.Forms
             this.cbClass.AutoCompleteSource = AutoCompleteSource.ListItems;
             this.cbClass.Font = new Font("Verdana", 8.25f, FontStyle.Regular, GraphicsUnit.Point, (byte)0);
             this.cbClass.FormattingEnabled = true;
-            this.cbClass.ItemHeight = 13;
             this.cbClass.Location = new Point(143, 169);
             this.cbClass.Name = "cbClass";
             this.cbClass.Size = new Size(120, 21);
