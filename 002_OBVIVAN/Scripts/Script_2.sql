@@ -43,6 +43,7 @@ BEGIN
             SET v_Try = v_Try + 1;
             SET v_Code = CONCAT('M', LPAD(IFNULL(v_School, 0) MOD 10000, 4, '0'), LPAD(p_MenuItemId, 6, '0'), v_Try);
         END WHILE;
+        UPDATE MenuItem SET MenuItemCode = v_Code WHERE MenuItemID = p_MenuItemId;
     END IF;
     IF v_Code IS NOT NULL THEN
         SELECT CAST(v_Code AS CHAR(50)) AS BarCode;
@@ -262,6 +263,7 @@ BEGIN
     DECLARE v_Deleted INT DEFAULT 0;
     IF EXISTS (SELECT 1 FROM PurchaseOrder WHERE PurchaseOrderID = p_PurchaseOrderID AND POStatus = 'D') THEN
         DELETE FROM PurchaseOrderDet WHERE PurchaseOrderID = p_PurchaseOrderID;
+        DELETE FROM GoodsReceivedNote WHERE PurchaseOrderID = p_PurchaseOrderID;
         DELETE FROM PurchaseOrder WHERE PurchaseOrderID = p_PurchaseOrderID;
         SET v_Deleted = 1;
     END IF;
@@ -271,7 +273,13 @@ GO
 
 CREATE OR REPLACE PROCEDURE spDeletePurchaseOrderDet(p_PurchaseOrderDetID INT)
 BEGIN
+    -- The line's goods-received row goes with it while nothing has been received on it.
+    DECLARE v_PO INT;
+    DECLARE v_Item INT;
+    SELECT PurchaseOrderID, MenuItemID INTO v_PO, v_Item FROM PurchaseOrderDet WHERE PurchaseOrderDetID = p_PurchaseOrderDetID;
     DELETE FROM PurchaseOrderDet WHERE PurchaseOrderDetID = p_PurchaseOrderDetID;
+    DELETE FROM GoodsReceivedNote WHERE PurchaseOrderID = v_PO AND MenuItemID = v_Item AND IFNULL(ReceivedQty, 0) = 0
+       AND NOT EXISTS (SELECT 1 FROM PurchaseOrderDet WHERE PurchaseOrderID = v_PO AND MenuItemID = v_Item);
 END
 GO
 

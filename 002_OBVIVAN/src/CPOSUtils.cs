@@ -525,7 +525,7 @@ namespace OBVIVAN
                 Microsoft.SqlServer.Management.Smo.Backup bkp = new Microsoft.SqlServer.Management.Smo.Backup();
                 bkp.Devices.Clear();
                 bkp.Devices.AddDevice(fil, Microsoft.SqlServer.Management.Smo.DeviceType.File);
-                bkp.Database = "OBVIVAN";
+                bkp.Database = CPOSConfig.DatabaseName;
                 bkp.Action = Microsoft.SqlServer.Management.Smo.BackupActionType.Database;
                 // Initialize overwrites any existing backup sets on the target file rather than
                 // appending.

@@ -377,7 +377,10 @@ namespace OBVIVAN
                         // Logs the session off only between 23:00 and 04:59, so an unattended sync
                         // during the day leaves the session logged in.
                         if ((DateTime.Now.TimeOfDay.Hours >= 23) || (DateTime.Now.TimeOfDay.Hours <= 4))
-                            ExitWindowsEx(EwxLogoff, 0);
+                            try { ExitWindowsEx(EwxLogoff, 0); }
+                            // Without user32 (Mono) there is no Windows session to log off.
+                            catch (EntryPointNotFoundException) { }
+                            catch (DllNotFoundException) { }
                         // WS mode returns here and never reaches login. PerformSync is given dummy
                         // sender and event arguments because it is an event handler.
                         return;

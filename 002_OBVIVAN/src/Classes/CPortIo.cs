@@ -84,6 +84,11 @@ namespace OBVIVAN.Classes
 
                     DlPortWritePortUshort(lPort, nCloseValue);
                 }
+                catch (DllNotFoundException)
+                {
+                    // No port driver on this machine (Mono on Linux): there is no drawer to open.
+                    CLogger.AddWarningLog("CPortIo.OpenDraw: Lib\\DLPORTIO.dll is not here; no cash drawer opened");
+                }
                 catch (Exception err)
                 {
                     CLogger.AddErrorLog(err);

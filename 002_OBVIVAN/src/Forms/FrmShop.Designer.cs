@@ -568,9 +568,11 @@ namespace OBVIVAN.Forms
             // 
             // stockItemsToolStripMenuItem
             // 
+            this.stockItemsToolStripMenuItem.Enabled = false;
             this.stockItemsToolStripMenuItem.Name = "stockItemsToolStripMenuItem";
             this.stockItemsToolStripMenuItem.Size = new System.Drawing.Size(407, 28);
             this.stockItemsToolStripMenuItem.Text = "Stock Items";
+            this.stockItemsToolStripMenuItem.Visible = false;
             this.stockItemsToolStripMenuItem.Click += new System.EventHandler(this.StockItemsToolStripMenuItemClick);
             // 
             // mPurchaseOrders
@@ -609,6 +611,7 @@ namespace OBVIVAN.Forms
             this.invoicesToolStripMenuItem.Name = "invoicesToolStripMenuItem";
             this.invoicesToolStripMenuItem.Size = new System.Drawing.Size(407, 28);
             this.invoicesToolStripMenuItem.Text = "Invoices";
+            this.invoicesToolStripMenuItem.Visible = false;
             this.invoicesToolStripMenuItem.Click += new System.EventHandler(this.InvoicesToolStripMenuItemClick);
             // 
             // toolStripSeparator4

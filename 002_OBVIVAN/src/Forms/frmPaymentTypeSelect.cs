@@ -59,7 +59,8 @@ namespace OBVIVAN.Forms
         {
             // With no control box and no choice made, this keeps Alt+F4 and other close requests
             // from closing the dialog.
-            if (_paymentType == CPaymentType.PaymentType.Unknown)
+            // A choice button's DialogResult OK can close the dialog before its Click handler runs.
+            if (_paymentType == CPaymentType.PaymentType.Unknown && DialogResult != DialogResult.OK)
                 e.Cancel = true;
         }
 
