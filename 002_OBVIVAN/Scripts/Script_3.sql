@@ -2054,6 +2054,8 @@ BEGIN
               WHERE sa.StudentID = p_StudentID AND sa.IsDeleted = 0),
             p_TransferDT, NULLIF(p_RefTransactionID, 0), 0, NULLIF(p_WebOrderID, 0), NOW(3), p_OperatorName, IFNULL(p_ShopID, 1));
         SET v_ID = LAST_INSERT_ID();
+        -- An order placed on the POS is coded here: 4-digit school, 0 (from the POS), 10-digit ID.
+        UPDATE [Order] SET OrderCode = LPAD(SchoolID, 4, '0') || '0' || LPAD(v_ID, 10, '0') WHERE OrderID = v_ID AND IFNULL(OrderCode, '') = '';
     END IF;
     SELECT v_ID AS OrderID;
 END
@@ -2082,6 +2084,7 @@ BEGIN
         VALUES (NULLIF(p_WebOrderDetID, 0), p_OrderDetCode, IFNULL(p_OrderID, 0), IFNULL(p_MenuItemID, 0), p_MenuItemQty, p_MenuItemAmt, p_ACFeeAmt,
             IFNULL(p_MenuItemCost, 0), p_MenuItemQty * (p_MenuItemAmt + p_ACFeeAmt), p_ServedDT, IFNULL(p_Status, 'PENDING'), 0,
             IFNULL(p_SchoolID, 0), NULLIF(p_RefOrderDetID, 0), p_RefOrderDetCode, NOW(3), p_OperatorName);
+        UPDATE OrderDet SET OrderDetCode = LPAD(SchoolID, 4, '0') || '0' || LPAD(OrderDetID, 10, '0') WHERE OrderDetID = LAST_INSERT_ID() AND IFNULL(OrderDetCode, '') = '';
         SELECT LAST_INSERT_ID() AS OrderDetID;
     END IF;
 END

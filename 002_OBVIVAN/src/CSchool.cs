@@ -299,8 +299,7 @@ namespace OBVIVAN
         				
                         // A null start date becomes MinValue and a null stop date becomes
                         // MaxValue, so a missing bound leaves that side open. SaveSchoolDetails
-                        // sends these values back as DateTime, which may be out of the SQL
-                        // datetime range.
+                        // sends these two values back as NULL.
                         _startOrdersDt = (reader["StartOrdersDT"] == DBNull.Value) ? DateTime.MinValue : (DateTime)reader["StartOrdersDT"];
                         _stopOrdersDt = (reader["StopOrdersDT"] == DBNull.Value) ? DateTime.MaxValue : (DateTime)reader["StopOrdersDT"];
                         _parkPreorders = (bool)reader["SchoolParkPreorders"];
@@ -402,8 +401,9 @@ namespace OBVIVAN
                 p_Command.Parameters.Add("@CanteenRules", SqlDbType.Text).Value = _canteenRules;
                 p_Command.Parameters.Add("@AllowOrdersPastEndOfTerm", SqlDbType.Bit).Value = AllowOrdersPastEndOfTerm;
                 p_Command.Parameters.Add("@SchoolParkPreorders", SqlDbType.Bit).Value = SchoolParkPreorders;
-                p_Command.Parameters.Add("@StartOrdersDT", SqlDbType.DateTime).Value = _startOrdersDt;
-                p_Command.Parameters.Add("@StopOrdersDT", SqlDbType.DateTime).Value = _stopOrdersDt;
+                // The open bounds Load gives for missing dates go back as NULL.
+                p_Command.Parameters.Add("@StartOrdersDT", SqlDbType.DateTime).Value = _startOrdersDt == DateTime.MinValue ? (object)DBNull.Value : _startOrdersDt;
+                p_Command.Parameters.Add("@StopOrdersDT", SqlDbType.DateTime).Value = _stopOrdersDt == DateTime.MaxValue ? (object)DBNull.Value : _stopOrdersDt;
                 p_Command.Parameters.Add("@AllowOrders", SqlDbType.Bit).Value = _allowOrders;
                 // This needs CPOSConfig.CurrentUser to be set before saving.
                 p_Command.Parameters.Add("@OperatorName", SqlDbType.VarChar, 100).Value = CPOSConfig.CurrentUser.UserName;

@@ -489,6 +489,12 @@ namespace OBVIVAN
                     // returns while that thread keeps the process alive.
                     System.Threading.Thread thread = new System.Threading.Thread(() =>
                     {
+                        // Mono's WindowsFormsSynchronizationContext posts through one static control made on
+                        // the first UI thread (splash and login, whose loop ends here), so awaits on this
+                        // thread never resumed; point it at a control of this thread.
+                        var invokeControl = new Control();
+                        invokeControl.CreateControl();
+                        typeof(WindowsFormsSynchronizationContext).GetField("invoke_control", System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Static)?.SetValue(null, invokeControl);
                         System.Windows.Forms.Application.Run(new OBVIVAN.Forms.FrmShop());
                     });
                     thread.SetApartmentState(System.Threading.ApartmentState.STA);

@@ -12,6 +12,7 @@ namespace OBVIVAN
         private DateTime _rosterDT;
         private int _index;
         private bool _modified;
+        private List<CVolunteer> _volunteers = new List<CVolunteer>();
         
 
         public bool Modified
@@ -38,6 +39,8 @@ namespace OBVIVAN
             _modified = false;
             _index = inIndex;
             _rosterDT = inRosterDT;
+            _volunteers = colVolunteers;
+            dgVolunteerRoster.CellFormatting += DgVolunteerRosterCellFormatting;
 
             DataGridViewComboBoxColumn cmbVolunteerName = new DataGridViewComboBoxColumn();
             cmbVolunteerName.Name = "comboColumn";
@@ -157,17 +160,20 @@ namespace OBVIVAN
 
                 foreach (DataGridViewRow drvRow in dgVolunteerRoster.Rows) {
                     var comboBoxCell = (DataGridViewComboBoxCell)drvRow.Cells[0];
+                    // Mono's grid keeps the picked name as the cell value instead of the VolunteerID,
+                    // and the type name for a combo opened without a pick.
+                    CVolunteer picked = comboBoxCell.Value == null ? null : _volunteers.Find(v => comboBoxCell.Value.Equals(v.VolunteerID) || comboBoxCell.Value.Equals(v.VolunteerName));
 
                     // Rows with no volunteer picked, including the grid's trailing new row, have a
                     // null value and are not saved.
-                    if (comboBoxCell.Value != null) {
+                    if (picked != null) {
                         using (SqlCommand cmdDayRoster = new SqlCommand()) {
                             cmdDayRoster.Connection = CPOSConnection.DBConnection;
                             cmdDayRoster.CommandType = CommandType.Text;
                             cmdDayRoster.CommandText = "INSERT INTO VolunteerRoster (RosterDT, VolunteerID) VALUES (@Date, @VolunteerID)";
 
                             cmdDayRoster.Parameters.Add("@Date", SqlDbType.DateTime).Value = _rosterDT;
-                            cmdDayRoster.Parameters.Add("@VolunteerID", SqlDbType.Int).Value = comboBoxCell.Value;
+                            cmdDayRoster.Parameters.Add("@VolunteerID", SqlDbType.Int).Value = picked.VolunteerID;
 
                             try {
                                 cmdDayRoster.ExecuteNonQuery();
@@ -186,6 +192,19 @@ namespace OBVIVAN
                 //-------------------------------------
                 Cursor = Cursors.Default;
             }           
+        }
+
+        /// <summary>
+        /// Mono paints a combo cell's raw value, so a VolunteerID loaded from the roster is shown
+        /// as the volunteer's name here.
+        /// </summary>
+        private void DgVolunteerRosterCellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            CVolunteer volunteer = e.ColumnIndex == 0 && e.Value is int ? _volunteers.Find(v => v.VolunteerID == (int)e.Value) : null;
+            if (volunteer != null) {
+                e.Value = volunteer.VolunteerName;
+                e.FormattingApplied = true;
+            }
         }
 
         // To record if the grid has been modified use two separate events, as the 

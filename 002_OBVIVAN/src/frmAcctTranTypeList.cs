@@ -158,7 +158,7 @@ public class frmAcctTranTypeList : Form
         MaximizeBox = false;
         MinimizeBox = false;
         Name = "frmAcctTranTypeList";
-        StartPosition = FormStartPosition.CenterParent;
+        StartPosition = FormStartPosition.CenterScreen;
         Text = "Account Transaction Types";
         Load += frmAcctTranTypeList_Load;
         ResumeLayout(false);

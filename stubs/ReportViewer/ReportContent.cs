@@ -354,16 +354,18 @@ namespace Microsoft.Reporting.WinForms
 				}
 				for (int ri = 0; ri < t.Rows.Count; ri++)
 				{
-					if (y + rowH > bottom)
+					var row = t.Rows[ri];
+					// A multi-line value (an order label) makes its row as tall as its lines.
+					float rh = Math.Max(rowH, row.Select(v => ReportContent.Format(v).Split('\n').Length).DefaultIfEmpty(1).Max() * _body.GetHeight(g) + 2 * Pad);
+					if (y + rh > bottom)
 					{
 						NewPage();
 						Heading(t.Name + " (continued)");
 					}
 					float x = left;
-					var row = t.Rows[ri];
 					for (int c = 0; c < row.Length; c++)
 					{
-						var item = new Item { R = new RectangleF(x, y, widths[c], rowH), Font = _body, Cell = true, Right = t.Columns[c].IsNumeric };
+						var item = new Item { R = new RectangleF(x, y, widths[c], rh), Font = _body, Cell = true, Right = t.Columns[c].IsNumeric };
 						if (row[c] is Image img)
 							item.Image = img;
 						else
@@ -372,7 +374,7 @@ namespace Microsoft.Reporting.WinForms
 						x += widths[c];
 					}
 					RowPage[Tuple.Create(ti, ri)] = _pages.Count - 1;
-					y += rowH;
+					y += rh;
 				}
 				y += 12;
 			}

@@ -1073,6 +1073,7 @@ namespace OBVIVAN.Classes
                 {
                     functionSuccessStatus = false;
                     CLogger.AddErrorLog(ex);
+                    CProcessLog.AddLog(CProcessLog.enLogType.Error, ex.Message, "PeformSync");
                 }
                 finally
                 {

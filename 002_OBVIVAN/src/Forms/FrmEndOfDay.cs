@@ -90,7 +90,7 @@ namespace OBVIVAN.Forms
             MaximizeBox = false;
             MinimizeBox = false;
             Name = "FrmEndOfDay";
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             Text = "End Of Day Process";
             ResumeLayout(false);
         }

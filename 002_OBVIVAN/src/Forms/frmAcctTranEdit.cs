@@ -139,7 +139,7 @@ namespace OBVIVAN.Forms
             MaximizeBox = false;
             MinimizeBox = false;
             Name = "frmAcctTranEdit";
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             Text = "Account Transaction";
             Load += frmAcctTranEdit_Load;
             ResumeLayout(false);

@@ -62,7 +62,7 @@ namespace OBVIVAN.Forms
             MaximizeBox = false;
             MinimizeBox = false;
             Name = "frmLabelSelect";
-            StartPosition = FormStartPosition.CenterParent;
+            StartPosition = FormStartPosition.CenterScreen;
             Text = "Label Sheet";
             ResumeLayout(false);
         }

@@ -23,6 +23,8 @@ namespace OBVIVAN.Forms
         private void FrmProgressLoad(object sender, EventArgs e)
         {
             Application.DoEvents();
+            // Mono's LinkLabel draws text aligned any other way outside its bounds.
+            linkLabel.TextAlign = ContentAlignment.TopLeft;
             SetupListView();
             Application.DoEvents();
         }

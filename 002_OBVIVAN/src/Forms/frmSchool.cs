@@ -8,8 +8,8 @@ using System.Windows.Forms;
 namespace OBVIVAN.Forms
 {
     /// <summary>
-    /// Edit screen for one CSchool record. Save and Cancel both carry a DialogResult, so either
-    /// button closes the dialog, and FormClosing asks first while the modified flag is set.
+    /// Edit screen for one CSchool record. Save closes the dialog once it has saved, Cancel always
+    /// closes it, and FormClosing asks first while the modified flag is set.
     /// </summary>
     public class frmSchool : Form
     {
@@ -186,8 +186,8 @@ namespace OBVIVAN.Forms
         {
             if (oSchool == null) oSchool = new CSchool();
 
-            // When validation fails, nothing is copied or saved and the flag stays set. The
-            // button's DialogResult still starts a close, so the unsaved-changes prompt appears.
+            // When validation fails, nothing is copied or saved and the form stays open. The result
+            // is set here, not on the button: Mono closes (and asks) before running this handler.
             if (ValidateForm())
             {
                 oSchool.SchoolId = int.Parse(txtSchoolCode.Text);
@@ -210,6 +210,7 @@ namespace OBVIVAN.Forms
 
                 // Cleared only after a successful save, so closing afterwards does not prompt.
                 modified = false;
+                DialogResult = DialogResult.OK;
             }
         }
 
@@ -761,7 +762,6 @@ namespace OBVIVAN.Forms
             this.cmdSave.AllowDrop = true;
             this.cmdSave.AutoEllipsis = true;
             this.cmdSave.BackgroundImageLayout = ImageLayout.Zoom;
-            this.cmdSave.DialogResult = DialogResult.OK;
             this.cmdSave.Font = new Font("Verdana", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
             this.cmdSave.ImageKey = "Critical.bmp";
             this.cmdSave.Location = new Point(529, 507);
