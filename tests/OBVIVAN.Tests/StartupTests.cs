@@ -1,4 +1,5 @@
 using System;
+using System.Linq;
 using OBVIVAN.Models;
 using Xunit;
 
@@ -33,6 +34,22 @@ namespace OBVIVAN.Tests
             }
             Assert.True(id > 0);
             Assert.Equal(new Version(1, 0, 0, 0), CPOSUtils.GetDatabaseVersion());
+        }
+
+        [Fact]
+        public void EveryMappedEntityQueriesItsTable()
+        {
+            using (var context = new OBVIVANContext(CPOSConnection.ConnectionString))
+            {
+                foreach (var set in typeof(OBVIVANContext).GetProperties().Where(p => p.PropertyType.IsGenericType && p.PropertyType.GetGenericTypeDefinition() == typeof(System.Data.Entity.DbSet<>)
+                    && p.PropertyType.GetGenericArguments()[0].GetConstructor(Type.EmptyTypes) != null))
+                {
+                    // Every mapped column is read; DBVersion, which the program only adds to, has no
+                    // constructor to read rows with.
+                    var query = (IQueryable<object>)set.GetValue(context);
+                    query.Take(1).ToList();
+                }
+            }
         }
 
         [Fact]
