@@ -37,6 +37,27 @@ namespace OBVIVAN.Tests
         }
 
         [Fact]
+        public void BalanceChangeInACallersTransactionRollsBackAndCommits()
+        {
+            var student = new OBVIVAN.Classes.CStudent { FirstName = "Tran", Surname = "Test" };
+            student.Save();
+            foreach (bool commit in new[] { false, true })
+            {
+                using (var connection = new System.Data.SqlClient.SqlConnection(CPOSConnection.ConnectionString))
+                {
+                    connection.Open();
+                    var transaction = connection.BeginTransaction();
+                    // As the EFTPOS top-up does: the balance change joins the caller's transaction.
+                    student.UpdateAccountBalance(10m, OBVIVAN.Classes.CMealPeriod.enMealPeriod.AllDay, CShop.enShops.Canteen, OBVIVAN.Classes.CPaymentType.PaymentType.Eftpos, "REF", connection, transaction);
+                    if (commit) transaction.Commit(); else transaction.Rollback();
+                }
+                var reloaded = new OBVIVAN.Classes.CStudent(student.StudentID);
+                reloaded.Load();
+                Assert.Equal(commit ? 10m : 0m, reloaded.AccountBalance);
+            }
+        }
+
+        [Fact]
         public void EveryMappedEntityQueriesItsTable()
         {
             using (var context = new OBVIVANContext(CPOSConnection.ConnectionString))
