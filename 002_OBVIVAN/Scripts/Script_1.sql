@@ -1292,3 +1292,34 @@ SELECT CRC32(LOWER(c.TABLE_NAME)) AS id, c.COLUMN_NAME AS name, c.ORDINAL_POSITI
 FROM information_schema.COLUMNS c
 WHERE c.TABLE_SCHEMA = DATABASE()
 GO
+-- One row per live menu item with the columns the menu-item procedures return (all but
+-- ShowActive, which depends on the day asked for) and the ones they filter and sort on.
+CREATE OR REPLACE VIEW [vMenuItemRow] AS
+SELECT c.ShopID, m.MenuItemID, d.MenuItemDetID, m.MenuCategoryID, m.MenuSubCategoryID,
+       sc.MenuSubCategoryName, c.MenuCategorySequence, c.MenuTabID, m.ItemDescription, m.ItemBtnDesc,
+       m.ItemBtnOrder, m.ItemAmount, m.ItemCost, m.IsActive, m.IsFavourite,
+       d.IsAllWeek, d.IsMon, d.IsTue, d.IsWed, d.IsThu, d.IsFri, d.IsSat, d.IsSun, d.IsAllMealPeriods,
+       d.MealPeriod1_POS, d.MealPeriod2_POS, d.MealPeriod3_POS, d.MealPeriod4_POS,
+       d.MealPeriod1_WEB, d.MealPeriod2_WEB, d.MealPeriod3_WEB, d.MealPeriod4_WEB, d.IsShowOnWeb,
+       COALESCE(NULLIF(TRIM(d.BackColour), ''), c.BackColour, '') AS BackColour,
+       COALESCE(NULLIF(TRIM(d.ForeColour), ''), c.ForeColour, '') AS ForeColour,
+       c.MenuBtnWidth, c.MenuBtnHeight,
+       c.AcctAdjFee, m.SchoolGLSubAccNumber, d.MinOrderQty, d.OutOfStock, d.MaxDailyOrderQty,
+       COALESCE(CASE WHEN sc.OverrideCatColours = 1 THEN NULLIF(sc.BackColour, '') END,
+                NULLIF(TRIM(d.BackColour), ''), c.BackColour, '') AS SubCatBackColour,
+       COALESCE(CASE WHEN sc.OverrideCatColours = 1 THEN NULLIF(sc.ForeColour, '') END,
+                NULLIF(TRIM(d.ForeColour), ''), c.ForeColour, '') AS SubCatForeColour,
+       m.MenuItemCode, c.MenuCategoryDesc, IFNULL(sc.MenuSubCategorySequence, 0) AS MenuSubCategorySequence
+  FROM MenuItem m
+  JOIN MenuItemDet d ON d.MenuItemDetID = (SELECT MIN(d2.MenuItemDetID) FROM MenuItemDet d2 WHERE d2.MenuItemID = m.MenuItemID)
+  JOIN MenuCategory c ON c.MenuCategoryID = m.MenuCategoryID
+  LEFT JOIN MenuSubCategory sc ON sc.MenuSubCategoryID = m.MenuSubCategoryID
+ WHERE m.IsDeleted = 0 AND c.IsDeleted = 0
+GO
+-- Whether an item with these weekday flags is on sale on the date's weekday.
+CREATE OR REPLACE FUNCTION fIsOnDay(p_Date DATETIME(3), p_IsAllWeek INT, p_IsMon INT, p_IsTue INT, p_IsWed INT,
+    p_IsThu INT, p_IsFri INT, p_IsSat INT, p_IsSun INT) RETURNS TINYINT(1)
+DETERMINISTIC
+RETURN p_IsAllWeek = 1 OR CASE DAYOFWEEK(p_Date) WHEN 1 THEN p_IsSun WHEN 2 THEN p_IsMon WHEN 3 THEN p_IsTue
+           WHEN 4 THEN p_IsWed WHEN 5 THEN p_IsThu WHEN 6 THEN p_IsFri ELSE p_IsSat END = 1
+GO

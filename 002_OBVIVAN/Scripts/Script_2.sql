@@ -940,31 +940,10 @@ CREATE OR REPLACE PROCEDURE spGetMenuItemsByDay(p_ServingDate DATETIME(3))
 BEGIN
     -- Items on sale on the serving date's weekday.
     SET p_ServingDate = IFNULL(p_ServingDate, NOW(3));
-    SELECT c.ShopID, m.MenuItemID, d.MenuItemDetID, m.MenuCategoryID, m.MenuSubCategoryID,
-           sc.MenuSubCategoryName, c.MenuCategorySequence, c.MenuTabID, m.ItemDescription, m.ItemBtnDesc,
-           m.ItemBtnOrder, m.ItemAmount, m.ItemCost, m.IsActive, m.IsFavourite,
-           d.IsAllWeek, d.IsMon, d.IsTue, d.IsWed, d.IsThu, d.IsFri, d.IsSat, d.IsSun, d.IsAllMealPeriods,
-           d.MealPeriod1_POS, d.MealPeriod2_POS, d.MealPeriod3_POS, d.MealPeriod4_POS,
-           d.MealPeriod1_WEB, d.MealPeriod2_WEB, d.MealPeriod3_WEB, d.MealPeriod4_WEB, d.IsShowOnWeb,
-           COALESCE(NULLIF(TRIM(d.BackColour), ''), c.BackColour, '') AS BackColour,
-           COALESCE(NULLIF(TRIM(d.ForeColour), ''), c.ForeColour, '') AS ForeColour,
-           c.MenuBtnWidth, c.MenuBtnHeight,
-           fBit(m.IsActive = 1 AND d.OutOfStock = 0 AND (d.IsAllWeek = 1 OR CASE DAYOFWEEK(p_ServingDate) WHEN 1 THEN d.IsSun WHEN 2 THEN d.IsMon WHEN 3 THEN d.IsTue
-                WHEN 4 THEN d.IsWed WHEN 5 THEN d.IsThu WHEN 6 THEN d.IsFri ELSE d.IsSat END = 1)) AS ShowActive,
-           c.AcctAdjFee, m.SchoolGLSubAccNumber, d.MinOrderQty, d.OutOfStock, d.MaxDailyOrderQty,
-           COALESCE(CASE WHEN sc.OverrideCatColours = 1 THEN NULLIF(sc.BackColour, '') END,
-                    NULLIF(TRIM(d.BackColour), ''), c.BackColour, '') AS SubCatBackColour,
-           COALESCE(CASE WHEN sc.OverrideCatColours = 1 THEN NULLIF(sc.ForeColour, '') END,
-                    NULLIF(TRIM(d.ForeColour), ''), c.ForeColour, '') AS SubCatForeColour,
-           m.MenuItemCode
-      FROM MenuItem m
-      JOIN MenuItemDet d ON d.MenuItemDetID = (SELECT MIN(d2.MenuItemDetID) FROM MenuItemDet d2 WHERE d2.MenuItemID = m.MenuItemID)
-      JOIN MenuCategory c ON c.MenuCategoryID = m.MenuCategoryID
-      LEFT JOIN MenuSubCategory sc ON sc.MenuSubCategoryID = m.MenuSubCategoryID
-     WHERE m.IsDeleted = 0 AND c.IsDeleted = 0
-       AND m.IsActive = 1 AND (d.IsAllWeek = 1 OR CASE DAYOFWEEK(p_ServingDate) WHEN 1 THEN d.IsSun WHEN 2 THEN d.IsMon WHEN 3 THEN d.IsTue
-                WHEN 4 THEN d.IsWed WHEN 5 THEN d.IsThu WHEN 6 THEN d.IsFri ELSE d.IsSat END = 1)
-     ORDER BY c.MenuCategorySequence, c.MenuCategoryDesc, IFNULL(sc.MenuSubCategorySequence, 0), m.ItemBtnOrder, m.ItemDescription;
+    SELECT v.*, fBit(v.IsActive = 1 AND v.OutOfStock = 0 AND fIsOnDay(p_ServingDate, v.IsAllWeek, v.IsMon, v.IsTue, v.IsWed, v.IsThu, v.IsFri, v.IsSat, v.IsSun)) AS ShowActive
+      FROM vMenuItemRow v
+     WHERE v.IsActive = 1 AND fIsOnDay(p_ServingDate, v.IsAllWeek, v.IsMon, v.IsTue, v.IsWed, v.IsThu, v.IsFri, v.IsSat, v.IsSun)
+     ORDER BY v.MenuCategorySequence, v.MenuCategoryDesc, v.MenuSubCategorySequence, v.ItemBtnOrder, v.ItemDescription;
 END
 GO
 
@@ -973,92 +952,31 @@ BEGIN
     -- Items on sale on the serving date's weekday and in the meal period (POS flags).
     SET p_ServingDate = IFNULL(p_ServingDate, NOW(3));
     SET p_MealPeriodID = IFNULL(p_MealPeriodID, 0);
-    SELECT c.ShopID, m.MenuItemID, d.MenuItemDetID, m.MenuCategoryID, m.MenuSubCategoryID,
-           sc.MenuSubCategoryName, c.MenuCategorySequence, c.MenuTabID, m.ItemDescription, m.ItemBtnDesc,
-           m.ItemBtnOrder, m.ItemAmount, m.ItemCost, m.IsActive, m.IsFavourite,
-           d.IsAllWeek, d.IsMon, d.IsTue, d.IsWed, d.IsThu, d.IsFri, d.IsSat, d.IsSun, d.IsAllMealPeriods,
-           d.MealPeriod1_POS, d.MealPeriod2_POS, d.MealPeriod3_POS, d.MealPeriod4_POS,
-           d.MealPeriod1_WEB, d.MealPeriod2_WEB, d.MealPeriod3_WEB, d.MealPeriod4_WEB, d.IsShowOnWeb,
-           COALESCE(NULLIF(TRIM(d.BackColour), ''), c.BackColour, '') AS BackColour,
-           COALESCE(NULLIF(TRIM(d.ForeColour), ''), c.ForeColour, '') AS ForeColour,
-           c.MenuBtnWidth, c.MenuBtnHeight,
-           fBit(m.IsActive = 1 AND d.OutOfStock = 0 AND (d.IsAllWeek = 1 OR CASE DAYOFWEEK(p_ServingDate) WHEN 1 THEN d.IsSun WHEN 2 THEN d.IsMon WHEN 3 THEN d.IsTue
-                WHEN 4 THEN d.IsWed WHEN 5 THEN d.IsThu WHEN 6 THEN d.IsFri ELSE d.IsSat END = 1)) AS ShowActive,
-           c.AcctAdjFee, m.SchoolGLSubAccNumber, d.MinOrderQty, d.OutOfStock, d.MaxDailyOrderQty,
-           COALESCE(CASE WHEN sc.OverrideCatColours = 1 THEN NULLIF(sc.BackColour, '') END,
-                    NULLIF(TRIM(d.BackColour), ''), c.BackColour, '') AS SubCatBackColour,
-           COALESCE(CASE WHEN sc.OverrideCatColours = 1 THEN NULLIF(sc.ForeColour, '') END,
-                    NULLIF(TRIM(d.ForeColour), ''), c.ForeColour, '') AS SubCatForeColour,
-           m.MenuItemCode
-      FROM MenuItem m
-      JOIN MenuItemDet d ON d.MenuItemDetID = (SELECT MIN(d2.MenuItemDetID) FROM MenuItemDet d2 WHERE d2.MenuItemID = m.MenuItemID)
-      JOIN MenuCategory c ON c.MenuCategoryID = m.MenuCategoryID
-      LEFT JOIN MenuSubCategory sc ON sc.MenuSubCategoryID = m.MenuSubCategoryID
-     WHERE m.IsDeleted = 0 AND c.IsDeleted = 0
-       AND m.IsActive = 1 AND (d.IsAllWeek = 1 OR CASE DAYOFWEEK(p_ServingDate) WHEN 1 THEN d.IsSun WHEN 2 THEN d.IsMon WHEN 3 THEN d.IsTue
-                WHEN 4 THEN d.IsWed WHEN 5 THEN d.IsThu WHEN 6 THEN d.IsFri ELSE d.IsSat END = 1)
-       AND (d.IsAllMealPeriods = 1 OR CASE p_MealPeriodID WHEN 1 THEN d.MealPeriod1_POS WHEN 2 THEN d.MealPeriod2_POS
-                WHEN 3 THEN d.MealPeriod3_POS WHEN 4 THEN d.MealPeriod4_POS ELSE 1 END = 1)
-     ORDER BY c.MenuCategorySequence, c.MenuCategoryDesc, IFNULL(sc.MenuSubCategorySequence, 0), m.ItemBtnOrder, m.ItemDescription;
+    SELECT v.*, fBit(v.IsActive = 1 AND v.OutOfStock = 0 AND fIsOnDay(p_ServingDate, v.IsAllWeek, v.IsMon, v.IsTue, v.IsWed, v.IsThu, v.IsFri, v.IsSat, v.IsSun)) AS ShowActive
+      FROM vMenuItemRow v
+     WHERE v.IsActive = 1 AND fIsOnDay(p_ServingDate, v.IsAllWeek, v.IsMon, v.IsTue, v.IsWed, v.IsThu, v.IsFri, v.IsSat, v.IsSun)
+       AND (v.IsAllMealPeriods = 1 OR CASE p_MealPeriodID WHEN 1 THEN v.MealPeriod1_POS WHEN 2 THEN v.MealPeriod2_POS
+                WHEN 3 THEN v.MealPeriod3_POS WHEN 4 THEN v.MealPeriod4_POS ELSE 1 END = 1)
+     ORDER BY v.MenuCategorySequence, v.MenuCategoryDesc, v.MenuSubCategorySequence, v.ItemBtnOrder, v.ItemDescription;
 END
 GO
 
 CREATE OR REPLACE PROCEDURE spGetMenuItemsByMenuCategory(p_MenuCategoryID INT)
 BEGIN
     -- Every live item of the category; ShowActive says whether it is on sale today.
-    SELECT c.ShopID, m.MenuItemID, d.MenuItemDetID, m.MenuCategoryID, m.MenuSubCategoryID,
-           sc.MenuSubCategoryName, c.MenuCategorySequence, c.MenuTabID, m.ItemDescription, m.ItemBtnDesc,
-           m.ItemBtnOrder, m.ItemAmount, m.ItemCost, m.IsActive, m.IsFavourite,
-           d.IsAllWeek, d.IsMon, d.IsTue, d.IsWed, d.IsThu, d.IsFri, d.IsSat, d.IsSun, d.IsAllMealPeriods,
-           d.MealPeriod1_POS, d.MealPeriod2_POS, d.MealPeriod3_POS, d.MealPeriod4_POS,
-           d.MealPeriod1_WEB, d.MealPeriod2_WEB, d.MealPeriod3_WEB, d.MealPeriod4_WEB, d.IsShowOnWeb,
-           COALESCE(NULLIF(TRIM(d.BackColour), ''), c.BackColour, '') AS BackColour,
-           COALESCE(NULLIF(TRIM(d.ForeColour), ''), c.ForeColour, '') AS ForeColour,
-           c.MenuBtnWidth, c.MenuBtnHeight,
-           fBit(m.IsActive = 1 AND d.OutOfStock = 0 AND (d.IsAllWeek = 1 OR CASE DAYOFWEEK(NOW()) WHEN 1 THEN d.IsSun WHEN 2 THEN d.IsMon WHEN 3 THEN d.IsTue
-                WHEN 4 THEN d.IsWed WHEN 5 THEN d.IsThu WHEN 6 THEN d.IsFri ELSE d.IsSat END = 1)) AS ShowActive,
-           c.AcctAdjFee, m.SchoolGLSubAccNumber, d.MinOrderQty, d.OutOfStock, d.MaxDailyOrderQty,
-           COALESCE(CASE WHEN sc.OverrideCatColours = 1 THEN NULLIF(sc.BackColour, '') END,
-                    NULLIF(TRIM(d.BackColour), ''), c.BackColour, '') AS SubCatBackColour,
-           COALESCE(CASE WHEN sc.OverrideCatColours = 1 THEN NULLIF(sc.ForeColour, '') END,
-                    NULLIF(TRIM(d.ForeColour), ''), c.ForeColour, '') AS SubCatForeColour,
-           m.MenuItemCode
-      FROM MenuItem m
-      JOIN MenuItemDet d ON d.MenuItemDetID = (SELECT MIN(d2.MenuItemDetID) FROM MenuItemDet d2 WHERE d2.MenuItemID = m.MenuItemID)
-      JOIN MenuCategory c ON c.MenuCategoryID = m.MenuCategoryID
-      LEFT JOIN MenuSubCategory sc ON sc.MenuSubCategoryID = m.MenuSubCategoryID
-     WHERE m.IsDeleted = 0 AND c.IsDeleted = 0
-       AND m.MenuCategoryID = p_MenuCategoryID
-     ORDER BY c.MenuCategorySequence, c.MenuCategoryDesc, IFNULL(sc.MenuSubCategorySequence, 0), m.ItemBtnOrder, m.ItemDescription;
+    SELECT v.*, fBit(v.IsActive = 1 AND v.OutOfStock = 0 AND fIsOnDay(NOW(), v.IsAllWeek, v.IsMon, v.IsTue, v.IsWed, v.IsThu, v.IsFri, v.IsSat, v.IsSun)) AS ShowActive
+      FROM vMenuItemRow v
+     WHERE v.MenuCategoryID = p_MenuCategoryID
+     ORDER BY v.MenuCategorySequence, v.MenuCategoryDesc, v.MenuSubCategorySequence, v.ItemBtnOrder, v.ItemDescription;
 END
 GO
 
 CREATE OR REPLACE PROCEDURE spGetMenuItemsBySubCategory(p_MenuSubCategoryID INT)
 BEGIN
-    SELECT c.ShopID, m.MenuItemID, d.MenuItemDetID, m.MenuCategoryID, m.MenuSubCategoryID,
-           sc.MenuSubCategoryName, c.MenuCategorySequence, c.MenuTabID, m.ItemDescription, m.ItemBtnDesc,
-           m.ItemBtnOrder, m.ItemAmount, m.ItemCost, m.IsActive, m.IsFavourite,
-           d.IsAllWeek, d.IsMon, d.IsTue, d.IsWed, d.IsThu, d.IsFri, d.IsSat, d.IsSun, d.IsAllMealPeriods,
-           d.MealPeriod1_POS, d.MealPeriod2_POS, d.MealPeriod3_POS, d.MealPeriod4_POS,
-           d.MealPeriod1_WEB, d.MealPeriod2_WEB, d.MealPeriod3_WEB, d.MealPeriod4_WEB, d.IsShowOnWeb,
-           COALESCE(NULLIF(TRIM(d.BackColour), ''), c.BackColour, '') AS BackColour,
-           COALESCE(NULLIF(TRIM(d.ForeColour), ''), c.ForeColour, '') AS ForeColour,
-           c.MenuBtnWidth, c.MenuBtnHeight,
-           fBit(m.IsActive = 1 AND d.OutOfStock = 0 AND (d.IsAllWeek = 1 OR CASE DAYOFWEEK(NOW()) WHEN 1 THEN d.IsSun WHEN 2 THEN d.IsMon WHEN 3 THEN d.IsTue
-                WHEN 4 THEN d.IsWed WHEN 5 THEN d.IsThu WHEN 6 THEN d.IsFri ELSE d.IsSat END = 1)) AS ShowActive,
-           c.AcctAdjFee, m.SchoolGLSubAccNumber, d.MinOrderQty, d.OutOfStock, d.MaxDailyOrderQty,
-           COALESCE(CASE WHEN sc.OverrideCatColours = 1 THEN NULLIF(sc.BackColour, '') END,
-                    NULLIF(TRIM(d.BackColour), ''), c.BackColour, '') AS SubCatBackColour,
-           COALESCE(CASE WHEN sc.OverrideCatColours = 1 THEN NULLIF(sc.ForeColour, '') END,
-                    NULLIF(TRIM(d.ForeColour), ''), c.ForeColour, '') AS SubCatForeColour,
-           m.MenuItemCode
-      FROM MenuItem m
-      JOIN MenuItemDet d ON d.MenuItemDetID = (SELECT MIN(d2.MenuItemDetID) FROM MenuItemDet d2 WHERE d2.MenuItemID = m.MenuItemID)
-      JOIN MenuCategory c ON c.MenuCategoryID = m.MenuCategoryID
-      LEFT JOIN MenuSubCategory sc ON sc.MenuSubCategoryID = m.MenuSubCategoryID
-     WHERE m.IsDeleted = 0 AND c.IsDeleted = 0
-       AND m.MenuSubCategoryID = p_MenuSubCategoryID
-     ORDER BY c.MenuCategorySequence, c.MenuCategoryDesc, IFNULL(sc.MenuSubCategorySequence, 0), m.ItemBtnOrder, m.ItemDescription;
+    SELECT v.*, fBit(v.IsActive = 1 AND v.OutOfStock = 0 AND fIsOnDay(NOW(), v.IsAllWeek, v.IsMon, v.IsTue, v.IsWed, v.IsThu, v.IsFri, v.IsSat, v.IsSun)) AS ShowActive
+      FROM vMenuItemRow v
+     WHERE v.MenuSubCategoryID = p_MenuSubCategoryID
+     ORDER BY v.MenuCategorySequence, v.MenuCategoryDesc, v.MenuSubCategorySequence, v.ItemBtnOrder, v.ItemDescription;
 END
 GO
 
