@@ -9,7 +9,7 @@ exe_dir="$here/002_OBVIVAN/bin/Debug/net48"
 "$here/tools/services-up.sh"
 config="$exe_dir/Configuration/OBVIVANConfig.xml"
 if [ ! -f "$config" ]; then
-  mkdir -p "$(dirname "$config")" "${OBVIVAN_DATA:-$HOME/.obvivan}/Backups"
+  mkdir -p "$(dirname "$config")" "${OBVIVAN_DATA:-$HOME/.obvivan}/Backups" "${OBVIVAN_DATA:-$HOME/.obvivan}/Updates"
   item() { printf '  <ConfigurationItem Name="%s">\n    <Value>%s</Value>\n    <Encryption>false</Encryption>\n  </ConfigurationItem>\n' "$1" "$2"; }
   {
     echo '<?xml version="1.0" encoding="utf-8"?>'
@@ -20,6 +20,7 @@ if [ ! -f "$config" ]; then
     item DBPassword "${OBVIVAN_DB_PASSWORD:-obvivan}"
     item MasterUnit 1
     item BackupPath "${OBVIVAN_DATA:-$HOME/.obvivan}/Backups/"
+    item UpdatePath "${OBVIVAN_DATA:-$HOME/.obvivan}/Updates/"
     item URL_MMWebServices "http://127.0.0.1:8085/ServiceCenter/ServiceCenter.asmx"
     item URL_MMDBBackup "http://127.0.0.1:8085/POSBackup/Service1.asmx"
     item URL_POSUpdate "http://127.0.0.1:8085/POSUpdates/POSUpdateService.asmx"

@@ -45,9 +45,8 @@ BEGIN
         END WHILE;
         UPDATE MenuItem SET MenuItemCode = v_Code WHERE MenuItemID = p_MenuItemId;
     END IF;
-    IF v_Code IS NOT NULL THEN
-        SELECT CAST(v_Code AS CHAR(50)) AS BarCode;
-    END IF;
+    -- One result set always, with no row when there is no code (the caller reads no rows as failure).
+    SELECT CAST(v_Code AS CHAR(50)) AS BarCode FROM DUAL WHERE v_Code IS NOT NULL;
 END
 GO
 

@@ -111,6 +111,11 @@ namespace OBVIVAN
             set { overrideCatColours = value; }
         }
 
+        public override string ToString()
+        {
+            return this.MenuSubCategoryName;
+        }
+
         /// <summary>
         /// Returns the subcategories of one category, in the order the procedure returns them. Only
         /// ID, school, category, sequence and name are filled in; colours stay at their defaults

@@ -152,7 +152,7 @@ namespace OBVIVAN
 							scanSerialPort.DtrEnable = true;
 							scanSerialPort.Handshake = Handshake.None;
 							scanSerialPort.RtsEnable = true;
-							scanSerialPort.ParityReplace = 63;
+							SetParityReplace();
 							// The port is opened only when the shared flag says it is free.
 							// Otherwise it stays closed and the check below leaves scanning off.
 							if (!Globals.IsSerialPortInUse)
@@ -321,6 +321,21 @@ namespace OBVIVAN
 			}
 		}
 
+		/// <summary>
+		/// Replaces bytes with parity errors by '?'. Mono's SerialPort has no such setting and
+		/// throws NotImplementedException, so there it is skipped.
+		/// </summary>
+		private void SetParityReplace()
+		{
+			try
+			{
+				scanSerialPort.ParityReplace = 63;
+			}
+			catch (NotImplementedException)
+			{
+			}
+		}
+
 		private void ScanSerialPortErrorReceived(object sender, SerialErrorReceivedEventArgs e)
 		{
 		}
@@ -348,7 +363,7 @@ namespace OBVIVAN
 					scanSerialPort.DtrEnable = true;
 					scanSerialPort.Handshake = Handshake.None;
 					scanSerialPort.RtsEnable = true;
-					scanSerialPort.ParityReplace = 63;
+					SetParityReplace();
 					// Here, available means Open succeeds with the current settings. The port is
 					// closed again before returning, so a true result does not keep it reserved.
 					scanSerialPort.Open();

@@ -1521,6 +1521,16 @@ namespace OBVIVAN
 
         private void cmdSendMenuMealDet_Click(object sender, System.EventArgs e)
         {
+            lvProcess.Items.Clear();
+            if (MMWebInterface.LoggedIn == false)
+            {
+                MMWebInterface.ServiceCentreLogin();
+            }
+
+            if (MMWebInterface.LoggedIn == true)
+            {
+                this.MMWebInterface.SyncMealPeriods(0);
+            }
         }
 
         private void StepCompletedHandler(object src, CEventArgs e)

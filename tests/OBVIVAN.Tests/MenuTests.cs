@@ -2,7 +2,9 @@ using System;
 using System.Data.SqlClient;
 using System.Globalization;
 using System.Linq;
+using System.Reflection;
 using OBVIVAN.Classes;
+using OBVIVAN.Forms;
 using OBVIVAN.Models;
 using Xunit;
 
@@ -103,6 +105,17 @@ namespace OBVIVAN.Tests
             {
                 string code = context.Database.SqlQuery<string>("exec spCreateBarCodeForMenuItem @MenuItemId", new SqlParameter("MenuItemId", water.MenuItemId)).Single();
                 Assert.Equal(code, new CMenuItem(water.MenuItemId).MenuItemCode);
+            }
+        }
+
+        [Fact]
+        public void GeneratingABarcodeBeforeTheFirstSaveGivesNoCode()
+        {
+            // Generate on a new item asks for item 0; btnGenerate_Click reports an empty code as failure.
+            using (var editor = new frmMenuItemEdit(new CMenuItem(CShop.enShops.Canteen)))
+            {
+                MethodInfo generate = typeof(frmMenuItemEdit).GetMethod("GenerateBarCode", BindingFlags.Instance | BindingFlags.NonPublic);
+                Assert.Equal("", generate.Invoke(editor, new object[] { 0 }));
             }
         }
 

@@ -1357,7 +1357,7 @@ namespace OBVIVAN.Classes
         /// </summary>
         /// <param name="stepNumber"></param>
         /// <returns></returns>
-        private bool SyncMealPeriods(int stepNumber)
+        public bool SyncMealPeriods(int stepNumber)
         {
             bool success = false;
             try

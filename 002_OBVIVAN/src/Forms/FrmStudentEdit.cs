@@ -392,7 +392,7 @@ namespace OBVIVAN.Forms
                 // again. Without it, an item added directly to the bound collection may not
                 // appear.
                 this.lbBannedItems.DataSource = null;
-                this.lbBannedItems.DataSource = this._oStudent.BannedItems;
+                this.lbBannedItems.DataSource = new List<CMenuItem>(this._oStudent.BannedItems);
                 this.lbBannedItems.DisplayMember = "ItemDescription";
                 this.lbBannedItems.ValueMember = "MenuItemID";
                 this.lbBannedItems.Refresh();
@@ -415,7 +415,7 @@ namespace OBVIVAN.Forms
                         int intIndex = this._oStudent.BannedItems.IndexOf(oCheckItem);
                         this._oStudent.BannedItems.RemoveAt(intIndex);
                         this.lbBannedItems.DataSource = null;
-                        this.lbBannedItems.DataSource = this._oStudent.BannedItems;
+                        this.lbBannedItems.DataSource = new List<CMenuItem>(this._oStudent.BannedItems);
                         this.lbBannedItems.DisplayMember = "ItemDescription";
                         this.lbBannedItems.ValueMember = "MenuItemID";
                         this.lbBannedItems.Refresh();

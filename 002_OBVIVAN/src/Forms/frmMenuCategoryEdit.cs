@@ -152,7 +152,7 @@ namespace OBVIVAN.Forms
                 return false;
             }
 
-            if (!int.TryParse(this.txtCategorySequence.Text, out intSequence)) {
+            if (!int.TryParse(this.txtPreorderDays.Text, out intSequence)) {
                 CPOSConfig.MessageBox("Menu Preorder Days is not a valid number", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok, 0);
                 this.txtPreorderDays.Text = "";
                 this.txtPreorderDays.Focus();
