@@ -37,6 +37,7 @@ namespace OBVIVAN.Forms
             }
             this.txtItemCategoryDesc.Text = this.menuCategory.MenuCategoryDesc;
             this.txtCategorySequence.Text = this.menuCategory.MenuCategorySequence.ToString();
+            this.txtPreorderDays.Text = this.menuCategory.PreorderDays.ToString();
             this.chkPrintLabels.Checked = this.menuCategory.PrintLabels;
 
             System.Drawing.ColorConverter converter = new System.Drawing.ColorConverter();
