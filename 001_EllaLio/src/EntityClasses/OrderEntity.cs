@@ -662,7 +662,7 @@ namespace EllaLio.EntityClasses
 		public static IPrefetchPathElement2 PrefetchPathStudent
 		{
 			// Index 0 relies on GetRelationsForField("Student") returning exactly one relation.
-			get { return new PrefetchPathElement2(new EntityCollection<StudentEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EllaLio.FactoryClasses.StudentEntityFactory))), (IEntityRelation)GetRelationsForField("Student")[0], (int)EllaLio.EntityType.OrderEntity, (int)EllaLio.EntityType.StudentEntity, 0, null, null, null, null, "Student", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.OneToOne); }
+			get { return new PrefetchPathElement2(new EntityCollection<StudentEntity>(EntityFactoryCache2.GetEntityFactory(typeof(EllaLio.FactoryClasses.StudentEntityFactory))), (IEntityRelation)GetRelationsForField("Student")[0], (int)EllaLio.EntityType.OrderEntity, (int)EllaLio.EntityType.StudentEntity, 0, null, null, null, null, "Student", SD.LLBLGen.Pro.ORMSupportClasses.RelationType.ManyToOne); }
 		}
 
 		/// <summary>Gets the custom properties for this entity type</summary>
