@@ -28,8 +28,7 @@ namespace OBVIVAN
         }
 
         /// <summary>
-        /// The name stays null here, so setting AccountTransactionTypeGroupName before Load throws,
-        /// because the setter trims the current value.
+        /// The name stays null here until Load or AccountTransactionTypeGroupName sets it.
         /// </summary>
         public CAcctTranTypeGroup(int id)
         {
@@ -52,10 +51,10 @@ namespace OBVIVAN
         public string AccountTransactionTypeGroupName
         {
             get { return accountTransactionTypeGroupName; }
-            // A value that differs only in spaces is ignored, and a null value throws.
+            // A value that differs only in spaces is ignored, and null is compared as empty.
             set
             {
-                if (accountTransactionTypeGroupName.Trim() != value.Trim())
+                if ((accountTransactionTypeGroupName ?? "").Trim() != (value ?? "").Trim())
                 {
                     accountTransactionTypeGroupName = value;
                 }
