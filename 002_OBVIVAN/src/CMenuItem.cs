@@ -707,7 +707,7 @@ namespace OBVIVAN
                         // For a meal, MealItems is replaced with a new list instance, so a
                         // reference taken before Load no longer sees the components. For an item
                         // that is not a meal, the existing list is kept.
-                        if (_isMeal) _colMealItems = GetMealItems(out _totalMealAmount);
+                        if (_isMeal) { _colMealItems = GetMealItems(out _totalMealAmount); TotalMealAmount = _totalMealAmount; }
 
                         // This call sits inside the try, so its CPOSException is logged here
                         // rather than thrown to the caller.
@@ -1145,6 +1145,7 @@ namespace OBVIVAN
                             {
                                 StockItemDetID = (int)dr[stockItemDetId],
                                 MenuItemID = (int)dr[menuItemId],
+                                StockItemID = (int)dr[stockItemId],
                                 DetQty = (int)dr[qty],
                                 ItemCost = (decimal)dr[itemCost],
                                 ItemUnits = dr[unitType].ToString(),
