@@ -150,7 +150,7 @@ namespace OBVIVAN
                     }
                     finally
                     {
-                        if (selectCommand.Connection.State == System.Data.ConnectionState.Open) { selectCommand.Connection.Close(); };
+                        if (connection.State == System.Data.ConnectionState.Open) { connection.Close(); };
                     }
                 }
             }
