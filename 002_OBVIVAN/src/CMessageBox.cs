@@ -347,6 +347,7 @@ namespace OBVIVAN
         {
           timer.Elapsed += OnTimedEvent;
           timer.Interval = 1000;
+          timer.SynchronizingObject = this;
 
           _timeoutPeriod = timeout;
           _timeout = 0;
@@ -376,6 +377,11 @@ namespace OBVIVAN
       {
         Application.DoEvents();
         return DynaWindowButton.Abort;
+      }
+      finally
+      {
+        timer.Stop();
+        timer.Dispose();
       }
 
       Application.DoEvents();
