@@ -1045,18 +1045,30 @@ namespace OBVIVAN
                             & string.Compare(expression.Substring(idx, delimiter.Length), delimiter)
                             == 0)
                     {
-                        lList.Add(expression.Substring(startIndex + 1, idx - startIndex - 2));
+                        lList.Add(TrimQualifier(expression.Substring(startIndex, idx - startIndex), qualifier));
                         startIndex = idx + 1;
                     }
                 }
             }
             if (startIndex < expression.Length)
             {
-                lList.Add(expression.Substring(startIndex, expression.Length - startIndex));
+                lList.Add(TrimQualifier(expression.Substring(startIndex, expression.Length - startIndex), qualifier));
             }
             var lResult = new string[lList.Count];
             lList.CopyTo(lResult);
             return lResult;
+        }
+
+        private static string TrimQualifier(string field, string qualifier)
+        {
+            if (!string.IsNullOrEmpty(qualifier)
+                && field.Length >= 2 * qualifier.Length
+                && field.StartsWith(qualifier, StringComparison.Ordinal)
+                && field.EndsWith(qualifier, StringComparison.Ordinal))
+            {
+                return field.Substring(qualifier.Length, field.Length - 2 * qualifier.Length);
+            }
+            return field;
         }
 
         public static DynaWindowButton MessageBox(string message,
