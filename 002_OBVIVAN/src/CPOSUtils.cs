@@ -334,7 +334,7 @@ namespace OBVIVAN
         {
             var result = "";
             if(param != null)
-                result = param.Substring(startIndex, length);
+                result = param.Substring(startIndex, Math.Min(length, param.Length - startIndex));
             return result;
         }//Mid
 
@@ -575,9 +575,9 @@ namespace OBVIVAN
 
                     System.Net.ServicePointManager.Expect100Continue = false;
                     fileTransfer.UploadFileToWeb();
+                    // True only when an archive was made and uploaded.
+                    bRet = true;
                 }
-                // True even when no archive was made and nothing was uploaded.
-                bRet = true;
             }
             catch (Exception ex)
             {
