@@ -89,30 +89,29 @@ namespace OBVIVAN
 
                     // CloseConnection closes the shared connection when the reader closes, so each
                     // report call reopens it through CPOSConnection.
-                    SqlDataReader myReader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
-                    if (myReader.HasRows)
+                    using (SqlDataReader myReader = cmd.ExecuteReader(CommandBehavior.CloseConnection))
                     {
-                        while (myReader.Read())
+                        if (myReader.HasRows)
                         {
-                            CRptSalesByPaymentType item = new CRptSalesByPaymentType();
+                            while (myReader.Read())
+                            {
+                                CRptSalesByPaymentType item = new CRptSalesByPaymentType();
 
-                            // A null transaction date becomes the current time, so such rows sort
-                            // and group as if they happened now.
-                            item.TransactionDt = myReader["TransactionDT"] == DBNull.Value ? DateTime.Now : (DateTime)myReader["TransactionDT"];
-                            // Null amounts read as zero; any other non-decimal column type throws
-                            // an InvalidCastException and ends the list early.
-                            item.Account = myReader["Account"] == DBNull.Value ? 0 : (decimal)myReader["Account"];
-                            item.Cash = myReader["Cash"] == DBNull.Value ? 0 : (decimal)myReader["Cash"];
-                            item.Voucher = myReader["Voucher"] == DBNull.Value ? 0 : (decimal)myReader["Voucher"];
-                            item.Eftpos = myReader["Eftpos"] == DBNull.Value ? 0 : (decimal)myReader["Eftpos"];
-                            item.Total = myReader["Total"] == DBNull.Value ? 0 : (decimal)myReader["Total"];
+                                // A null transaction date becomes the current time, so such rows sort
+                                // and group as if they happened now.
+                                item.TransactionDt = myReader["TransactionDT"] == DBNull.Value ? DateTime.Now : (DateTime)myReader["TransactionDT"];
+                                // Null amounts read as zero; any other non-decimal column type throws
+                                // an InvalidCastException and ends the list early.
+                                item.Account = myReader["Account"] == DBNull.Value ? 0 : (decimal)myReader["Account"];
+                                item.Cash = myReader["Cash"] == DBNull.Value ? 0 : (decimal)myReader["Cash"];
+                                item.Voucher = myReader["Voucher"] == DBNull.Value ? 0 : (decimal)myReader["Voucher"];
+                                item.Eftpos = myReader["Eftpos"] == DBNull.Value ? 0 : (decimal)myReader["Eftpos"];
+                                item.Total = myReader["Total"] == DBNull.Value ? 0 : (decimal)myReader["Total"];
 
-                            list.Add(item);
+                                list.Add(item);
+                            }
                         }
                     }
-                    // Only reached on success; if the loop throws, the reader is never closed, and
-                    // neither is the connection it owns.
-                    myReader.Close();
                 }
             }
             catch (Exception err)
