@@ -71,12 +71,12 @@ namespace OBVIVAN
         #endregion
 
         /// <summary>
-        /// Unlike the other overloads, this one ignores inShopId, so ShopID stays at this machine's
-        /// shop from the base constructor.
+        /// Like the other overloads, this one sets ShopID from inShopId.
         /// </summary>
         public CTransaction(CTransaction.EnTransactionType aTransactionTypeId, int aStudentId, int aAccountId, CMealPeriod.enMealPeriod aMealPeriodId, int aOrderId, decimal aTransactionAmt, CShop.enShops inShopId)
             : this()
         {
+            ShopID = inShopId;
             TransactionTypeId = aTransactionTypeId;
             StudentID = aStudentId;
             AccountID = aAccountId;
@@ -485,6 +485,10 @@ namespace OBVIVAN
                         TransferDate = CReaderUtil.GetReaderDateTime(reader, "TransferDT");
                         PaymentType = (CPaymentType.PaymentType)Enum.Parse(typeof(CPaymentType.PaymentType), CReaderUtil.GetReaderString(reader, "PaymentType"));
                         TenderedAmt = CReaderUtil.GetReaderDecimal(reader, "TenderedAmt");
+                        _transactionAmt = CReaderUtil.GetReaderDecimal(reader, "TransactionAmt");
+                        ChangeAmt = CReaderUtil.GetReaderDecimal(reader, "ChangeAmt");
+                        ShopID = (CShop.enShops) CReaderUtil.GetReaderInt(reader, "ShopID");
+                        CashOrderStatus = CReaderUtil.GetReaderString(reader, "CashOrderStatus");
                         TransactionRef = CReaderUtil.GetReaderString(reader, "TransactionRef");
                         // A freshly loaded transaction is clean, so TransactionAmt returns the
                         // stored value rather than summing an empty list of item lines.
@@ -1044,6 +1048,7 @@ namespace OBVIVAN
                             returnVal.Add(tempVal);
                         }
                     }
+                    reader.Close();
                 }
             }
             catch (SqlException e)
@@ -1362,15 +1367,15 @@ namespace OBVIVAN
 
                     // Refundable means no POSTransaction row yet carries this transaction's id in
                     // TransactionRef; once a refund row records it there, a second refund is
-                    // refused. The int id is compared against the TransactionRef column, so the
-                    // match relies on SQL Server converting between the two types.
+                    // refused. The id is passed as text, so it is compared with the TransactionRef
+                    // column as a string and no column value is converted to int.
                     cmd.CommandText = @"SELECT CAST(  
                                             CASE WHEN NOT EXISTS(SELECT 1 FROM POSTransaction WHERE TransactionRef = @value) 
                                                  THEN 1 
                                                  ELSE 0 
                                             END AS BIT); ";
 
-                    cmd.Parameters.AddWithValue("@Value", transactionId);
+                    cmd.Parameters.Add("@Value", SqlDbType.VarChar, 16).Value = transactionId.ToString();
                     // The query always yields exactly one BIT row, which ADO.NET returns as a
                     // bool, so the cast does not meet null here.
                     return (bool)cmd.ExecuteScalar();   
