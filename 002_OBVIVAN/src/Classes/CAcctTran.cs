@@ -367,7 +367,7 @@ namespace OBVIVAN.Classes
 
         }
         /// <summary>
-        /// The form edits this object directly. True means the user pressed OK, not that the save
+        /// The form edits this object directly. True means the user pressed OK and the save
         /// worked.
         /// </summary>
         public bool Edit()
@@ -381,8 +381,8 @@ namespace OBVIVAN.Classes
                     try
                     {
                         // Save catches its own errors and returns false, so these handlers do not
-                        // see database failures and the returned flag is ignored.
-                        this.Save();
+                        // see database failures; the returned flag is passed back to the caller.
+                        rtnValue = this.Save();
                     }
                     catch (SqlException sqlExcept)
                     {
@@ -397,7 +397,10 @@ namespace OBVIVAN.Classes
                         CPOSConfig.MessageBox(excep.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                     }
 
-                    rtnValue = true;
+                    if (!rtnValue)
+                    {
+                        CPOSConfig.MessageBox("Error saving Account Transaction.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                    }
 
                 }
             }
