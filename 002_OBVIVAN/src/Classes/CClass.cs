@@ -442,6 +442,8 @@ namespace OBVIVAN.Classes
             {
               tempClass.ClassID = (int)classDataReader["ClassID"];
               tempClass.ClassCode = classDataReader["ClassCode"].ToString() ?? "";
+              tempClass.ClassCode1 = (int)classDataReader["ClassCode1"];
+              tempClass.ClassCode2 = classDataReader["ClassCode2"].ToString() ?? "";
               tempClass.AllowSnackMoney = (bool)classDataReader["AllowSnackMoney"];
               tempClass.CanOrder = (bool)classDataReader["CanOrder"];
               tempClass.CanPurchOverCounter = true;
