@@ -151,8 +151,8 @@ namespace OBVIVAN.Classes
                         }
                         else
                         {
-                            // After this rollback the catch below calls Rollback again on the same
-                            // transaction.
+                            // After this rollback the catch below sees the transaction completed
+                            // and does not roll it back again.
                             tran.Rollback();
                             throw new CPOSException("Problems saving this Transaction");
                         }
@@ -173,7 +173,10 @@ namespace OBVIVAN.Classes
                 }
                 catch (Exception error)
                 {
-                    tran.Rollback();
+                    if (tran.Connection != null)
+                    {
+                        tran.Rollback();
+                    }
                     CLogger.AddErrorLog(error);
                     throw new CPOSException(error.Message);
                 }
