@@ -163,11 +163,11 @@ namespace OBVIVAN.Classes
                             buff = smallbuff;
                         }
                         // The server receives only the file name after the last backslash plus the
-                        // byte offset, so chunks are placed by offset; a false reply ends the loop
-                        // quietly and still reports the transfer as completed.
+                        // byte offset, so chunks are placed by offset; a false reply ends the upload
+                        // as failed.
                         if (!webBackup.SaveDocumentInChunks(buff, FilePath.Remove(0, FilePath.LastIndexOf("\\") + 1), startIndex))
                         {
-                            break;
+                            throw new CPOSException(string.Format("Chunk {0} was not saved by the server", retIndex));
                         }
                         CEventArgs eventArgs = new CEventArgs(retIndex,"","",CEventArgs.enumStatusImage.Processing);
                         eventArgs.Total = total;
