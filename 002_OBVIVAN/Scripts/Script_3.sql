@@ -469,7 +469,7 @@ END
 GO
 CREATE OR REPLACE PROCEDURE spMarkPrintedOrders(p_ShopID INT)
 BEGIN
-    -- Called as "spMarkPrintedOrders <shop>": the shop arrives as the first argument.
+    -- The shop arrives as @ShopID; 0 marks the orders of every shop.
     SET p_ShopID = IFNULL(p_ShopID, 0);
     UPDATE [Order] SET Printed = 1, DLU = NOW(3)
     WHERE (p_ShopID = 0 OR ShopID = p_ShopID)

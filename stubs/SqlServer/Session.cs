@@ -288,17 +288,10 @@ sealed partial class Session
     }
 
     // A stored procedure -> CALL name(...): RPC parameter @X goes to procedure parameter p_X (or X),
-    // case-insensitively; parameters not sent are NULL. "spMarkPrintedOrders 1": 1 is the first argument.
+    // case-insensitively; parameters not sent are NULL.
     bool CallProc(Reply r, string rpcName, List<(string Name, string Sql)> textArgs, List<Param> rpcParams, List<Param> cmdParams, bool rpc)
     {
-        string name = rpcName.Trim();
-        int sp = name.IndexOf(' ');
-        if (sp > 0)
-        {
-            textArgs.InsertRange(0, name[(sp + 1)..].Split(',').Select(a => ((string)null, a.Trim())));
-            name = name[..sp];
-        }
-        name = name.Split('.').Last().Trim('[', ']');
+        string name = rpcName.Trim().Split('.').Last().Trim('[', ']');
         byte token = (byte)(rpc ? 0xFE : 0xFF);
         if (name.Equals("sp_change_users_login", StringComparison.OrdinalIgnoreCase))
         {

@@ -431,9 +431,10 @@ namespace OBVIVAN.Classes
  WHERE s.FirstName like '%' + @SearchData + '%' OR s.Surname like '%' + @SearchData + '%'";
 break;
                     case CSearchBy.enSearchBy.TransactionID:
-                        // This query returns no StudentName column, but the loop below reads it,
-                        // so that read throws for a code search.
-                        strCommand = "SELECT * FROM [Order] WHERE OrderCode like '%' + @SearchData + '%'";
+                        // The student name is joined in because the loop below reads it.
+                        strCommand = @" SELECT s.FirstName + ' ' + s.Surname as StudentName, o.*  FROM [Order] o LEFT JOIN Student s
+    ON s.StudentID = o.StudentID 
+ WHERE o.OrderCode like '%' + @SearchData + '%'";
                         break;
                 }
                 cmd.Connection = CPOSConnection.DBConnection;
@@ -461,7 +462,7 @@ break;
                             entOrder._status = reader["Status"].ToString();
                             entOrder._studentID = (int)reader["StudentID"];
                             entOrder._shopID = (CShop.enShops)reader["ShopID"];
-                            entOrder._webOrderID = (int) reader["WEBOrderID"];
+                            entOrder._webOrderID = reader["WEBOrderID"] == DBNull.Value ? 0 : (int) reader["WEBOrderID"];
                             entOrder._studentName = reader["StudentName"].ToString();
                             colOrders.Add(entOrder);
                         }
@@ -537,7 +538,8 @@ break;
                 }
                 catch
                 {
-                    tran.Rollback();
+                    if (tran.Connection != null)
+                        tran.Rollback();
                     nRetValue = false;
                 }
                 finally
@@ -674,7 +676,7 @@ break;
             else
             {
                 // The transaction is rolled back here before the exception reaches Save, which
-                // calls Rollback again in its catch.
+                // then skips its own Rollback because the transaction is already complete.
                 tran.Rollback();
                 throw new CPOSException("Problems saving this Preorder");
             }
@@ -693,7 +695,8 @@ break;
 
                 foreach (COrderDet det in _colOrderDet)
                 {
-                    MergeOrderCollection(hldList, det);
+                    if (det.OrderDetID == 0)
+                        MergeOrderCollection(hldList, det);
                 }
 
                 foreach (COrderDet det in hldList)
@@ -726,8 +729,7 @@ break;
         }
 
         /// <summary>
-        /// The shop number is added to the procedure name in the command text instead of being
-        /// passed as a parameter.
+        /// The shop number is passed as the procedure's @ShopID parameter.
         /// </summary>
         public static void MarkPrintedOrders(CShop.enShops shopID)
         {
@@ -735,7 +737,8 @@ break;
             {
                 cmd.Connection = CPOSConnection.DBConnection;
                 cmd.CommandType = CommandType.StoredProcedure;
-                cmd.CommandText = "spMarkPrintedOrders " + (int) shopID;
+                cmd.CommandText = "spMarkPrintedOrders";
+                cmd.Parameters.Add("@ShopID", SqlDbType.Int).Value = (int) shopID;
                 cmd.ExecuteNonQuery();
             }
         }
