@@ -1041,8 +1041,8 @@ namespace OBVIVAN.Classes
                     if (imgPhoto != null)
                     {
                         
-                        //Clone the image at the stored size and save it
-                        Bitmap image = new Bitmap(imgPhoto, new Size(240, 320));
+                        //Clone the image at its own size and save it
+                        Bitmap image = new Bitmap(imgPhoto);
                         command.Parameters.Add("@Photo", SqlDbType.Image).Value = CImageUtils.ImageToByteArray(image);
                     }
                     else
@@ -1243,13 +1243,13 @@ namespace OBVIVAN.Classes
                 SqlDataReader reader = command.ExecuteReader(CommandBehavior.CloseConnection);
                 try
                 {
-                    // The banned list is cleared and refilled only when the query returns rows.
+                    // The banned list is always cleared and is refilled from the rows returned.
+                    _colBannedItems.Clear();
                     if (reader.HasRows)
                     {
                         int nMenuItemIDIndex = reader.GetOrdinal("MenuItemID");
                         int nDescriptionIndex = reader.GetOrdinal("ItemDescription");
                         //If there is a valid row then add it to the collection to return
-                        _colBannedItems.Clear();
                         while (reader.Read())
                         {
                             CMenuItem menuItem = new CMenuItem();
