@@ -1684,6 +1684,7 @@ namespace OBVIVAN.Classes
                     }
                     else
                     {
+                        count = 0;
                         CLogger.AddErrorLog(r.ErrorInformation.Message);
                         StepCompleted(this,
                                       new CEventArgs(stepNumber, "Get Student Info", r.ErrorInformation.Message,
@@ -2022,6 +2023,7 @@ namespace OBVIVAN.Classes
                     {
                         success = false;
                         ErrorCount++;
+                        processOrders = ErrorCount < 10;
                         string strErrMsg = "GetOrders - Failed to Receive Orders from WEB : " +
                                            r.ErrorInformation.Message;
                         CLogger.AddErrorLog(strErrMsg);
@@ -2660,6 +2662,7 @@ namespace OBVIVAN.Classes
                         }
                         catch (WebException webEx)
                         {
+                            errCount++;
                             CLogger.AddErrorLog(webEx);
                             if (r2 != null && r2.ErrorInformation != null)
                             {
