@@ -18,7 +18,7 @@ namespace OBVIVAN.Forms
 
         private readonly int _purchaseOrderId;
         private BindingList<CGoodsReceived> _grList = new BindingList<CGoodsReceived>();
-        private bool _allowEdit;
+        private bool _allowEdit = true;
         private readonly DataGridViewCellStyle _readOnlyStyle = new DataGridViewCellStyle();
         private readonly DataGridViewCellStyle _numericStyle = new DataGridViewCellStyle();
         private readonly DataGridViewCellStyle _readOnlyNumericStyle = new DataGridViewCellStyle();
