@@ -298,6 +298,8 @@ public class FrmStartOfDay : Form
         // The shop can't be changed mid-run. Changing it would rebuild the list and reset the
         // stage under the running loop.
         cbShop.Enabled = false;
+        butStart.Enabled = false;
+        _cancelProcess = false;
 
         butCancel.Enabled = true;
         cmdClose.Enabled = false;
@@ -341,6 +343,7 @@ public class FrmStartOfDay : Form
             butCancel.Enabled = false;
             cmdClose.Enabled = true;
             cbShop.Enabled = true;
+            butStart.Enabled = true;
         }
     }
 
