@@ -249,14 +249,18 @@ namespace OBVIVAN.Forms
                         this.lvAcctTran.ListViewItemSorter = lvStringComparer;
                         break;
                     case 4:
-                        this.lvDecimalComparer = new CListViewDecimalComparer(order, e.Column);
-                        this.lvAcctTran.ListViewItemSorter = lvDecimalComparer;
+                        this.lvStringComparer = new CListViewStringComparer(order, e.Column);
+                        this.lvAcctTran.ListViewItemSorter = lvStringComparer;
                         break;
                     case 5:
                         this.lvDecimalComparer = new CListViewDecimalComparer(order, e.Column);
                         this.lvAcctTran.ListViewItemSorter = lvDecimalComparer;
                         break;
                     case 6:
+                        this.lvDecimalComparer = new CListViewDecimalComparer(order, e.Column);
+                        this.lvAcctTran.ListViewItemSorter = lvDecimalComparer;
+                        break;
+                    case 7:
                         this.lvDecimalComparer = new CListViewDecimalComparer(order, e.Column);
                         this.lvAcctTran.ListViewItemSorter = lvDecimalComparer;
                         break;
