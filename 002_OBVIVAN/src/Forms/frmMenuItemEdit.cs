@@ -279,6 +279,9 @@ namespace OBVIVAN.Forms
                     cbSupplier.SelectedIndex = -1;
                 }
 
+                // Unticking chkMeal above wrote "0.0" into the nutrient boxes; cleared, they let
+                // FormatForm show the stored values.
+                txtFat.Text = txtSugar.Text = txtSodium.Text = txtEnergy.Text = "";
                 FormatForm();
                 if (highlightWebAvailabilityGroup)
                 {
@@ -307,8 +310,8 @@ namespace OBVIVAN.Forms
             totalMealPrice = 0;
             try
             {
-                _saturatedFat = 0;
-                _sugar = _sodium = _energy = decimal.Zero;
+                // Only a meal's nutrients are the sums of its components.
+                if (chkMeal.Checked) _saturatedFat = _sugar = _sodium = _energy = decimal.Zero;
                 foreach (CMenuItem m in _menuItem.MealItems)
                 {
                     // Components flagged for removal stay in MealItems but are left out of the
@@ -930,6 +933,15 @@ namespace OBVIVAN.Forms
             _formatFormInProgress = true;
             try
             {
+                if (!chkMeal.Checked)
+                {
+                    // A non-meal keeps its own values: the typed ones, or the stored ones while a
+                    // box holds no number.
+                    if (decimal.TryParse(txtFat.Text, out var fat)) _saturatedFat = fat;
+                    if (decimal.TryParse(txtSugar.Text, out var sugar)) _sugar = sugar;
+                    if (decimal.TryParse(txtSodium.Text, out var sodium)) _sodium = sodium;
+                    if (decimal.TryParse(txtEnergy.Text, out var energy)) _energy = energy;
+                }
                 RefreshMealItemList(out _totalMealCost, out _totalMealPrice);
 
                 // With inventory on, cost comes from the inventory average cost and the additional
@@ -1091,8 +1103,8 @@ namespace OBVIVAN.Forms
                 var imageData = new byte[fileLocation.Length];
                 fileLocation.Read(imageData, 0, (int)fileLocation.Length);
 
-                //Create a Bitmap based on the FileStream created earlier.
-                var tmpImage = new Bitmap(fileLocation);
+                //Create a Bitmap based on the bytes read from the file, which stay with it after the file is closed.
+                var tmpImage = new Bitmap(new MemoryStream(imageData));
 
                 // For portrait images the width and height limits swap, so a tall picture is
                 // fitted against a tall box.
