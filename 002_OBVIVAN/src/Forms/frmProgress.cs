@@ -89,6 +89,7 @@ namespace OBVIVAN.Forms
 
         void SyncData()
         {
+            _bCancel = false;
             linkLabel.Visible = false;
 
             CWEBInterface webInterface = new CWEBInterface();
