@@ -445,13 +445,14 @@ namespace OBVIVAN.Forms
 					}
 
 					// The status update and the refund sale commit or roll back together. A
-					// failure rolls both back, is logged, and the method returns false.
+					// failure rolls both back, is logged and shown, and the method returns false.
 					sqlTran.Commit();
 				}
 				catch (Exception ex)
 				{
 					sqlTran.Rollback();
 					CLogger.AddErrorLog("ProcessReverseTransaction Error", ex);
+					CPOSConfig.MessageBox("The EFTPOS refund result could not be recorded. The card may already have been refunded. Please check the terminal and contact support before retrying.\n\n" + ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok, 0);
 				}
 				finally
 				{
