@@ -190,7 +190,7 @@ namespace OBVIVAN.Forms
             // is set here, not on the button: Mono closes (and asks) before running this handler.
             if (ValidateForm())
             {
-                oSchool.SchoolId = int.Parse(txtSchoolCode.Text);
+                if (txtSchoolCode.Text.Length > 0) oSchool.SchoolId = int.Parse(txtSchoolCode.Text);
                 oSchool.SchooName = txtSchoolName.Text;
                 oSchool.Address1 = txtAddress1.Text;
                 oSchool.Address2 = txtAddress2.Text;
