@@ -134,6 +134,7 @@ namespace OBVIVAN
                               {
                                 var ret = ExitWindowsEx(EWX_LOGOFF, 0);
                               }
+                            return false;
                           }
                       }
 
