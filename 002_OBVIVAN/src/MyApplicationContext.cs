@@ -55,7 +55,7 @@ namespace OBVIVAN
         }
 
         [STAThread]
-        private static async Task  Main(string[] commandLine)
+        private static void Main(string[] commandLine)
         {
             Microsoft.ApplicationInsights.Extensibility.TelemetryConfiguration.Active.InstrumentationKey = OBVIVAN.Properties.Settings.Default.RalmeLin_POS_ApplicationInsights_InstrumentationKey;
             Microsoft.ApplicationInsights.Extensibility.TelemetryConfiguration.Active.TelemetryInitializers.Add(new OBVIVAN.Logging.ApplicationInsightsTelemetryInitializer());
@@ -95,7 +95,7 @@ namespace OBVIVAN
                 Application.EnableVisualStyles();
                 Application.SetCompatibleTextRenderingDefault(false);
 
-                await CPackage.CheckUpdateAvailability();
+                CPackage.CheckUpdateAvailability().GetAwaiter().GetResult();
 
                 splash = new frmSplash
                 {
@@ -204,10 +204,17 @@ namespace OBVIVAN
                 CLogger.AddLog("Connecting to Database Server " + CPOSConfig.SQLServerName);
                 // The Linkly POS id is derived from the motherboard serial, so a reinstall on the
                 // same hardware gets the same id. GetDeterministicDeviceGuid throws when no serial
-                // is found.
+                // is found; that is logged and the id is left for Setup to fill in.
                 if (string.IsNullOrEmpty(CPOSConfig.LinklyPosId))
                 {
-                    CPOSConfig.LinklyPosId = GetDeterministicDeviceGuid();
+                    try
+                    {
+                        CPOSConfig.LinklyPosId = GetDeterministicDeviceGuid();
+                    }
+                    catch (Exception exc)
+                    {
+                        CLogger.AddErrorLog(exc);
+                    }
                 }
 
                 if (string.IsNullOrEmpty(CPOSConfig.LinklyPosVendorId))
