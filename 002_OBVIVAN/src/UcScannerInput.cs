@@ -278,10 +278,10 @@ namespace OBVIVAN
 			// trigger the processing of complete scan input
 			if (char.IsControl(c))
 			{
-			  // The break drops the rest of this chunk. For "12AB\r\n" in one read, the event gets
-			  // "12AB" and the LF is never seen.
+			  // The rest of this chunk is still read, so later scans in the same read are reported
+			  // too. For "12AB\r\n" the event gets "12AB" and the LF raises no event.
 			  GotFullInput(_inputChars.ToString());
-			  break;
+			  continue;
 			}
 			else
 			{
