@@ -132,6 +132,7 @@ namespace OBVIVAN
 
         public void SaveRoster()
         {
+            SqlTransaction trnRoster = null;
             try {
                 //---------------------------------------
                 // Change mouse cursor to WaitCursor
@@ -140,7 +141,7 @@ namespace OBVIVAN
 
                 // Saving replaces the day: every entry for the date is deleted, including entries
                 // for volunteers with IsDeleted set that the load query never showed. Each grid
-                // row is then inserted again, each statement run on its own.
+                // row is then inserted again, all statements run in one transaction.
                 using (SqlCommand cmdDeleteRoster = new SqlCommand()) {
                     cmdDeleteRoster.Connection = CPOSConnection.DBConnection;
 
@@ -151,10 +152,14 @@ namespace OBVIVAN
                     cmdDeleteRoster.Parameters.Add("@Date", SqlDbType.DateTime).Value = _rosterDT;
 
                     try {
+                        trnRoster = cmdDeleteRoster.Connection.BeginTransaction();
+                        cmdDeleteRoster.Transaction = trnRoster;
                         cmdDeleteRoster.ExecuteNonQuery();
                     } catch (Exception ex) {
+                        trnRoster?.Rollback();
                         CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                         CLogger.AddErrorLog(ex);                      
+                        return;
                     }
                 }
 
@@ -168,7 +173,8 @@ namespace OBVIVAN
                     // null value and are not saved.
                     if (picked != null) {
                         using (SqlCommand cmdDayRoster = new SqlCommand()) {
-                            cmdDayRoster.Connection = CPOSConnection.DBConnection;
+                            cmdDayRoster.Connection = trnRoster.Connection;
+                            cmdDayRoster.Transaction = trnRoster;
                             cmdDayRoster.CommandType = CommandType.Text;
                             cmdDayRoster.CommandText = "INSERT INTO VolunteerRoster (RosterDT, VolunteerID) VALUES (@Date, @VolunteerID)";
 
@@ -178,15 +184,28 @@ namespace OBVIVAN
                             try {
                                 cmdDayRoster.ExecuteNonQuery();
                             } catch (Exception ex) {
+                                trnRoster.Rollback();
                                 CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                                 CLogger.AddErrorLog(ex);
+                                return;
                             }
                         }
                     }               
                 }
 
+                try {
+                    trnRoster.Commit();
+                } catch (Exception ex) {
+                    CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                    CLogger.AddErrorLog(ex);
+                    return;
+                }
+
                 _modified = false;
             } finally {
+                if (trnRoster != null) {
+                    trnRoster.Dispose();
+                }
                 //-------------------------------------
                 // Change mouse cursor back to normal
                 //-------------------------------------
