@@ -68,7 +68,13 @@ namespace OBVIVAN
 
         private void cmdSave_Click(object sender, System.EventArgs e)
         {
-            // Needs a selected group; with none, SelectedValue is null and unboxing it throws.
+            // Needs a selected group; with none, SelectedValue is null, so ask for one and keep the dialog open.
+            if (cbAcctTranTypeGroup.SelectedValue == null)
+            {
+                CPOSConfig.MessageBox("Please select an account transaction type group.", DynaWindowButtons.Ok, DynaWindowIcon.Error);
+                this.DialogResult = DialogResult.None;
+                return;
+            }
             acctTranTypeItem.AccountTransactionTypeGroupID = (int)cbAcctTranTypeGroup.SelectedValue;
             // Stored trimmed, matching the trimmed check that enables Save. The text box caps
             // input at 50 characters.
