@@ -358,7 +358,7 @@ namespace OBVIVAN {
 				_direction = ListSortDirection.Ascending;
 				order = System.Windows.Forms.SortOrder.Ascending;
 			}
-			// The comparer depends only on the column index, not on the search mode. Column
+			// The comparer depends on the column index, and for column 6 also on the search mode. Column
 			// positions shift between modes: for Transaction ID and Date Range, index 5 is Payment
 			// Type and 6 is Amount; for the other modes, 5 is Amount. Recheck this table when
 			// columns change.
@@ -388,8 +388,13 @@ namespace OBVIVAN {
 					lvSearchResults.ListViewItemSorter = _lvDecimalComparer;
 					break;
 				case 6:
-					_lvDecimalComparer = new CListViewDecimalComparer(order, e.Column);
-					lvSearchResults.ListViewItemSorter = _lvDecimalComparer;
+					if (_newSearch != null && _newSearch.SearchBy == CSearchBy.enSearchBy.StudentName) {
+						_lvStringComparer = new CListViewStringComparer(order, e.Column);
+						lvSearchResults.ListViewItemSorter = _lvStringComparer;
+					} else {
+						_lvDecimalComparer = new CListViewDecimalComparer(order, e.Column);
+						lvSearchResults.ListViewItemSorter = _lvDecimalComparer;
+					}
 					break;
 				case 7:
 					_lvStringComparer = new CListViewStringComparer(order, e.Column);
