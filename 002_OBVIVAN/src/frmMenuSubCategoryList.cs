@@ -133,6 +133,8 @@ namespace OBVIVAN
 
         private void cmdAdd_Click(object sender, EventArgs e)
         {
+            if (this.cbMenuCategory.SelectedValue == null)
+                return;
             this.index = 0;
             CMenuSubCategory mmMenuSubCategory = new CMenuSubCategory();
             int num = 0;
@@ -267,6 +269,7 @@ namespace OBVIVAN
             this.lvMenuSubCategories.UseCompatibleStateImageBehavior = false;
             this.lvMenuSubCategories.View = View.Details;
             this.lvMenuSubCategories.DoubleClick += new EventHandler(this.lvMenuSubCategories_DoubleClick);
+            this.lvMenuSubCategories.ColumnClick += new ColumnClickEventHandler(this.lvMenuSubCategorries_ColumnClick);
             this.label1.AutoSize = true;
             this.label1.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)0);
             this.label1.Location = new System.Drawing.Point(4, 16);
