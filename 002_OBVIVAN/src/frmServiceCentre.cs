@@ -405,6 +405,18 @@ namespace OBVIVAN
                     // This fetches the last ten days of web logs for this school, up to the
                     // current time.
                     this._returnResult = MMWebInterface.Sc.GetLogs(MMWebInterface.AuthenticationKey, CPOSConfig.School.SchoolId, DateTime.Now.AddDays(-10), DateTime.Now);
+                    if (_returnResult.ErrorInformation != null)
+                    {
+                        if (unattendedRun)
+                        {
+                            CLogger.AddErrorLog(_returnResult.ErrorInformation.Message);
+                        }
+                        else
+                        {
+                            lvProcess.Items.Add(_returnResult.ErrorInformation.Message);
+                        }
+                        return;
+                    }
 
                     string _ordersListXML = _returnResult.SerialzeString;
                     EntityCollection<MmProcessLogEntity> _orderList = new EntityCollection<MmProcessLogEntity>();
