@@ -49,7 +49,7 @@ namespace OBVIVAN
             lvStockItems.Columns.Add("Units", 60, HorizontalAlignment.Left);
             lvStockItems.Columns.Add("Qty", 60, HorizontalAlignment.Right);
 
-            if (ShowDialog() == DialogResult.OK)
+            if (ShowDialog() == DialogResult.OK && lvStockItems.SelectedItems.Count > 0)
             {
                 CMMListViewNode item = (CMMListViewNode)lvStockItems.SelectedItems[0];
 
@@ -167,7 +167,7 @@ namespace OBVIVAN
             cbStockItemGroup.Location = new Point(255, 7);
             cbStockItemGroup.Name = "cbStockItemGroup";
             cbStockItemGroup.Size = new Size(294, 24);
-            cbStockItemGroup.Sorted = true;
+            cbStockItemGroup.Sorted = false;
             cbStockItemGroup.TabIndex = 47;
             cbStockItemGroup.SelectedIndexChanged +=
                 cbStockItemGroup_SelectedIndexChanged;
