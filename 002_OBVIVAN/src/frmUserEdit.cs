@@ -60,6 +60,8 @@ namespace OBVIVAN
         // ValidateForm shows its own messages and moves focus to the offending field.
         if (ValidateForm())
         {
+            if (m_currentUser == null)
+                m_currentUser = new CUser();
             m_currentUser.UserName = txtUserName.Text.Trim();
             // The index is known to be valid here, because ValidateForm rejects -1.
             CUserType aUserType = (CUserType)cbUserType.Items[cbUserType.SelectedIndex];
