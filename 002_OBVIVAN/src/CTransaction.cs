@@ -868,7 +868,8 @@ namespace OBVIVAN
                 }
                 catch (Exception error)
                 {
-                    tran.Rollback();
+                    if (tran.Connection != null)
+                        tran.Rollback();
                     CLogger.AddErrorLog(error);
 
                     // The error is logged and rethrown as CPOSException, so callers see the

@@ -457,7 +457,8 @@ namespace OBVIVAN.Classes
                 catch (Exception ex)
                 {
                     retVal = false;
-                    trans.Rollback();
+                    if (trans.Connection != null)
+                        trans.Rollback();
                     CLogger.AddErrorLog(ex);
                     throw new CPOSException(ex.Message);
                 }

@@ -450,7 +450,8 @@ namespace OBVIVAN.Forms
 				}
 				catch (Exception ex)
 				{
-					sqlTran.Rollback();
+					if (sqlTran.Connection != null)
+						sqlTran.Rollback();
 					CLogger.AddErrorLog("ProcessReverseTransaction Error", ex);
 					CPOSConfig.MessageBox("The EFTPOS refund result could not be recorded. The card may already have been refunded. Please check the terminal and contact support before retrying.\n\n" + ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok, 0);
 				}

@@ -197,7 +197,8 @@ namespace OBVIVAN.Classes.HelperClasses
                 {
                     // Any failure is logged and reported as false rather than thrown, so callers
                     // must check the result.
-                    tran.Rollback();
+                    if (tran.Connection != null)
+                        tran.Rollback();
                     CLogger.AddErrorLog("ProcessReverseTransaction Error", ex);
                 }
                 finally

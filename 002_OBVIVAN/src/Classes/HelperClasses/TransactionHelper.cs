@@ -31,7 +31,8 @@ namespace OBVIVAN.Classes.HelperClasses
                 {
                     // Any failure is logged and returned as false, never thrown. The log text is
                     // the same as the reversal path's.
-                    tran.Rollback();
+                    if (tran.Connection != null)
+                        tran.Rollback();
                     CLogger.AddErrorLog("ProcessReverseTransaction Error", ex);
                 }
                 finally
