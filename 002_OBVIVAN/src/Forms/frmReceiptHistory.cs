@@ -580,13 +580,13 @@ namespace OBVIVAN.Forms
 					sortOrder = System.Windows.Forms.SortOrder.Ascending;
 				}
 
-				// Column 9 has no case, so Sort runs with whichever sorter was set before.
 				switch (e.Column)
 				{
 					case 0: 	// Shop ID
 					case 2:		// Meal
 					case 3:		// Who
-					case 5:		// Payment Type
+					case 5:		// Payment
+					case 9:		// Payment Type
 						lvStringComparer = new CListViewStringComparer(sortOrder, e.Column);
 						listVHistory.ListViewItemSorter = lvStringComparer;
 						break;
