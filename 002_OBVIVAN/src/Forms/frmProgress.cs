@@ -104,6 +104,7 @@ namespace OBVIVAN.Forms
                 // With no control box, disabling Close keeps the dialog open until the sync ends;
                 // finally re-enables it on every outcome.
                 cmdClose.Enabled = false;
+                cmdStart.Enabled = false;
                 Application.DoEvents();
                 _result = webInterface.PeformSync(Application.ProductVersion);
                 if (_result)
@@ -147,6 +148,7 @@ namespace OBVIVAN.Forms
             finally
             {
                 cmdClose.Enabled = true;
+                cmdStart.Enabled = true;
                 cmdViewErrors.Enabled = false;
             }
 
