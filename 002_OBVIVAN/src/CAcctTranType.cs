@@ -81,8 +81,8 @@ namespace OBVIVAN
             set
             {
                 // The value is kept only when it differs after trimming, so " Cash " over "Cash"
-                // keeps the stored "Cash". A null value throws on Trim.
-                if ((accountTransactionTypeName ?? "").Trim() != value.Trim())
+                // keeps the stored "Cash". Null is compared as empty.
+                if ((accountTransactionTypeName ?? "").Trim() != (value ?? "").Trim())
                     accountTransactionTypeName = value;
             }
         }
@@ -96,9 +96,8 @@ namespace OBVIVAN
 
             set
             {
-                // Same trimmed comparison as the name setter; a null value throws, and a null
-                // current value counts as empty.
-                if ((accountTransactionTypeGroupName ?? "").Trim() != value.Trim())
+                // Same trimmed comparison as the name setter; null counts as empty.
+                if ((accountTransactionTypeGroupName ?? "").Trim() != (value ?? "").Trim())
                     accountTransactionTypeGroupName = value;
             }
         }

@@ -53,10 +53,10 @@ namespace OBVIVAN
         {
             get { return menuSubCategoryName; }
             // A value that differs only in leading or trailing spaces is ignored, so the stored
-            // text keeps its old padding. A null value throws, because Trim is called on it.
+            // text keeps its old padding. Null is compared as empty.
             set
             {
-                if (menuSubCategoryName.Trim() != value.Trim())
+                if (menuSubCategoryName.Trim() != (value ?? "").Trim())
                 {
                     menuSubCategoryName = value;
                 }

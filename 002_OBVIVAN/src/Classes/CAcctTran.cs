@@ -69,8 +69,7 @@ namespace OBVIVAN.Classes
             _gst = 0;
         }
         /// <summary>
-        /// Only the ID is set here, so the string fields stay null; assigning a string property on
-        /// an object built this way throws until Load fills them in.
+        /// Only the ID is set here; the string fields stay null until Load or a setter sets them.
         /// </summary>
         public CAcctTran(int id)
         {
@@ -87,8 +86,8 @@ namespace OBVIVAN.Classes
             set
             {
                 // A value that differs only in leading or trailing spaces is ignored, so " Food"
-                // never replaces "Food". A null value throws here.
-                if (_accountTransactionTypeName.Trim() != value.Trim())
+                // never replaces "Food". Null is compared as empty.
+                if ((_accountTransactionTypeName ?? "").Trim() != (value ?? "").Trim())
                 {
                     _accountTransactionTypeName = value;
                 }
@@ -99,7 +98,7 @@ namespace OBVIVAN.Classes
             get => _accountTransactionTypeGroupName;
             set
             {
-                if (_accountTransactionTypeGroupName.Trim() != value.Trim())
+                if ((_accountTransactionTypeGroupName ?? "").Trim() != (value ?? "").Trim())
                 {
                     _accountTransactionTypeGroupName = value;
                 }
@@ -111,7 +110,7 @@ namespace OBVIVAN.Classes
             get => _accountTransactionDesc;
             set
             {
-                if (_accountTransactionDesc.Trim() != value.Trim())
+                if ((_accountTransactionDesc ?? "").Trim() != (value ?? "").Trim())
                 {
                     _accountTransactionDesc = value;
                 }
@@ -122,7 +121,7 @@ namespace OBVIVAN.Classes
             get => _accountTransactionRef;
             set
             {
-                if (_accountTransactionRef.Trim() != value.Trim())
+                if ((_accountTransactionRef ?? "").Trim() != (value ?? "").Trim())
                 {
                     _accountTransactionRef = value;
                 }
