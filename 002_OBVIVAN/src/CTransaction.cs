@@ -466,36 +466,36 @@ namespace OBVIVAN
                     command.Parameters.Add("@TransactionID", SqlDbType.Int).Value = inTransactionId;
                     // CloseConnection closes the shared connection together with the reader, so
                     // the next command on CPOSConnection.DBConnection must open it again.
-                    SqlDataReader reader = command.ExecuteReader(CommandBehavior.CloseConnection);
-
-                    if (reader.HasRows && reader.Read())
+                    using (SqlDataReader reader = command.ExecuteReader(CommandBehavior.CloseConnection))
                     {
-                        TransactionId = CReaderUtil.GetReaderInt(reader, "TransactionID");
-                        TransactionTypeId = (EnTransactionType) CReaderUtil.GetReaderInt(reader, "TransactionTypeID");
-                        _transactionTypeName = CReaderUtil.GetReaderString(reader, "TransactionTypeDesc");
-                        StudentID = CReaderUtil.GetReaderInt(reader, "StudentID");
-                        StudentName = CReaderUtil.GetReaderString(reader, "Student Name");
-                        AccountID = CReaderUtil.GetReaderInt(reader, "AccountID");
-                        MealPeriodIDInt = CReaderUtil.GetReaderInt(reader, "MealPeriodID");
-                        MealPeriodName = CReaderUtil.GetReaderString(reader, "MealPeriodName");
-                        ClassCode = CReaderUtil.GetReaderString(reader, "ClassCode");
-                        OrderID = CReaderUtil.GetReaderInt(reader, "OrderID");
-                        RefTransactionID = CReaderUtil.GetReaderInt(reader, "RefTransactionID");
-                        TransactionDate = CReaderUtil.GetReaderDateTime(reader, "TransactionDT");
-                        TransferDate = CReaderUtil.GetReaderDateTime(reader, "TransferDT");
-                        PaymentType = (CPaymentType.PaymentType)Enum.Parse(typeof(CPaymentType.PaymentType), CReaderUtil.GetReaderString(reader, "PaymentType"));
-                        TenderedAmt = CReaderUtil.GetReaderDecimal(reader, "TenderedAmt");
-                        _transactionAmt = CReaderUtil.GetReaderDecimal(reader, "TransactionAmt");
-                        ChangeAmt = CReaderUtil.GetReaderDecimal(reader, "ChangeAmt");
-                        ShopID = (CShop.enShops) CReaderUtil.GetReaderInt(reader, "ShopID");
-                        CashOrderStatus = CReaderUtil.GetReaderString(reader, "CashOrderStatus");
-                        TransactionRef = CReaderUtil.GetReaderString(reader, "TransactionRef");
-                        // A freshly loaded transaction is clean, so TransactionAmt returns the
-                        // stored value rather than summing an empty list of item lines.
-                        _isDirty = false;
-                        successful = true;
+                        if (reader.HasRows && reader.Read())
+                        {
+                            TransactionId = CReaderUtil.GetReaderInt(reader, "TransactionID");
+                            TransactionTypeId = (EnTransactionType) CReaderUtil.GetReaderInt(reader, "TransactionTypeID");
+                            _transactionTypeName = CReaderUtil.GetReaderString(reader, "TransactionTypeDesc");
+                            StudentID = CReaderUtil.GetReaderInt(reader, "StudentID");
+                            StudentName = CReaderUtil.GetReaderString(reader, "Student Name");
+                            AccountID = CReaderUtil.GetReaderInt(reader, "AccountID");
+                            MealPeriodIDInt = CReaderUtil.GetReaderInt(reader, "MealPeriodID");
+                            MealPeriodName = CReaderUtil.GetReaderString(reader, "MealPeriodName");
+                            ClassCode = CReaderUtil.GetReaderString(reader, "ClassCode");
+                            OrderID = CReaderUtil.GetReaderInt(reader, "OrderID");
+                            RefTransactionID = CReaderUtil.GetReaderInt(reader, "RefTransactionID");
+                            TransactionDate = CReaderUtil.GetReaderDateTime(reader, "TransactionDT");
+                            TransferDate = CReaderUtil.GetReaderDateTime(reader, "TransferDT");
+                            PaymentType = (CPaymentType.PaymentType)Enum.Parse(typeof(CPaymentType.PaymentType), CReaderUtil.GetReaderString(reader, "PaymentType"));
+                            TenderedAmt = CReaderUtil.GetReaderDecimal(reader, "TenderedAmt");
+                            _transactionAmt = CReaderUtil.GetReaderDecimal(reader, "TransactionAmt");
+                            ChangeAmt = CReaderUtil.GetReaderDecimal(reader, "ChangeAmt");
+                            ShopID = (CShop.enShops) CReaderUtil.GetReaderInt(reader, "ShopID");
+                            CashOrderStatus = CReaderUtil.GetReaderString(reader, "CashOrderStatus");
+                            TransactionRef = CReaderUtil.GetReaderString(reader, "TransactionRef");
+                            // A freshly loaded transaction is clean, so TransactionAmt returns the
+                            // stored value rather than summing an empty list of item lines.
+                            _isDirty = false;
+                            successful = true;
+                        }
                     }
-                    reader.Close();
                 }               
             }
             catch (Exception e)

@@ -83,17 +83,15 @@ namespace OBVIVAN
                 try {
                     // CloseConnection means closing this reader also closes the shared
                     // CPOSConnection.DBConnection.
-                    SqlDataReader drRoster = cmdLoadDayRoster.ExecuteReader(CommandBehavior.CloseConnection);
+                    using (SqlDataReader drRoster = cmdLoadDayRoster.ExecuteReader(CommandBehavior.CloseConnection)) {
+                        while (drRoster.Read()) {
+                            // The cast needs a non-null int column. Anything else throws and is
+                            // reported by the catch below, leaving the rows read so far in the grid.
+                            int volunteerID = (int)drRoster["VolunteerID"];
 
-                    while (drRoster.Read()) {
-                        // The cast needs a non-null int column. Anything else throws and is
-                        // reported by the catch below, leaving the rows read so far in the grid.
-                        int volunteerID = (int)drRoster["VolunteerID"];
-
-                        dgVolunteerRoster.Rows.Add(new object[] { volunteerID, ""});
+                            dgVolunteerRoster.Rows.Add(new object[] { volunteerID, ""});
+                        }
                     }
-
-                    drRoster.Close();
                 } catch (Exception ex) {
                     CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                     CLogger.AddErrorLog(ex);
