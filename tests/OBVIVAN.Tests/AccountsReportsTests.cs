@@ -170,6 +170,50 @@ namespace OBVIVAN.Tests
             Assert.Contains(eod, r => r.MealPeriodName == "Lunch" && r.SubTotalAmt >= 11.80m);
         }
 
+        /// <summary>Runs action, closing each message box it shows; returns how many it showed.</summary>
+        static int Answering(Action action)
+        {
+            int shown = 0;
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) => { foreach (var box in Application.OpenForms.OfType<CMessageBox>().ToList()) { shown++; box.Close(); } };
+                timer.Start();
+                action();
+            }
+            return shown;
+        }
+
+        [Fact]
+        public void SavingAnAccountTypeWithNoGroupAsksForOne()
+        {
+            const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+            var type = new CAcctTranType { AccountTransactionTypeName = "AR no group" };
+            using (var form = new frmAcctTranTypeEdit(type))
+            {
+                Assert.NotEqual(IntPtr.Zero, form.Handle);
+                ((ComboBox)typeof(frmAcctTranTypeEdit).GetField("cbAcctTranTypeGroup", Private).GetValue(form)).SelectedValue = type.AccountTransactionTypeGroupID;
+                form.DialogResult = DialogResult.OK;
+                Assert.Equal(1, Answering(() => typeof(frmAcctTranTypeEdit).GetMethod("cmdSave_Click", Private).Invoke(form, new object[] { form, EventArgs.Empty })));
+                Assert.Equal(DialogResult.None, form.DialogResult);
+            }
+        }
+
+        [Fact]
+        public void StartOfDayRunsAgainAfterACancelledRun()
+        {
+            const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (var form = new FrmStartOfDay())
+            {
+                var stage = typeof(FrmStartOfDay).GetField("_currentProcessStage", Private);
+                typeof(FrmStartOfDay).GetField("_shopID", Private).SetValue(form, CShop.enShops.SchoolShop);
+                // The school shop's last stage before the end prints nothing.
+                stage.SetValue(form, Enum.Parse(stage.FieldType, "ChangedLabelsSchoolShopReport"));
+                typeof(FrmStartOfDay).GetMethod("ButCancelClick", Private).Invoke(form, new object[] { null, EventArgs.Empty });
+                Answering(() => typeof(FrmStartOfDay).GetMethod("ButStartClick", Private).Invoke(form, new object[] { null, EventArgs.Empty }));
+                Assert.Equal("FinishSchoolShop", stage.GetValue(form).ToString());
+            }
+        }
+
         [Fact]
         public void TransactionListSortsByDateAndAmountBothWays()
         {
@@ -185,7 +229,7 @@ namespace OBVIVAN.Tests
                 typeof(frmAcctTranList).GetMethod("RefreshList", Private).Invoke(form, null);
                 var click = typeof(frmAcctTranList).GetMethod("lvAcctTranType_ColumnClick", Private);
                 var direction = typeof(frmAcctTranList).GetField("direction", BindingFlags.NonPublic | BindingFlags.Static);
-                foreach (int column in new[] { 0, 5 })
+                foreach (int column in new[] { 0, 5, 7 })
                 {
                     string[] descending = column == 0 ? new[] { "ARsort c", "ARsort b", "ARsort a" } : new[] { "ARsort b", "ARsort c", "ARsort a" };
                     for (int i = 0; i < 2; i++)

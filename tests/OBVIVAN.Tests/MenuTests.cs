@@ -120,6 +120,35 @@ namespace OBVIVAN.Tests
         }
 
         [Fact]
+        public void ANonMealItemOpensWithItsStoredNutritionAndKeepsWhatIsTyped()
+        {
+            var item = Item(Category("MT Nutrition", 9).MenuCategoryID, "MT Bar", 3m);
+            var stored = new CMenuItem(item.MenuItemId);
+            foreach (var n in stored.NutritionalItems) n.Amount = 12.5m;
+            Assert.True(stored.Save());
+            const BindingFlags Private = BindingFlags.Instance | BindingFlags.NonPublic;
+            string shown = null, typed = null;
+            using (var editor = new frmMenuItemEdit(new CMenuItem(item.MenuItemId)))
+            using (var timer = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                var fat = (System.Windows.Forms.TextBox)typeof(frmMenuItemEdit).GetField("txtFat", Private).GetValue(editor);
+                timer.Tick += (s, e) =>
+                {
+                    foreach (var box in System.Windows.Forms.Application.OpenForms.OfType<CMessageBox>().ToList()) box.Close();
+                    if (!editor.Visible || shown != null) return;
+                    shown = fat.Text;
+                    fat.Text = "7";
+                    typeof(frmMenuItemEdit).GetMethod("FormatForm", Private).Invoke(editor, null);
+                    typed = fat.Text;
+                    editor.Close();
+                };
+                timer.Start();
+                editor.ShowForm(false);
+            }
+            Assert.Equal(("12.5", "7.0"), (shown, typed));
+        }
+
+        [Fact]
         public void TabButtonsAreSavedLoadedAndCleared()
         {
             var item = Item(Category("MT Tabs", 8).MenuCategoryID, "Tab Pie", 4.5m);

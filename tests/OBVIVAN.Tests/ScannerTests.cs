@@ -22,8 +22,9 @@ namespace OBVIVAN.Tests
             received.Invoke(scanner, new object[] { "93006" });
             received.Invoke(scanner, new object[] { "0123-4\r\n" });
             received.Invoke(scanner, new object[] { "\r" });
+            received.Invoke(scanner, new object[] { "111\r\n222\r" });
 
-            Assert.Equal(new[] { "9300601234" }, codes);
+            Assert.Equal(new[] { "9300601234", "111", "222" }, codes);
         }
     }
 }

@@ -135,6 +135,45 @@ namespace OBVIVAN.Tests
         }
 
         [Fact]
+        public void OrderDownloadGivesUpWhenTheWebKeepsRefusing()
+        {
+            var web = new CWEBInterface();
+            web.StepCompleted += (s, e) => { };
+            Assert.True(web.ServiceCentreLogin());
+            web.AuthenticationKey = "expired";
+            CWEBInterface.ErrorCount = 0;
+            try
+            {
+                var download = System.Threading.Tasks.Task.Run(() => web.SyncGetOrders(5));
+                Assert.True(download.Wait(TimeSpan.FromSeconds(60)), "the refused download was retried without end");
+                Assert.False(download.Result);
+            }
+            finally
+            {
+                CWEBInterface.ErrorCount = 0;
+            }
+        }
+
+        [Fact]
+        public void CashUploadGivesUpWhenTheWebIsUnreachable()
+        {
+            Sql("INSERT INTO PosTransaction (TransactionID, TransactionTypeID, SchoolID, SystemUserID, MealPeriodID, TenderedAmt, ChangeAmt, TransactionDT, POSID, ULU, ShopID, PaymentType) VALUES (911, 2, 1, 1, 2, 5, 0.5, NOW(3), 'T', 'T', 1, 'Cash')");
+            var web = new CWEBInterface();
+            web.StepCompleted += (s, e) => { };
+            Assert.True(web.ServiceCentreLogin());
+            web.Sc.Url = "http://127.0.0.1:1/ServiceCenter/ServiceCenter.asmx";
+            try
+            {
+                var upload = System.Threading.Tasks.Task.Run(() => web.SyncUpdateTransactionCash(7));
+                Assert.True(upload.Wait(TimeSpan.FromSeconds(60)), "the same cash batch was retried without end");
+            }
+            finally
+            {
+                Sql("UPDATE PosTransaction SET TransferDT = NOW(3) WHERE TransactionID = 911");
+            }
+        }
+
+        [Fact]
         public void EndOfDayBackupIsUploadedAndRestoredByTheDatabaseUtilities()
         {
             Sql("INSERT INTO ProcessLog (SchoolID, LogType, LogMsg, LogDT, Reference) VALUES (1, 'Info', 'before the backup', NOW(3), '')");
