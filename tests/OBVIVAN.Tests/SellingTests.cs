@@ -9,7 +9,7 @@ using Xunit;
 
 namespace OBVIVAN.Tests
 {
-    /// <summary>Selling (issue 11): sales, orders, reversals, cards, wastage and EFTPOS through the classes the selling screens call.</summary>
+    /// <summary>Selling: sales, orders, reversals, cards, wastage and EFTPOS through the classes the selling screens call.</summary>
     [Collection("Database")]
     public class SellingTests
     {
