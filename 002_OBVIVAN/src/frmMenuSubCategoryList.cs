@@ -154,7 +154,7 @@ namespace OBVIVAN
             this.RefreshList();
         }
 
-        private void lvMenuSubCategorries_ColumnClick(object sender, ColumnClickEventArgs e)
+        private void lvMenuSubCategories_ColumnClick(object sender, ColumnClickEventArgs e)
         {
             // Clicking the same column flips the order; a new column always starts ascending.
             if (e.Column == this.lvwColumnSorter.SortColumn)
@@ -269,7 +269,7 @@ namespace OBVIVAN
             this.lvMenuSubCategories.UseCompatibleStateImageBehavior = false;
             this.lvMenuSubCategories.View = View.Details;
             this.lvMenuSubCategories.DoubleClick += new EventHandler(this.lvMenuSubCategories_DoubleClick);
-            this.lvMenuSubCategories.ColumnClick += new ColumnClickEventHandler(this.lvMenuSubCategorries_ColumnClick);
+            this.lvMenuSubCategories.ColumnClick += new ColumnClickEventHandler(this.lvMenuSubCategories_ColumnClick);
             this.label1.AutoSize = true;
             this.label1.Font = new System.Drawing.Font("Verdana", 9.75f, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, (byte)0);
             this.label1.Location = new System.Drawing.Point(4, 16);
