@@ -34,7 +34,7 @@ namespace OBVIVAN
             this.lvMenuSubCategories.ListViewItemSorter = (IComparer)this.lvwColumnSorter;
         }
 
-        private void frmMenuCategoryGroupList_Load(object sender, EventArgs e)
+        private void frmMenuSubCategoryList_Load(object sender, EventArgs e)
         {
             this.cbMenuCategory.DataSource = (object)CMenuCategory.GetMenuCategories(this.shopID, false);
             this.cbMenuCategory.DisplayMember = "MenuCategoryDesc";
@@ -308,7 +308,7 @@ namespace OBVIVAN
             this.ShowInTaskbar = false;
             this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Menu Sub Category List";
-            this.Load += new EventHandler(this.frmMenuCategoryGroupList_Load);
+            this.Load += new EventHandler(this.frmMenuSubCategoryList_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
