@@ -463,7 +463,7 @@ namespace OBVIVAN.Forms
             this.menuCategoriesToolStripMenuItem.Name = "menuCategoriesToolStripMenuItem";
             this.menuCategoriesToolStripMenuItem.Size = new System.Drawing.Size(347, 28);
             this.menuCategoriesToolStripMenuItem.Text = "Menu &Categories";
-            this.menuCategoriesToolStripMenuItem.Click += new System.EventHandler(this.MennuCategoriesToolStripMenuItemClick);
+            this.menuCategoriesToolStripMenuItem.Click += new System.EventHandler(this.MenuCategoriesToolStripMenuItemClick);
             // 
             // menuSubCategoriesToolStripMenuItem
             // 

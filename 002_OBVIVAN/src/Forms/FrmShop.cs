@@ -616,7 +616,7 @@ namespace OBVIVAN.Forms
             }
         }
 
-        void MennuCategoriesToolStripMenuItemClick(object sender, EventArgs e)
+        void MenuCategoriesToolStripMenuItemClick(object sender, EventArgs e)
         {
             using (var frm = new frmMenuCategoryList(CShop.enShops.Canteen, frmMenuCategoryList.formMode.CategoryList))
             {
