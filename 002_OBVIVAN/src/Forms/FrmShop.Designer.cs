@@ -62,7 +62,7 @@ namespace OBVIVAN.Forms
         private System.Windows.Forms.Button cmdPreorders;
         private System.Windows.Forms.GroupBox gbMealPeriod;
         private System.Windows.Forms.ToolStripMenuItem miscGoodsToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem gooidsTabsToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem goodsTabsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem goodsCategoriesToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem goodsItemsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem volunteerRosterToolStripMenuItem;
@@ -172,7 +172,7 @@ namespace OBVIVAN.Forms
             this.menuChangesManagementToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.nutritionalItemsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.miscGoodsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.gooidsTabsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.goodsTabsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.goodsCategoriesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.goodsSubcategoriesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.goodsItemsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -498,7 +498,7 @@ namespace OBVIVAN.Forms
             // miscGoodsToolStripMenuItem
             // 
             this.miscGoodsToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.gooidsTabsToolStripMenuItem,
+            this.goodsTabsToolStripMenuItem,
             this.goodsCategoriesToolStripMenuItem,
             this.goodsSubcategoriesToolStripMenuItem,
             this.goodsItemsToolStripMenuItem});
@@ -506,12 +506,12 @@ namespace OBVIVAN.Forms
             this.miscGoodsToolStripMenuItem.Size = new System.Drawing.Size(143, 27);
             this.miscGoodsToolStripMenuItem.Text = "S&chool Shop";
             // 
-            // gooidsTabsToolStripMenuItem
+            // goodsTabsToolStripMenuItem
             // 
-            this.gooidsTabsToolStripMenuItem.Name = "gooidsTabsToolStripMenuItem";
-            this.gooidsTabsToolStripMenuItem.Size = new System.Drawing.Size(215, 28);
-            this.gooidsTabsToolStripMenuItem.Text = "&Buttons";
-            this.gooidsTabsToolStripMenuItem.Click += new System.EventHandler(this.GooidsTabsToolStripMenuItemClick);
+            this.goodsTabsToolStripMenuItem.Name = "goodsTabsToolStripMenuItem";
+            this.goodsTabsToolStripMenuItem.Size = new System.Drawing.Size(215, 28);
+            this.goodsTabsToolStripMenuItem.Text = "&Buttons";
+            this.goodsTabsToolStripMenuItem.Click += new System.EventHandler(this.GoodsTabsToolStripMenuItemClick);
             // 
             // goodsCategoriesToolStripMenuItem
             // 

@@ -1013,7 +1013,7 @@ namespace OBVIVAN.Forms
             Application.DoEvents();
         }
 
-        void GooidsTabsToolStripMenuItemClick(object sender, EventArgs e)
+        void GoodsTabsToolStripMenuItemClick(object sender, EventArgs e)
         {
             using (var frm = new FrmTabs(CShop.enShops.SchoolShop))
             {
