@@ -77,7 +77,7 @@ namespace OBVIVAN.Forms
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel2;
         private System.Windows.Forms.ToolStripStatusLabel toolStripStatusLabel3;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem6;
-        private System.Windows.Forms.ToolStripMenuItem canteenInifoToolStripMenuItem;
+        private System.Windows.Forms.ToolStripMenuItem canteenInfoToolStripMenuItem;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem7;
         private System.Windows.Forms.ToolStripMenuItem getMyIPToolStripMenuItem;
         private System.Windows.Forms.GroupBox groupBox3;
@@ -152,7 +152,7 @@ namespace OBVIVAN.Forms
             this.schoolToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.schoolInfoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem6 = new System.Windows.Forms.ToolStripSeparator();
-            this.canteenInifoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
+            this.canteenInfoToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem3 = new System.Windows.Forms.ToolStripSeparator();
             this.classesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.noticesToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
@@ -332,7 +332,7 @@ namespace OBVIVAN.Forms
             this.schoolToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.schoolInfoToolStripMenuItem,
             this.toolStripMenuItem6,
-            this.canteenInifoToolStripMenuItem,
+            this.canteenInfoToolStripMenuItem,
             this.toolStripMenuItem3,
             this.classesToolStripMenuItem,
             this.noticesToolStripMenuItem1,
@@ -359,12 +359,12 @@ namespace OBVIVAN.Forms
             this.toolStripMenuItem6.Name = "toolStripMenuItem6";
             this.toolStripMenuItem6.Size = new System.Drawing.Size(250, 6);
             // 
-            // canteenInifoToolStripMenuItem
+            // canteenInfoToolStripMenuItem
             // 
-            this.canteenInifoToolStripMenuItem.Name = "canteenInifoToolStripMenuItem";
-            this.canteenInifoToolStripMenuItem.Size = new System.Drawing.Size(253, 28);
-            this.canteenInifoToolStripMenuItem.Text = "Ca&nteen Details";
-            this.canteenInifoToolStripMenuItem.Click += new System.EventHandler(this.CanteenInifoToolStripMenuItemClick);
+            this.canteenInfoToolStripMenuItem.Name = "canteenInfoToolStripMenuItem";
+            this.canteenInfoToolStripMenuItem.Size = new System.Drawing.Size(253, 28);
+            this.canteenInfoToolStripMenuItem.Text = "Ca&nteen Details";
+            this.canteenInfoToolStripMenuItem.Click += new System.EventHandler(this.CanteenInfoToolStripMenuItemClick);
             // 
             // toolStripMenuItem3
             // 

@@ -1115,7 +1115,7 @@ namespace OBVIVAN.Forms
             CPOSConfig.MessageBox(str.ToString(), DynaWindowButtons.Ok, DynaWindowIcon.Exclamation, DynaWindowButton.Ok);
         }
 
-        void CanteenInifoToolStripMenuItemClick(object sender, EventArgs e)
+        void CanteenInfoToolStripMenuItemClick(object sender, EventArgs e)
         {
             using (var frm = new frmCanteen())
             {
