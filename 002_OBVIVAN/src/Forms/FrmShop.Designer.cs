@@ -46,8 +46,8 @@ namespace OBVIVAN.Forms
         private System.Windows.Forms.ListBox lstWebOrders;
         private System.Windows.Forms.ToolStripMenuItem nutritionalItemsToolStripMenuItem;
         private System.Windows.Forms.Timer inactivityTimer;
+        private System.Windows.Forms.ToolStripMenuItem accountTransactionTypeGroupsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem accountTransactionTypesToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem accountTransactionTypesToolStripMenuItem1;
         private System.Windows.Forms.ToolStripMenuItem accountTransactionsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem costsToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem miscIncomeToolStripMenuItem;
@@ -189,8 +189,8 @@ namespace OBVIVAN.Forms
             this.canteenToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.schoolShopToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator2 = new System.Windows.Forms.ToolStripSeparator();
+            this.accountTransactionTypeGroupsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.accountTransactionTypesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.accountTransactionTypesToolStripMenuItem1 = new System.Windows.Forms.ToolStripMenuItem();
             this.accountTransactionsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.costsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.miscIncomeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -545,8 +545,8 @@ namespace OBVIVAN.Forms
             this.toolStripSeparator4,
             this.stockTakeToolStripMenuItem,
             this.toolStripSeparator2,
+            this.accountTransactionTypeGroupsToolStripMenuItem,
             this.accountTransactionTypesToolStripMenuItem,
-            this.accountTransactionTypesToolStripMenuItem1,
             this.accountTransactionsToolStripMenuItem,
             this.toolStripSeparator1,
             this.matchSchoolStudentNumberToolStripMenuItem,
@@ -647,19 +647,19 @@ namespace OBVIVAN.Forms
             this.toolStripSeparator2.Name = "toolStripSeparator2";
             this.toolStripSeparator2.Size = new System.Drawing.Size(404, 6);
             // 
+            // accountTransactionTypeGroupsToolStripMenuItem
+            // 
+            this.accountTransactionTypeGroupsToolStripMenuItem.Name = "accountTransactionTypeGroupsToolStripMenuItem";
+            this.accountTransactionTypeGroupsToolStripMenuItem.Size = new System.Drawing.Size(407, 28);
+            this.accountTransactionTypeGroupsToolStripMenuItem.Text = "Account Transaction Type &Groups";
+            this.accountTransactionTypeGroupsToolStripMenuItem.Click += new System.EventHandler(this.AccountTransactionTypeGroupsToolStripMenuItemClick);
+            // 
             // accountTransactionTypesToolStripMenuItem
             // 
             this.accountTransactionTypesToolStripMenuItem.Name = "accountTransactionTypesToolStripMenuItem";
             this.accountTransactionTypesToolStripMenuItem.Size = new System.Drawing.Size(407, 28);
-            this.accountTransactionTypesToolStripMenuItem.Text = "Account Transaction Type &Groups";
-            this.accountTransactionTypesToolStripMenuItem.Click += new System.EventHandler(this.AccountTransactionTypeGroupsToolStripMenuItemClick);
-            // 
-            // accountTransactionTypesToolStripMenuItem1
-            // 
-            this.accountTransactionTypesToolStripMenuItem1.Name = "accountTransactionTypesToolStripMenuItem1";
-            this.accountTransactionTypesToolStripMenuItem1.Size = new System.Drawing.Size(407, 28);
-            this.accountTransactionTypesToolStripMenuItem1.Text = "Account Transaction &Types";
-            this.accountTransactionTypesToolStripMenuItem1.Click += new System.EventHandler(this.AccountTransactionTypesToolStripMenuItemClick);
+            this.accountTransactionTypesToolStripMenuItem.Text = "Account Transaction &Types";
+            this.accountTransactionTypesToolStripMenuItem.Click += new System.EventHandler(this.AccountTransactionTypesToolStripMenuItemClick);
             // 
             // accountTransactionsToolStripMenuItem
             // 

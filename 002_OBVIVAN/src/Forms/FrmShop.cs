@@ -338,7 +338,7 @@ namespace OBVIVAN.Forms
             this.schoolToolStripMenuItem.Enabled = (isAdmin || isSuper) && !isKiosk;
             this.menusToolStripMenuItem.Enabled = (isAdmin || isSuper) && !isKiosk;
             this.accountingToolStripMenuItem.Enabled = (isSuper || isAdmin) && !isKiosk;
-            this.accountTransactionTypesToolStripMenuItem.Enabled = (isSuper) && !isKiosk;
+            this.accountTransactionTypeGroupsToolStripMenuItem.Enabled = (isSuper) && !isKiosk;
             this.studentsToolStripMenuItem1.Enabled = (isAdmin || isSuper) && !isKiosk;
 
             //Admin Menu area
