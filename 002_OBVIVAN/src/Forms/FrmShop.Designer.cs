@@ -114,7 +114,7 @@ namespace OBVIVAN.Forms
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator1;
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripMenuItem mPurchaseOrders;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem10;
+        private System.Windows.Forms.ToolStripMenuItem editSuppliersToolStripMenuItem;
         private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem11;
         private System.Windows.Forms.Button cmdEndOfDay;
         private System.Windows.Forms.Button cmdStartOfDay;
@@ -181,7 +181,7 @@ namespace OBVIVAN.Forms
             this.stockItemsToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.mPurchaseOrders = new System.Windows.Forms.ToolStripMenuItem();
             this.suppliersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem10 = new System.Windows.Forms.ToolStripMenuItem();
+            this.editSuppliersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripMenuItem11 = new System.Windows.Forms.ToolStripMenuItem();
             this.invoicesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
@@ -586,18 +586,18 @@ namespace OBVIVAN.Forms
             // 
             this.suppliersToolStripMenuItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.suppliersToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
-            this.toolStripMenuItem10,
+            this.editSuppliersToolStripMenuItem,
             this.toolStripMenuItem11});
             this.suppliersToolStripMenuItem.Name = "suppliersToolStripMenuItem";
             this.suppliersToolStripMenuItem.Size = new System.Drawing.Size(407, 28);
             this.suppliersToolStripMenuItem.Text = "Suppliers";
             // 
-            // toolStripMenuItem10
+            // editSuppliersToolStripMenuItem
             // 
-            this.toolStripMenuItem10.Name = "toolStripMenuItem10";
-            this.toolStripMenuItem10.Size = new System.Drawing.Size(316, 28);
-            this.toolStripMenuItem10.Text = "Edit Suppliers";
-            this.toolStripMenuItem10.Click += new System.EventHandler(this.ToolStripMenuItem10Click);
+            this.editSuppliersToolStripMenuItem.Name = "editSuppliersToolStripMenuItem";
+            this.editSuppliersToolStripMenuItem.Size = new System.Drawing.Size(316, 28);
+            this.editSuppliersToolStripMenuItem.Text = "Edit Suppliers";
+            this.editSuppliersToolStripMenuItem.Click += new System.EventHandler(this.EditSuppliersToolStripMenuItemClick);
             // 
             // toolStripMenuItem11
             // 

@@ -1427,7 +1427,7 @@ namespace OBVIVAN.Forms
             }
         }
 
-        void ToolStripMenuItem10Click(object sender, EventArgs e)
+        void EditSuppliersToolStripMenuItemClick(object sender, EventArgs e)
         {
             using (frmSupplierList frm = new frmSupplierList())
             {
