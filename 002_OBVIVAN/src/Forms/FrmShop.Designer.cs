@@ -115,7 +115,7 @@ namespace OBVIVAN.Forms
         private System.Windows.Forms.ToolStripSeparator toolStripSeparator4;
         private System.Windows.Forms.ToolStripMenuItem mPurchaseOrders;
         private System.Windows.Forms.ToolStripMenuItem editSuppliersToolStripMenuItem;
-        private System.Windows.Forms.ToolStripMenuItem toolStripMenuItem11;
+        private System.Windows.Forms.ToolStripMenuItem editSupplierProductNumbersToolStripMenuItem;
         private System.Windows.Forms.Button cmdEndOfDay;
         private System.Windows.Forms.Button cmdStartOfDay;
         private System.Windows.Forms.ToolStripSeparator toolStripMenuItem13;
@@ -182,7 +182,7 @@ namespace OBVIVAN.Forms
             this.mPurchaseOrders = new System.Windows.Forms.ToolStripMenuItem();
             this.suppliersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.editSuppliersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
-            this.toolStripMenuItem11 = new System.Windows.Forms.ToolStripMenuItem();
+            this.editSupplierProductNumbersToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.invoicesToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
             this.toolStripSeparator4 = new System.Windows.Forms.ToolStripSeparator();
             this.stockTakeToolStripMenuItem = new System.Windows.Forms.ToolStripMenuItem();
@@ -587,7 +587,7 @@ namespace OBVIVAN.Forms
             this.suppliersToolStripMenuItem.DisplayStyle = System.Windows.Forms.ToolStripItemDisplayStyle.Text;
             this.suppliersToolStripMenuItem.DropDownItems.AddRange(new System.Windows.Forms.ToolStripItem[] {
             this.editSuppliersToolStripMenuItem,
-            this.toolStripMenuItem11});
+            this.editSupplierProductNumbersToolStripMenuItem});
             this.suppliersToolStripMenuItem.Name = "suppliersToolStripMenuItem";
             this.suppliersToolStripMenuItem.Size = new System.Drawing.Size(407, 28);
             this.suppliersToolStripMenuItem.Text = "Suppliers";
@@ -599,12 +599,12 @@ namespace OBVIVAN.Forms
             this.editSuppliersToolStripMenuItem.Text = "Edit Suppliers";
             this.editSuppliersToolStripMenuItem.Click += new System.EventHandler(this.EditSuppliersToolStripMenuItemClick);
             // 
-            // toolStripMenuItem11
+            // editSupplierProductNumbersToolStripMenuItem
             // 
-            this.toolStripMenuItem11.Name = "toolStripMenuItem11";
-            this.toolStripMenuItem11.Size = new System.Drawing.Size(316, 28);
-            this.toolStripMenuItem11.Text = "Edit Supplier Product #s";
-            this.toolStripMenuItem11.Click += new System.EventHandler(this.ToolStripMenuItem11Click);
+            this.editSupplierProductNumbersToolStripMenuItem.Name = "editSupplierProductNumbersToolStripMenuItem";
+            this.editSupplierProductNumbersToolStripMenuItem.Size = new System.Drawing.Size(316, 28);
+            this.editSupplierProductNumbersToolStripMenuItem.Text = "Edit Supplier Product #s";
+            this.editSupplierProductNumbersToolStripMenuItem.Click += new System.EventHandler(this.EditSupplierProductNumbersToolStripMenuItemClick);
             // 
             // invoicesToolStripMenuItem
             // 

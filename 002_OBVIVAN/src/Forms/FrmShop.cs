@@ -1437,7 +1437,7 @@ namespace OBVIVAN.Forms
             }
         }
 
-        void ToolStripMenuItem11Click(object sender, EventArgs e)
+        void EditSupplierProductNumbersToolStripMenuItemClick(object sender, EventArgs e)
         {
             using (frmSupplierProductNumbers frm = new frmSupplierProductNumbers())
             {
