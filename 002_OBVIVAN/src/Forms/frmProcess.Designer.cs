@@ -32,7 +32,7 @@ namespace OBVIVAN.Forms
         {
             this.components = new System.ComponentModel.Container();
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmProcess));
-            this.tabCanteeenTabs = new System.Windows.Forms.TabControl();
+            this.tabCanteenTabs = new System.Windows.Forms.TabControl();
             this.tab0 = new System.Windows.Forms.TabPage();
             this.comboBox1 = new System.Windows.Forms.ComboBox();
             this.pnlHidden = new System.Windows.Forms.FlowLayoutPanel();
@@ -107,7 +107,7 @@ namespace OBVIVAN.Forms
             this.dgv3 = new OBVIVAN.CDataGridView();
             this.dgv4 = new OBVIVAN.CDataGridView();
             this.dgv5 = new OBVIVAN.CDataGridView();
-            this.tabCanteeenTabs.SuspendLayout();
+            this.tabCanteenTabs.SuspendLayout();
             this.tab0.SuspendLayout();
             this.pnlHidden.SuspendLayout();
             this.tab1.SuspendLayout();
@@ -127,29 +127,29 @@ namespace OBVIVAN.Forms
             ((System.ComponentModel.ISupportInitialize)(this.dgv5)).BeginInit();
             this.SuspendLayout();
             // 
-            // tabCanteeenTabs
+            // tabCanteenTabs
             // 
-            this.tabCanteeenTabs.Alignment = System.Windows.Forms.TabAlignment.Bottom;
-            this.tabCanteeenTabs.Controls.Add(this.tab0);
-            this.tabCanteeenTabs.Controls.Add(this.tab1);
-            this.tabCanteeenTabs.Controls.Add(this.tab2);
-            this.tabCanteeenTabs.Controls.Add(this.tab3);
-            this.tabCanteeenTabs.Controls.Add(this.tab4);
-            this.tabCanteeenTabs.Controls.Add(this.tabInfo);
-            this.tabCanteeenTabs.DrawMode = System.Windows.Forms.TabDrawMode.OwnerDrawFixed;
-            this.tabCanteeenTabs.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
-            this.tabCanteeenTabs.ItemSize = new System.Drawing.Size(160, 70);
-            this.tabCanteeenTabs.Location = new System.Drawing.Point(-5, 283);
-            this.tabCanteeenTabs.Multiline = true;
-            this.tabCanteeenTabs.Name = "tabCanteeenTabs";
-            this.tabCanteeenTabs.Padding = new System.Drawing.Point(0, 0);
-            this.tabCanteeenTabs.SelectedIndex = 0;
-            this.tabCanteeenTabs.Size = new System.Drawing.Size(1026, 448);
-            this.tabCanteeenTabs.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
-            this.tabCanteeenTabs.TabIndex = 23;
-            this.tabCanteeenTabs.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.tabControl1_DrawItem);
-            this.tabCanteeenTabs.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
-            this.tabCanteeenTabs.Click += new System.EventHandler(this.tabControl1_Click);
+            this.tabCanteenTabs.Alignment = System.Windows.Forms.TabAlignment.Bottom;
+            this.tabCanteenTabs.Controls.Add(this.tab0);
+            this.tabCanteenTabs.Controls.Add(this.tab1);
+            this.tabCanteenTabs.Controls.Add(this.tab2);
+            this.tabCanteenTabs.Controls.Add(this.tab3);
+            this.tabCanteenTabs.Controls.Add(this.tab4);
+            this.tabCanteenTabs.Controls.Add(this.tabInfo);
+            this.tabCanteenTabs.DrawMode = System.Windows.Forms.TabDrawMode.OwnerDrawFixed;
+            this.tabCanteenTabs.Font = new System.Drawing.Font("Verdana", 12F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, 0);
+            this.tabCanteenTabs.ItemSize = new System.Drawing.Size(160, 70);
+            this.tabCanteenTabs.Location = new System.Drawing.Point(-5, 283);
+            this.tabCanteenTabs.Multiline = true;
+            this.tabCanteenTabs.Name = "tabCanteenTabs";
+            this.tabCanteenTabs.Padding = new System.Drawing.Point(0, 0);
+            this.tabCanteenTabs.SelectedIndex = 0;
+            this.tabCanteenTabs.Size = new System.Drawing.Size(1026, 448);
+            this.tabCanteenTabs.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
+            this.tabCanteenTabs.TabIndex = 23;
+            this.tabCanteenTabs.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.tabControl1_DrawItem);
+            this.tabCanteenTabs.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
+            this.tabCanteenTabs.Click += new System.EventHandler(this.tabControl1_Click);
             // 
             // tab0
             // 
@@ -1126,7 +1126,7 @@ namespace OBVIVAN.Forms
             this.Controls.Add(this.cmdCancel);
             this.Controls.Add(this.cmdOK);
             this.Controls.Add(this.pnlStudentPhoto);
-            this.Controls.Add(this.tabCanteeenTabs);
+            this.Controls.Add(this.tabCanteenTabs);
             this.Controls.Add(this.pnlShop);
             this.DoubleBuffered = true;
             this.Icon = ((System.Drawing.Icon)(resources.GetObject("$this.Icon")));
@@ -1142,7 +1142,7 @@ namespace OBVIVAN.Forms
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.frmProcess_FormClosed);
             this.Load += new System.EventHandler(this.FrmProcessLoad);
             this.Shown += new System.EventHandler(this.frmProcess_Shown);
-            this.tabCanteeenTabs.ResumeLayout(false);
+            this.tabCanteenTabs.ResumeLayout(false);
             this.tab0.ResumeLayout(false);
             this.tab0.PerformLayout();
             this.pnlHidden.ResumeLayout(false);
@@ -1216,7 +1216,7 @@ namespace OBVIVAN.Forms
         private Label label3;
         private Label label5;
         private TextBox txtMaxDailyAmt;
-        private TabControl tabCanteeenTabs;
+        private TabControl tabCanteenTabs;
         private TextBox txtAcctFee;
         private Label label9;
         private Label lblMealPeriod;

@@ -233,8 +233,8 @@ namespace OBVIVAN.Forms
             _maxAccountLimitAlertShown = false;
             picExclamation.Visible = false;
             // Stretches the tab control slightly past both form edges.
-            tabCanteeenTabs.Left = -6;
-            tabCanteeenTabs.Width = (Width + 10);
+            tabCanteenTabs.Left = -6;
+            tabCanteenTabs.Width = (Width + 10);
 
             txtMaxDailyAmt.Text = "";
             txtAccountBalance.Text = "";
@@ -361,7 +361,7 @@ namespace OBVIVAN.Forms
                 pnlHidden.Top = 287;
                 cmdHiddenPanel.Top = 660;
                 cmdHiddenPanel.Visible = true;
-                tabCanteeenTabs.Visible = true;
+                tabCanteenTabs.Visible = true;
                 lvSecondarySelect.Visible = false;
             }
             else
@@ -2513,7 +2513,7 @@ namespace OBVIVAN.Forms
             dgv5.Rows[0].Cells[0].Selected = false;
 
             // History is loaded only when the Info tab is opened, under a wait cursor.
-            if (tabCanteeenTabs.SelectedTab.Name == tabInfo.Name)
+            if (tabCanteenTabs.SelectedTab.Name == tabInfo.Name)
             {
                 Cursor = Cursors.WaitCursor;
                 Application.DoEvents();
@@ -2526,7 +2526,7 @@ namespace OBVIVAN.Forms
         private void tabControl1_Click(object sender, EventArgs e)
         {
             // Clicking the favourites tab toggles the favourite-tab chooser on and off.
-            if (tabCanteeenTabs.SelectedTab.Name == "tab0")
+            if (tabCanteenTabs.SelectedTab.Name == "tab0")
                 comboBox1.Visible = comboBox1.Visible == false ? true : false;
         }
 
@@ -2861,16 +2861,16 @@ namespace OBVIVAN.Forms
                     pnlHidden.Parent = this;
                     pnlHidden.Height = dgvFavItems.Height / 2;
                     pnlHidden.Top = this.Height / 3;
-                    pnlHidden.Left = tabCanteeenTabs.Right;
+                    pnlHidden.Left = tabCanteenTabs.Right;
                     pnlHidden.Width = 0;
                     pnlHidden.Visible = true;
                     pnlHidden.BringToFront();
                     // Slides the panel open in 3 px steps, up to half the tab width, growing
                     // leftwards from the tabs' right edge.
-                    for (int size = 0; size < tabCanteeenTabs.Width / 2; size += 3)
+                    for (int size = 0; size < tabCanteenTabs.Width / 2; size += 3)
                     {
-                        pnlHidden.Left = (tabCanteeenTabs.Right - size);
-                        pnlHidden.Width = (tabCanteeenTabs.Right - pnlHidden.Left);
+                        pnlHidden.Left = (tabCanteenTabs.Right - size);
+                        pnlHidden.Width = (tabCanteenTabs.Right - pnlHidden.Left);
                     }
 
                     cmdHiddenPanel.BackgroundImage = Resources.Player_fastfwd;
