@@ -147,9 +147,9 @@ namespace OBVIVAN.Forms
             this.tabCanteenTabs.Size = new System.Drawing.Size(1026, 448);
             this.tabCanteenTabs.SizeMode = System.Windows.Forms.TabSizeMode.Fixed;
             this.tabCanteenTabs.TabIndex = 23;
-            this.tabCanteenTabs.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.tabControl1_DrawItem);
-            this.tabCanteenTabs.SelectedIndexChanged += new System.EventHandler(this.tabControl1_SelectedIndexChanged);
-            this.tabCanteenTabs.Click += new System.EventHandler(this.tabControl1_Click);
+            this.tabCanteenTabs.DrawItem += new System.Windows.Forms.DrawItemEventHandler(this.tabCanteenTabs_DrawItem);
+            this.tabCanteenTabs.SelectedIndexChanged += new System.EventHandler(this.tabCanteenTabs_SelectedIndexChanged);
+            this.tabCanteenTabs.Click += new System.EventHandler(this.tabCanteenTabs_Click);
             // 
             // tab0
             // 

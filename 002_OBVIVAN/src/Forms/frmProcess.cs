@@ -2501,7 +2501,7 @@ namespace OBVIVAN.Forms
             #endregion Refresh Recent Transaction            
         }
 
-        private void tabControl1_SelectedIndexChanged(object sender, EventArgs e)
+        private void tabCanteenTabs_SelectedIndexChanged(object sender, EventArgs e)
         {
             comboBox1.Visible = false;
 
@@ -2523,7 +2523,7 @@ namespace OBVIVAN.Forms
             }
         }
 
-        private void tabControl1_Click(object sender, EventArgs e)
+        private void tabCanteenTabs_Click(object sender, EventArgs e)
         {
             // Clicking the favourites tab toggles the favourite-tab chooser on and off.
             if (tabCanteenTabs.SelectedTab.Name == "tab0")
@@ -2732,7 +2732,7 @@ namespace OBVIVAN.Forms
         /// <summary>
         /// Owner-draws each tab, filling the selected one in LemonChiffon and centring its label.
         /// </summary>
-        private void tabControl1_DrawItem(object sender, DrawItemEventArgs e)
+        private void tabCanteenTabs_DrawItem(object sender, DrawItemEventArgs e)
         {
             try
             {
