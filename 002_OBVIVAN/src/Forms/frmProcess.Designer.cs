@@ -34,7 +34,7 @@ namespace OBVIVAN.Forms
             System.ComponentModel.ComponentResourceManager resources = new System.ComponentModel.ComponentResourceManager(typeof(frmProcess));
             this.tabCanteenTabs = new System.Windows.Forms.TabControl();
             this.tab0 = new System.Windows.Forms.TabPage();
-            this.comboBox1 = new System.Windows.Forms.ComboBox();
+            this.cboFavouriteTabs = new System.Windows.Forms.ComboBox();
             this.pnlHidden = new System.Windows.Forms.FlowLayoutPanel();
             this.cmdPrintLastTransReceipt = new System.Windows.Forms.Button();
             this.cmdShowInventoryInfo = new System.Windows.Forms.Button();
@@ -153,7 +153,7 @@ namespace OBVIVAN.Forms
             // 
             // tab0
             // 
-            this.tab0.Controls.Add(this.comboBox1);
+            this.tab0.Controls.Add(this.cboFavouriteTabs);
             this.tab0.Controls.Add(this.pnlHidden);
             this.tab0.Controls.Add(this.lvSecondarySelect);
             this.tab0.Controls.Add(this.dgvFavItems);
@@ -165,17 +165,17 @@ namespace OBVIVAN.Forms
             this.tab0.Text = "Favourites";
             this.tab0.UseVisualStyleBackColor = true;
             // 
-            // comboBox1
+            // cboFavouriteTabs
             // 
-            this.comboBox1.DisplayMember = "TabName";
-            this.comboBox1.FormattingEnabled = true;
-            this.comboBox1.Location = new System.Drawing.Point(2, 336);
-            this.comboBox1.Name = "comboBox1";
-            this.comboBox1.Size = new System.Drawing.Size(198, 26);
-            this.comboBox1.TabIndex = 2;
-            this.comboBox1.ValueMember = "TabID";
-            this.comboBox1.Visible = false;
-            this.comboBox1.SelectedIndexChanged += new System.EventHandler(this.comboBox1_SelectedIndexChanged);
+            this.cboFavouriteTabs.DisplayMember = "TabName";
+            this.cboFavouriteTabs.FormattingEnabled = true;
+            this.cboFavouriteTabs.Location = new System.Drawing.Point(2, 336);
+            this.cboFavouriteTabs.Name = "cboFavouriteTabs";
+            this.cboFavouriteTabs.Size = new System.Drawing.Size(198, 26);
+            this.cboFavouriteTabs.TabIndex = 2;
+            this.cboFavouriteTabs.ValueMember = "TabID";
+            this.cboFavouriteTabs.Visible = false;
+            this.cboFavouriteTabs.SelectedIndexChanged += new System.EventHandler(this.cboFavouriteTabs_SelectedIndexChanged);
             // 
             // pnlHidden
             // 
@@ -1246,6 +1246,6 @@ namespace OBVIVAN.Forms
         private RadioButton rbLast1;
         private Button cmdHiddenPanel;
         private UcScannerInput ucScanForItem;
-        private ComboBox comboBox1;
+        private ComboBox cboFavouriteTabs;
     }
 }

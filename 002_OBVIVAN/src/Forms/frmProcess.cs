@@ -372,9 +372,9 @@ namespace OBVIVAN.Forms
                 lvSecondarySelect.Visible = false;
             }
 
-            // Binding the favourites list can raise comboBox1_SelectedIndexChanged, which loads
+            // Binding the favourites list can raise cboFavouriteTabs_SelectedIndexChanged, which loads
             // the favourites grid.
-            comboBox1.DataSource = CFavTab.getFavTabs(_shopID);
+            cboFavouriteTabs.DataSource = CFavTab.getFavTabs(_shopID);
 
             // Tab IDs 2 to 5 fill the arrays for dgv2 to dgv5. The favourites array is filled by
             // the combo handler instead.
@@ -2503,7 +2503,7 @@ namespace OBVIVAN.Forms
 
         private void tabCanteenTabs_SelectedIndexChanged(object sender, EventArgs e)
         {
-            comboBox1.Visible = false;
+            cboFavouriteTabs.Visible = false;
 
             //Reset any active Tab cell selections        
             dgvFavItems.Rows[0].Cells[0].Selected = false;
@@ -2527,13 +2527,13 @@ namespace OBVIVAN.Forms
         {
             // Clicking the favourites tab toggles the favourite-tab chooser on and off.
             if (tabCanteenTabs.SelectedTab.Name == "tab0")
-                comboBox1.Visible = comboBox1.Visible == false ? true : false;
+                cboFavouriteTabs.Visible = cboFavouriteTabs.Visible == false ? true : false;
         }
 
         /// <summary>
         /// Loads the chosen favourite tab's layout into the favourites grid.
         /// </summary>
-        private void comboBox1_SelectedIndexChanged(object sender, EventArgs e)
+        private void cboFavouriteTabs_SelectedIndexChanged(object sender, EventArgs e)
         {
             var _tabId = 0;
             // On the first call, which can come from the DataSource assignment at load, the
@@ -2547,7 +2547,7 @@ namespace OBVIVAN.Forms
             }
             else
             {
-                _tabId = (int) comboBox1.SelectedValue;
+                _tabId = (int) cboFavouriteTabs.SelectedValue;
             }
 
             var colTabs = CTabLocation.LoadTabLocationsByTabID(_shopID, _tabId, true, _currentSession.SessionType);
@@ -2560,19 +2560,19 @@ namespace OBVIVAN.Forms
 
             DrawGrid(dgvFavItems);
 
-            comboBox1.Visible = false;
+            cboFavouriteTabs.Visible = false;
 
             // The handler is detached while SelectedValue is set, so the assignment does not
             // re-enter this method.
-            comboBox1.SelectedIndexChanged -= comboBox1_SelectedIndexChanged;
+            cboFavouriteTabs.SelectedIndexChanged -= cboFavouriteTabs_SelectedIndexChanged;
 
-            comboBox1.SelectedValue = _tabId;
+            cboFavouriteTabs.SelectedValue = _tabId;
 
-            comboBox1.SelectedIndexChanged += comboBox1_SelectedIndexChanged;
+            cboFavouriteTabs.SelectedIndexChanged += cboFavouriteTabs_SelectedIndexChanged;
 
 
             // A tab ID of 0 keeps the plain "Favourites" label.
-            if (comboBox1.SelectedItem != null && _tabId != 0) tab0.Text = "Favourites\n(" + ((CFavTab)comboBox1.SelectedItem).TabName + ")";
+            if (cboFavouriteTabs.SelectedItem != null && _tabId != 0) tab0.Text = "Favourites\n(" + ((CFavTab)cboFavouriteTabs.SelectedItem).TabName + ")";
             _firstLoad = false;
         }
 
