@@ -2799,15 +2799,15 @@ namespace OBVIVAN.Forms
                 {
                     // The sale startup form is found by its Name. If it is missing, the switch
                     // below does nothing.
-                    var sssForm = CPOSConfig.AppForms.Find(IsSaleStartupForm); 
+                    var saleStartupForm = CPOSConfig.AppForms.Find(IsSaleStartupForm); 
                     switch (_currentSession.SessionType)
                     {
                         case CSession.EnSessionType.CashSale:
-                            if (sssForm != null) ((frmSaleStartup) sssForm).StartBackgroundCashSession();
+                            if (saleStartupForm != null) ((frmSaleStartup) saleStartupForm).StartBackgroundCashSession();
                             break;
 
                         case CSession.EnSessionType.CashOrder:
-                            if (sssForm != null) ((frmSaleStartup)sssForm).StartBackgroundCashOrderSession();
+                            if (saleStartupForm != null) ((frmSaleStartup)saleStartupForm).StartBackgroundCashOrderSession();
                             break;
 
                         // Account sales have no background session to start here.
