@@ -24,7 +24,7 @@ namespace OBVIVAN.Forms
         private System.Windows.Forms.Label label2;
         private System.Windows.Forms.ListView lvAcctTran;
         private int index = 0;
-        private CAcctTranTypeGroup.enAccountTranTypeGroup acctTranTypeCroup;
+        private CAcctTranTypeGroup.enAccountTranTypeGroup acctTranTypeGroup;
 
         /// <summary>
         /// Static, so the sort direction is shared by every instance of this form. It flips on
@@ -47,9 +47,9 @@ namespace OBVIVAN.Forms
         public frmAcctTranList(CAcctTranTypeGroup.enAccountTranTypeGroup groupID)
         {
             InitializeComponent();
-            this.acctTranTypeCroup = groupID;
+            this.acctTranTypeGroup = groupID;
 
-            switch (acctTranTypeCroup)
+            switch (acctTranTypeGroup)
             {
                 case CAcctTranTypeGroup.enAccountTranTypeGroup.Banking:
                     this.Text = this.Text + " - Banking";
@@ -93,7 +93,7 @@ namespace OBVIVAN.Forms
             this.lvAcctTran.BeginUpdate();
             this.lvAcctTran.Items.Clear();
 
-            foreach (CAcctTran at in CAcctTran.GetAcctTranByGroupId((int)acctTranTypeCroup))
+            foreach (CAcctTran at in CAcctTran.GetAcctTranByGroupId((int)acctTranTypeGroup))
             {
                 CMMListViewNode oNode = new CMMListViewNode();
                 // The row keeps the transaction id so edit and delete reload the record from the
@@ -198,7 +198,7 @@ namespace OBVIVAN.Forms
             this.index = 0;
             CAcctTran acctTran = new CAcctTran();
             // The new transaction is tied to this form's group before the editor opens.
-            acctTran.AccountTransactionTypeGroupId = (int)acctTranTypeCroup;
+            acctTran.AccountTransactionTypeGroupId = (int)acctTranTypeGroup;
             
             if (acctTran.Edit())
             {
