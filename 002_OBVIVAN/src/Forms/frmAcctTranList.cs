@@ -66,7 +66,7 @@ namespace OBVIVAN.Forms
 
         #region --- Form Events ---
 
-        private void frmMenuCategoryList_Load(object sender, System.EventArgs e)
+        private void frmAcctTranList_Load(object sender, System.EventArgs e)
         {
             // Column order must match the order in which RefreshList adds sub-items and the column
             // indices handled in the ColumnClick handler.
@@ -410,7 +410,7 @@ namespace OBVIVAN.Forms
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Account Transaction List";
-            this.Load += new System.EventHandler(this.frmMenuCategoryList_Load);
+            this.Load += new System.EventHandler(this.frmAcctTranList_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
 
