@@ -227,7 +227,7 @@ namespace OBVIVAN.Tests
                 Assert.NotEqual(IntPtr.Zero, form.Handle);
                 Assert.NotEqual(IntPtr.Zero, list.Handle);
                 typeof(frmAcctTranList).GetMethod("RefreshList", Private).Invoke(form, null);
-                var click = typeof(frmAcctTranList).GetMethod("lvAcctTranType_ColumnClick", Private);
+                var click = typeof(frmAcctTranList).GetMethod("lvAcctTran_ColumnClick", Private);
                 var direction = typeof(frmAcctTranList).GetField("direction", BindingFlags.NonPublic | BindingFlags.Static);
                 foreach (int column in new[] { 0, 5, 7 })
                 {

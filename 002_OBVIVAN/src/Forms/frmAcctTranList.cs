@@ -187,7 +187,7 @@ namespace OBVIVAN.Forms
             }
         }
 
-        private void lvAcctTranType_DoubleClick(object sender, System.EventArgs e)
+        private void lvAcctTran_DoubleClick(object sender, System.EventArgs e)
         {
             this.cmdEdit_Click(sender, e);
         }
@@ -211,7 +211,7 @@ namespace OBVIVAN.Forms
 
         #region --- List Sorting Events ---
 
-        private void lvAcctTranType_ColumnClick(object sender, System.Windows.Forms.ColumnClickEventArgs e)
+        private void lvAcctTran_ColumnClick(object sender, System.Windows.Forms.ColumnClickEventArgs e)
         {
             try
             {
@@ -388,8 +388,8 @@ namespace OBVIVAN.Forms
             this.lvAcctTran.TabIndex = 0;
             this.lvAcctTran.UseCompatibleStateImageBehavior = false;
             this.lvAcctTran.View = System.Windows.Forms.View.Details;
-            this.lvAcctTran.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.lvAcctTranType_ColumnClick);
-            this.lvAcctTran.DoubleClick += new System.EventHandler(this.lvAcctTranType_DoubleClick);
+            this.lvAcctTran.ColumnClick += new System.Windows.Forms.ColumnClickEventHandler(this.lvAcctTran_ColumnClick);
+            this.lvAcctTran.DoubleClick += new System.EventHandler(this.lvAcctTran_DoubleClick);
             // 
             // frmAcctTranList
             // 
