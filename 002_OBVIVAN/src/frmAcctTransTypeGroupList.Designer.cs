@@ -141,7 +141,7 @@ namespace OBVIVAN
             ShowInTaskbar = false;
             StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             Text = "Account Transaction Type Group List";
-            Load += frmMenuCategoryList_Load;
+            Load += frmAcctTransTypeGroupList_Load;
             ResumeLayout(false);
             PerformLayout();
         }

@@ -23,7 +23,7 @@ public partial class frmAcctTransTypeGroupList : Form
         lvAcctTranTypeGroup.ListViewItemSorter = _lvAcctTranTypeGroupSorter;
     }
 
-    private void frmMenuCategoryList_Load(object sender, EventArgs e)
+    private void frmAcctTransTypeGroupList_Load(object sender, EventArgs e)
     {
         lvAcctTranTypeGroup.Columns.Clear();
         lvAcctTranTypeGroup.Columns.Add("Account Transaction Type Group", 350, HorizontalAlignment.Left);
