@@ -40,7 +40,7 @@ namespace OBVIVAN
             cbAcctTranTypeGroup.EndUpdate();
         }
 
-        private void frmAcctTranTypeGroupEdit_Load(object sender, System.EventArgs e)
+        private void frmAcctTranTypeEdit_Load(object sender, System.EventArgs e)
         {
             if (this.txtAcctTranTypeName.Text.Trim().Length > 0)
                 this.cmdSave.Enabled = true;
@@ -237,7 +237,7 @@ namespace OBVIVAN
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Account Transaction Type Edit";
-            this.Load += new System.EventHandler(this.frmAcctTranTypeGroupEdit_Load);
+            this.Load += new System.EventHandler(this.frmAcctTranTypeEdit_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox1.PerformLayout();
             this.ResumeLayout(false);
