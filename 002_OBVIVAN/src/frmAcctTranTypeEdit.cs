@@ -82,7 +82,7 @@ namespace OBVIVAN
             acctTranTypeItem.IncludeInStockReports = chkIncludeInStockReports.Checked;
         }
 
-        private void txtAcctTranTypeGroupName_TextChanged(object sender, System.EventArgs e)
+        private void txtAcctTranTypeName_TextChanged(object sender, System.EventArgs e)
         {
             if (this.txtAcctTranTypeName.Text.Trim().Length > 0)
                 this.cmdSave.Enabled = true;
@@ -141,7 +141,7 @@ namespace OBVIVAN
             this.txtAcctTranTypeName.Name = "txtAcctTranTypeName";
             this.txtAcctTranTypeName.Size = new System.Drawing.Size(387, 23);
             this.txtAcctTranTypeName.TabIndex = 1;
-            this.txtAcctTranTypeName.TextChanged += new System.EventHandler(this.txtAcctTranTypeGroupName_TextChanged);
+            this.txtAcctTranTypeName.TextChanged += new System.EventHandler(this.txtAcctTranTypeName_TextChanged);
             // 
             // cmdSave
             // 
