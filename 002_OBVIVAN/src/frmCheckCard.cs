@@ -34,7 +34,7 @@ namespace OBVIVAN
             InitializeComponent();
         }
 
-        private void frmScanCard_Load(object sender, System.EventArgs e)
+        private void frmCheckCard_Load(object sender, System.EventArgs e)
         {
             // Scanning only starts when a scanner is configured. Without one the dialog just shows
             // its defaults until it is closed.
@@ -44,7 +44,7 @@ namespace OBVIVAN
             }
         }
 
-        private void frmScanCard_FormClosing(object sender, FormClosingEventArgs e)
+        private void frmCheckCard_FormClosing(object sender, FormClosingEventArgs e)
         {
             CLogger.AddLog("frmCheckCard: -> frmScanCard_FormClosing called");
 
@@ -618,8 +618,8 @@ namespace OBVIVAN
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Please Scan Student Card";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmScanCard_FormClosing);
-            this.Load += new System.EventHandler(this.frmScanCard_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.frmCheckCard_FormClosing);
+            this.Load += new System.EventHandler(this.frmCheckCard_Load);
             this.groupBox1.ResumeLayout(false);
             this.groupBox2.ResumeLayout(false);
             this.groupBox3.ResumeLayout(false);
