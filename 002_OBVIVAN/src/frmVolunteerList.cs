@@ -65,7 +65,7 @@ namespace OBVIVAN
             lvVolunteers.EndUpdate();
         }
 
-        private void frmUserList_Load(object sender, EventArgs e)
+        private void frmVolunteerList_Load(object sender, EventArgs e)
         {
             lvVolunteers.Items.Clear();
             lvVolunteers.Clear();
@@ -276,7 +276,7 @@ namespace OBVIVAN
             this.ShowInTaskbar = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "List of Volunteeers";
-            this.Load += new System.EventHandler(this.frmUserList_Load);
+            this.Load += new System.EventHandler(this.frmVolunteerList_Load);
             this.ResumeLayout(false);
             this.PerformLayout();
         }
