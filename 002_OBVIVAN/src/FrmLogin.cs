@@ -214,7 +214,7 @@ namespace OBVIVAN
 
           }
 
-        private void ListView1SelectedIndexChanged(object sender, EventArgs e)
+        private void LvUsersSelectedIndexChanged(object sender, EventArgs e)
           {
             if (lvUsers.SelectedItems.Count > 0)
               {
@@ -290,7 +290,7 @@ namespace OBVIVAN
             lvUsers.Sorting = System.Windows.Forms.SortOrder.Ascending;
             lvUsers.TabIndex = 0;
             lvUsers.UseCompatibleStateImageBehavior = false;
-            lvUsers.SelectedIndexChanged += new System.EventHandler(ListView1SelectedIndexChanged);
+            lvUsers.SelectedIndexChanged += new System.EventHandler(LvUsersSelectedIndexChanged);
             lvUsers.DoubleClick += new System.EventHandler(LvUsersDoubleClick);
             // 
             // imageList1
