@@ -7,7 +7,7 @@ namespace OBVIVAN.Forms
         private System.Windows.Forms.ColumnHeader columnStatus;
         private System.Windows.Forms.ImageList imageList1;
         private System.Windows.Forms.Button cmdStart;
-        private System.Windows.Forms.Button cmdViewErrors;
+        private System.Windows.Forms.Button cmdCancel;
         private System.Windows.Forms.Button cmdClose;
         private System.Windows.Forms.ListView lvProgress;
         private System.Windows.Forms.LinkLabel linkLabel;
@@ -30,7 +30,7 @@ namespace OBVIVAN.Forms
             this.columnStatus = new System.Windows.Forms.ColumnHeader();
             this.imageList1 = new System.Windows.Forms.ImageList(this.components);
             this.cmdStart = new System.Windows.Forms.Button();
-            this.cmdViewErrors = new System.Windows.Forms.Button();
+            this.cmdCancel = new System.Windows.Forms.Button();
             this.cmdClose = new System.Windows.Forms.Button();
             this.linkLabel = new System.Windows.Forms.LinkLabel();
             this.SuspendLayout();
@@ -85,19 +85,19 @@ namespace OBVIVAN.Forms
             this.cmdStart.UseVisualStyleBackColor = false;
             this.cmdStart.Click += new System.EventHandler(this.ButStartClick);
             // 
-            // cmdViewErrors
+            // cmdCancel
             // 
-            this.cmdViewErrors.Anchor = System.Windows.Forms.AnchorStyles.Right;
-            this.cmdViewErrors.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-            this.cmdViewErrors.Location = new System.Drawing.Point(13, 378);
-            this.cmdViewErrors.Margin = new System.Windows.Forms.Padding(4);
-            this.cmdViewErrors.Name = "cmdViewErrors";
-            this.cmdViewErrors.Size = new System.Drawing.Size(100, 29);
-            this.cmdViewErrors.TabIndex = 21;
-            this.cmdViewErrors.Text = "Cancel";
-            this.cmdViewErrors.UseVisualStyleBackColor = true;
-            this.cmdViewErrors.Visible = false;
-            this.cmdViewErrors.Click += new System.EventHandler(this.CmdCancelClick);
+            this.cmdCancel.Anchor = System.Windows.Forms.AnchorStyles.Right;
+            this.cmdCancel.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+            this.cmdCancel.Location = new System.Drawing.Point(13, 378);
+            this.cmdCancel.Margin = new System.Windows.Forms.Padding(4);
+            this.cmdCancel.Name = "cmdCancel";
+            this.cmdCancel.Size = new System.Drawing.Size(100, 29);
+            this.cmdCancel.TabIndex = 21;
+            this.cmdCancel.Text = "Cancel";
+            this.cmdCancel.UseVisualStyleBackColor = true;
+            this.cmdCancel.Visible = false;
+            this.cmdCancel.Click += new System.EventHandler(this.CmdCancelClick);
             // 
             // cmdClose
             // 
@@ -145,7 +145,7 @@ namespace OBVIVAN.Forms
             this.ControlBox = false;
             this.Controls.Add(this.linkLabel);
             this.Controls.Add(this.cmdClose);
-            this.Controls.Add(this.cmdViewErrors);
+            this.Controls.Add(this.cmdCancel);
             this.Controls.Add(this.cmdStart);
             this.Controls.Add(this.lvProgress);
             this.DoubleBuffered = true;

@@ -100,7 +100,7 @@ namespace OBVIVAN.Forms
 
             try
             {
-                cmdViewErrors.Enabled = true;
+                cmdCancel.Enabled = true;
                 // With no control box, disabling Close keeps the dialog open until the sync ends;
                 // finally re-enables it on every outcome.
                 cmdClose.Enabled = false;
@@ -149,7 +149,7 @@ namespace OBVIVAN.Forms
             {
                 cmdClose.Enabled = true;
                 cmdStart.Enabled = true;
-                cmdViewErrors.Enabled = false;
+                cmdCancel.Enabled = false;
             }
 
             Application.DoEvents();
