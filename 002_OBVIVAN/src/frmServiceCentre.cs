@@ -242,7 +242,7 @@ namespace OBVIVAN
             }
         }
 
-        private void cmdAccountTopup_Click(object sender, System.EventArgs e)
+        private void cmdSendTransactions_Click(object sender, System.EventArgs e)
         {
             lvProcess.Items.Clear();
             if (MMWebInterface.LoggedIn == false)
@@ -1771,7 +1771,7 @@ namespace OBVIVAN
             this.cmdSendTransactions.TabIndex = 11;
             this.cmdSendTransactions.Text = "Send ACCT Transactions";
             this.cmdSendTransactions.UseVisualStyleBackColor = true;
-            this.cmdSendTransactions.Click += new System.EventHandler(this.cmdAccountTopup_Click);
+            this.cmdSendTransactions.Click += new System.EventHandler(this.cmdSendTransactions_Click);
             // 
             // cmdMenus
             // 
