@@ -1594,7 +1594,7 @@ namespace OBVIVAN
         private System.Windows.Forms.Button cmdMenus;
         private System.Windows.Forms.Button cmdUpdateCalendar;
         private System.Windows.Forms.Button cmdSendOrders;
-        private System.Windows.Forms.Button button1;
+        private System.Windows.Forms.Button cmdSendCashTransactions;
         private System.Windows.Forms.Button cmdUpdateNutritionalInfo;
         private System.Windows.Forms.Button cmdGetStudentAcc;
         private System.Windows.Forms.Button cmdSync;
@@ -1653,7 +1653,7 @@ namespace OBVIVAN
             this.cmdMenus = new System.Windows.Forms.Button();
             this.cmdUpdateCalendar = new System.Windows.Forms.Button();
             this.cmdSendOrders = new System.Windows.Forms.Button();
-            this.button1 = new System.Windows.Forms.Button();
+            this.cmdSendCashTransactions = new System.Windows.Forms.Button();
             this.cmdUpdateNutritionalInfo = new System.Windows.Forms.Button();
             this.cmdGetStudentAcc = new System.Windows.Forms.Button();
             this.cmdSync = new System.Windows.Forms.Button();
@@ -1803,15 +1803,15 @@ namespace OBVIVAN
             this.cmdSendOrders.UseVisualStyleBackColor = true;
             this.cmdSendOrders.Click += new System.EventHandler(this.cmdSendOrders_Click);
             // 
-            // button1
+            // cmdSendCashTransactions
             // 
-            this.button1.Location = new System.Drawing.Point(321, 148);
-            this.button1.Name = "button1";
-            this.button1.Size = new System.Drawing.Size(76, 47);
-            this.button1.TabIndex = 19;
-            this.button1.Text = "Send CASH Transactions";
-            this.button1.UseVisualStyleBackColor = true;
-            this.button1.Click += new System.EventHandler(this.cmdSendCashTransactions_Click);
+            this.cmdSendCashTransactions.Location = new System.Drawing.Point(321, 148);
+            this.cmdSendCashTransactions.Name = "cmdSendCashTransactions";
+            this.cmdSendCashTransactions.Size = new System.Drawing.Size(76, 47);
+            this.cmdSendCashTransactions.TabIndex = 19;
+            this.cmdSendCashTransactions.Text = "Send CASH Transactions";
+            this.cmdSendCashTransactions.UseVisualStyleBackColor = true;
+            this.cmdSendCashTransactions.Click += new System.EventHandler(this.cmdSendCashTransactions_Click);
             // 
             // cmdUpdateNutritionalInfo
             // 
@@ -1861,7 +1861,7 @@ namespace OBVIVAN
             this.panel1.Controls.Add(this.cmdGetOrders);
             this.panel1.Controls.Add(this.cmdAddLog);
             this.panel1.Controls.Add(this.cmdSendOrders);
-            this.panel1.Controls.Add(this.button1);
+            this.panel1.Controls.Add(this.cmdSendCashTransactions);
             this.panel1.Controls.Add(this.cmdSchool);
             this.panel1.Controls.Add(this.cmdUpdateCalendar);
             this.panel1.Controls.Add(this.cmdGetLogs);
