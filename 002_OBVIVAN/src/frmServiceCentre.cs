@@ -710,15 +710,15 @@ namespace OBVIVAN
                     }
                     if (_orderCutoffTimeFound != true)
                     {
-                        ConfigEntity _order = new ConfigEntity();
+                        ConfigEntity orderTimeConfig = new ConfigEntity();
                         // The new ID is one above the highest ID read from the web. If the web
                         // returned no rows, the new row gets ConfigId 1.
-                        _order.ConfigId = _maxConfigId +  1;
-                        _order.ConfigKey = "OrderTime";
-                        _order.ConfigValueCurrency = 0;
-                        _order.ConfigValueNum = decimal.Parse(CPOSConfig.School.OrderCutoffTime.Hour.ToString() + CPOSConfig.School.OrderCutoffTime.ToString("mm"));
-                        _order.ConfigValueText = CPOSConfig.School.SchoolId.ToString();
-                        _updatedConfigList.Add(_order);
+                        orderTimeConfig.ConfigId = _maxConfigId +  1;
+                        orderTimeConfig.ConfigKey = "OrderTime";
+                        orderTimeConfig.ConfigValueCurrency = 0;
+                        orderTimeConfig.ConfigValueNum = decimal.Parse(CPOSConfig.School.OrderCutoffTime.Hour.ToString() + CPOSConfig.School.OrderCutoffTime.ToString("mm"));
+                        orderTimeConfig.ConfigValueText = CPOSConfig.School.SchoolId.ToString();
+                        _updatedConfigList.Add(orderTimeConfig);
                     }
 
                     string _updatedConfigListXML;                    
