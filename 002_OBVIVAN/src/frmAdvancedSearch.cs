@@ -198,9 +198,9 @@ namespace OBVIVAN {
 				DisplayTransactionDet(cInfo.TransactionId); // and we go to DisplayTransactionDet with inTransactionID being the transactionId
 				// Edit is enabled only while a result is selected. Print is not toggled, and its
 				// handler checks the selection itself.
-				cmdPrintPreview.Enabled = true;
+				cmdEdit.Enabled = true;
 			} else {
-				cmdPrintPreview.Enabled = false;
+				cmdEdit.Enabled = false;
 			}
 		}
 
@@ -291,7 +291,7 @@ namespace OBVIVAN {
 			}
 		}
 
-		void CmdPrintPreviewClick(object sender, EventArgs e) {
+		void CmdEditClick(object sender, EventArgs e) {
 			try {
 				if (lvSearchResults.SelectedItems.Count > 0) { // if there is a transaction that has been Selected... 
 					CTransaction cInfo = (CTransaction)lvSearchResults.SelectedItems[0].Tag; 
@@ -449,7 +449,7 @@ namespace OBVIVAN {
         private TabPage tabResults;
         private ListView lvItems;
         private Button cmdPrint;
-        private Button cmdPrintPreview;
+        private Button cmdEdit;
         private Button cmdClose;
         private ListView lvSearchResults;
         private GroupBox grpSelectionArea;
@@ -489,7 +489,7 @@ namespace OBVIVAN {
             imageList1 = new ImageList(components);
             lvItems = new ListView();
             cmdPrint = new Button();
-            cmdPrintPreview = new Button();
+            cmdEdit = new Button();
             groupBox1.SuspendLayout();
             tabControlSearch.SuspendLayout();
             tabKeyboard.SuspendLayout();
@@ -703,7 +703,7 @@ namespace OBVIVAN {
             tabResults.Controls.Add(lvSearchResults);
             tabResults.Controls.Add(lvItems);
             tabResults.Controls.Add(cmdPrint);
-            tabResults.Controls.Add(cmdPrintPreview);
+            tabResults.Controls.Add(cmdEdit);
             tabResults.Location = new System.Drawing.Point(4, 44);
             tabResults.Name = "tabResults";
             tabResults.Padding = new Padding(3);
@@ -761,22 +761,22 @@ namespace OBVIVAN {
             cmdPrint.UseVisualStyleBackColor = true;
             cmdPrint.Click += CmdPrintClick;
             // 
-            // cmdPrintPreview
+            // cmdEdit
             // 
-            cmdPrintPreview.AutoEllipsis = true;
-            cmdPrintPreview.BackColor = Color.Green;
-            cmdPrintPreview.BackgroundImageLayout = ImageLayout.Zoom;
-            cmdPrintPreview.Font = new System.Drawing.Font("Verdana", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
-            cmdPrintPreview.ForeColor = SystemColors.Window;
-            cmdPrintPreview.Location = new System.Drawing.Point(850, 411);
-            cmdPrintPreview.Margin = new Padding(4);
-            cmdPrintPreview.Name = "cmdPrintPreview";
-            cmdPrintPreview.Size = new System.Drawing.Size(114, 68);
-            cmdPrintPreview.TabIndex = 86;
-            cmdPrintPreview.Text = "EDIT";
-            cmdPrintPreview.UseCompatibleTextRendering = true;
-            cmdPrintPreview.UseVisualStyleBackColor = false;
-            cmdPrintPreview.Click += CmdPrintPreviewClick;
+            cmdEdit.AutoEllipsis = true;
+            cmdEdit.BackColor = Color.Green;
+            cmdEdit.BackgroundImageLayout = ImageLayout.Zoom;
+            cmdEdit.Font = new System.Drawing.Font("Verdana", 9.75F, FontStyle.Bold, GraphicsUnit.Point, ((byte)(0)));
+            cmdEdit.ForeColor = SystemColors.Window;
+            cmdEdit.Location = new System.Drawing.Point(850, 411);
+            cmdEdit.Margin = new Padding(4);
+            cmdEdit.Name = "cmdEdit";
+            cmdEdit.Size = new System.Drawing.Size(114, 68);
+            cmdEdit.TabIndex = 86;
+            cmdEdit.Text = "EDIT";
+            cmdEdit.UseCompatibleTextRendering = true;
+            cmdEdit.UseVisualStyleBackColor = false;
+            cmdEdit.Click += CmdEditClick;
             // 
             // FrmAdvancedSearch
             // 
