@@ -37,7 +37,7 @@ namespace OBVIVAN.Forms
       this.lblLastBackup = new System.Windows.Forms.Label();
       this.cmdBackup = new System.Windows.Forms.Button();
       this.imageList1 = new System.Windows.Forms.ImageList(this.components);
-      this.button1 = new System.Windows.Forms.Button();
+      this.cmdManageWebBackups = new System.Windows.Forms.Button();
       this.groupBox2 = new System.Windows.Forms.GroupBox();
       this.label1 = new System.Windows.Forms.Label();
       this.cmdBrowse = new System.Windows.Forms.Button();
@@ -109,16 +109,16 @@ namespace OBVIVAN.Forms
       this.imageList1.Images.SetKeyName(2, "Database - Search.png");
       this.imageList1.Images.SetKeyName(3, "Database Backup.ico");
       // 
-      // button1
+      // cmdManageWebBackups
       // 
-      this.button1.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
-      this.button1.Location = new System.Drawing.Point(12, 519);
-      this.button1.Name = "button1";
-      this.button1.Size = new System.Drawing.Size(100, 63);
-      this.button1.TabIndex = 6;
-      this.button1.Text = "Manage WEB Backups";
-      this.button1.UseVisualStyleBackColor = true;
-      this.button1.Click += new System.EventHandler(this.Button1Click);
+      this.cmdManageWebBackups.Font = new System.Drawing.Font("Verdana", 9F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
+      this.cmdManageWebBackups.Location = new System.Drawing.Point(12, 519);
+      this.cmdManageWebBackups.Name = "cmdManageWebBackups";
+      this.cmdManageWebBackups.Size = new System.Drawing.Size(100, 63);
+      this.cmdManageWebBackups.TabIndex = 6;
+      this.cmdManageWebBackups.Text = "Manage WEB Backups";
+      this.cmdManageWebBackups.UseVisualStyleBackColor = true;
+      this.cmdManageWebBackups.Click += new System.EventHandler(this.CmdManageWebBackupsClick);
       // 
       // groupBox2
       // 
@@ -241,7 +241,7 @@ namespace OBVIVAN.Forms
       this.CancelButton = this.cmdClose;
       this.ClientSize = new System.Drawing.Size(755, 594);
       this.ControlBox = false;
-      this.Controls.Add(this.button1);
+      this.Controls.Add(this.cmdManageWebBackups);
       this.Controls.Add(this.pbDButils);
       this.Controls.Add(this.cmdClose);
       this.Controls.Add(this.groupBox2);
@@ -275,6 +275,6 @@ namespace OBVIVAN.Forms
     private System.Windows.Forms.Label label1;
     private System.Windows.Forms.ImageList imageList1;
     private System.Windows.Forms.Button cmdClose;
-    private System.Windows.Forms.Button button1;
+    private System.Windows.Forms.Button cmdManageWebBackups;
   }
 }

@@ -372,7 +372,7 @@ namespace OBVIVAN.Forms
             }
         }
 
-        private void Button1Click(object sender, EventArgs e)
+        private void CmdManageWebBackupsClick(object sender, EventArgs e)
         {
             Cursor = Cursors.WaitCursor;
             Application.DoEvents();
