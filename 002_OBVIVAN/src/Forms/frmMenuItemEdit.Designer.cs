@@ -64,7 +64,7 @@ namespace OBVIVAN.Forms
             this.cmdRemoveIngredient = new System.Windows.Forms.Button();
             this.cmdAddIngredient = new System.Windows.Forms.Button();
             this.tabImage = new System.Windows.Forms.TabPage();
-            this.button3 = new System.Windows.Forms.Button();
+            this.cmdDeleteImage = new System.Windows.Forms.Button();
             this.cmdCaptureImage = new System.Windows.Forms.Button();
             this.cmdBrowsePhoto = new System.Windows.Forms.Button();
             this.picItemImage = new System.Windows.Forms.PictureBox();
@@ -586,7 +586,7 @@ namespace OBVIVAN.Forms
             // tabImage
             // 
             this.tabImage.BackColor = System.Drawing.Color.Transparent;
-            this.tabImage.Controls.Add(this.button3);
+            this.tabImage.Controls.Add(this.cmdDeleteImage);
             this.tabImage.Controls.Add(this.cmdCaptureImage);
             this.tabImage.Controls.Add(this.cmdBrowsePhoto);
             this.tabImage.Controls.Add(this.picItemImage);
@@ -598,17 +598,17 @@ namespace OBVIVAN.Forms
             this.tabImage.Text = "Image";
             this.tabImage.UseVisualStyleBackColor = true;
             // 
-            // button3
+            // cmdDeleteImage
             // 
-            this.button3.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
+            this.cmdDeleteImage.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point,
                 ((byte)(0)));
-            this.button3.Location = new System.Drawing.Point(381, 189);
-            this.button3.Name = "button3";
-            this.button3.Size = new System.Drawing.Size(129, 27);
-            this.button3.TabIndex = 43;
-            this.button3.Text = "&Delete Image";
-            this.button3.UseVisualStyleBackColor = true;
-            this.button3.Click += new System.EventHandler(this.Button3Click);
+            this.cmdDeleteImage.Location = new System.Drawing.Point(381, 189);
+            this.cmdDeleteImage.Name = "cmdDeleteImage";
+            this.cmdDeleteImage.Size = new System.Drawing.Size(129, 27);
+            this.cmdDeleteImage.TabIndex = 43;
+            this.cmdDeleteImage.Text = "&Delete Image";
+            this.cmdDeleteImage.UseVisualStyleBackColor = true;
+            this.cmdDeleteImage.Click += new System.EventHandler(this.CmdDeleteImageClick);
             // 
             // cmdCaptureImage
             // 
@@ -1604,7 +1604,7 @@ namespace OBVIVAN.Forms
         private System.Windows.Forms.ComboBox cbMenuSubCategory;
         private System.Windows.Forms.Label label17;
         private System.Windows.Forms.TabPage tabImage;
-        private System.Windows.Forms.Button button3;
+        private System.Windows.Forms.Button cmdDeleteImage;
         private System.Windows.Forms.Button cmdCaptureImage;
         private System.Windows.Forms.Button cmdBrowsePhoto;
         private System.Windows.Forms.PictureBox picItemImage;

@@ -1062,7 +1062,7 @@ namespace OBVIVAN.Forms
             }
         }
 
-        private void Button3Click(object sender, EventArgs e)
+        private void CmdDeleteImageClick(object sender, EventArgs e)
         {
             if (picItemImage.BackgroundImage != null)
             {
