@@ -166,57 +166,57 @@ namespace OBVIVAN
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.CommandText = "spGetBusinesses";
 
-                SqlDataReader sqlaBB;
+                SqlDataReader reader;
 
                 // CloseConnection ties the shared connection's lifetime to this reader. Closing
                 // the reader in the finally block also closes the connection. The reader is opened
                 // outside the try, so an error at this point reaches the caller instead of the
                 // message box.
-                sqlaBB = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
 
                 try
                 {
                     // Ordinals are looked up once, and only when rows exist. A missing column
                     // throws IndexOutOfRangeException, which the general catch handles.
-                    if (sqlaBB.HasRows)
+                    if (reader.HasRows)
                     {
-                        int BusinessID = sqlaBB.GetOrdinal("BusinessID");
-                        int ShopID = sqlaBB.GetOrdinal("ShopID");
-                        int BusinessName = sqlaBB.GetOrdinal("BusinessName");
-                        int BusinessAddr1 = sqlaBB.GetOrdinal("BusinessAddr1");
-                        int BusinessAddr2 = sqlaBB.GetOrdinal("BusinessAddr2");
-                        int BusinessPostCode = sqlaBB.GetOrdinal("BusinessPostCode");
-                        int BusinessState = sqlaBB.GetOrdinal("BusinessState");
-                        int BusinessPhone = sqlaBB.GetOrdinal("BusinessPhone");
-                        int BusinessFax = sqlaBB.GetOrdinal("BusinessFax");
-                        int BusinessABN = sqlaBB.GetOrdinal("BusinessABN");
-                        int BusinessACN = sqlaBB.GetOrdinal("BusinessACN");
-                        int BusinessEmail = sqlaBB.GetOrdinal("BusinessEmail");
-                        int IsActive = sqlaBB.GetOrdinal("IsActive");
-                        int GSTRegistered = sqlaBB.GetOrdinal("GSTRegistered");
+                        int BusinessID = reader.GetOrdinal("BusinessID");
+                        int ShopID = reader.GetOrdinal("ShopID");
+                        int BusinessName = reader.GetOrdinal("BusinessName");
+                        int BusinessAddr1 = reader.GetOrdinal("BusinessAddr1");
+                        int BusinessAddr2 = reader.GetOrdinal("BusinessAddr2");
+                        int BusinessPostCode = reader.GetOrdinal("BusinessPostCode");
+                        int BusinessState = reader.GetOrdinal("BusinessState");
+                        int BusinessPhone = reader.GetOrdinal("BusinessPhone");
+                        int BusinessFax = reader.GetOrdinal("BusinessFax");
+                        int BusinessABN = reader.GetOrdinal("BusinessABN");
+                        int BusinessACN = reader.GetOrdinal("BusinessACN");
+                        int BusinessEmail = reader.GetOrdinal("BusinessEmail");
+                        int IsActive = reader.GetOrdinal("IsActive");
+                        int GSTRegistered = reader.GetOrdinal("GSTRegistered");
 
-                        while (sqlaBB.Read())
+                        while (reader.Read())
                         {
                             CBusiness nBusiness = new CBusiness();
 
                             // The casts for the ID, shop and flag columns assume these columns are
                             // never NULL. A DBNull value throws InvalidCastException.
-                            nBusiness.BusinessID = (int)sqlaBB[BusinessID];
-                            nBusiness.ShopID = (CShop.enShops)sqlaBB[ShopID];
+                            nBusiness.BusinessID = (int)reader[BusinessID];
+                            nBusiness.ShopID = (CShop.enShops)reader[ShopID];
                             // A NULL text column arrives as DBNull, and its ToString() gives "",
                             // so these fields end up as "" rather than null.
-                            nBusiness.BusinessName = sqlaBB[BusinessName]?.ToString() ?? "";
-                            nBusiness.BusinessAddr1 = sqlaBB[BusinessAddr1]?.ToString() ?? "";
-                            nBusiness.BusinessAddr2 = sqlaBB[BusinessAddr2]?.ToString() ?? "";
-                            nBusiness.BusinessPostCode = sqlaBB[BusinessPostCode]?.ToString() ?? "";
-                            nBusiness.BusinessState = sqlaBB[BusinessState]?.ToString() ?? "";
-                            nBusiness.BusinessPhone = sqlaBB[BusinessPhone]?.ToString() ?? "";
-                            nBusiness.BusinessFax = sqlaBB[BusinessFax]?.ToString() ?? "";
-                            nBusiness.BusinessABN = sqlaBB[BusinessABN]?.ToString() ?? "";
-                            nBusiness.BusinessACN = sqlaBB[BusinessACN]?.ToString() ?? "";
-                            nBusiness.BusinessEmail = sqlaBB[BusinessEmail]?.ToString() ?? "";
-                            nBusiness.IsActive = (bool)sqlaBB[IsActive];
-                            nBusiness.GSTRegistered = (bool)sqlaBB[GSTRegistered];
+                            nBusiness.BusinessName = reader[BusinessName]?.ToString() ?? "";
+                            nBusiness.BusinessAddr1 = reader[BusinessAddr1]?.ToString() ?? "";
+                            nBusiness.BusinessAddr2 = reader[BusinessAddr2]?.ToString() ?? "";
+                            nBusiness.BusinessPostCode = reader[BusinessPostCode]?.ToString() ?? "";
+                            nBusiness.BusinessState = reader[BusinessState]?.ToString() ?? "";
+                            nBusiness.BusinessPhone = reader[BusinessPhone]?.ToString() ?? "";
+                            nBusiness.BusinessFax = reader[BusinessFax]?.ToString() ?? "";
+                            nBusiness.BusinessABN = reader[BusinessABN]?.ToString() ?? "";
+                            nBusiness.BusinessACN = reader[BusinessACN]?.ToString() ?? "";
+                            nBusiness.BusinessEmail = reader[BusinessEmail]?.ToString() ?? "";
+                            nBusiness.IsActive = (bool)reader[IsActive];
+                            nBusiness.GSTRegistered = (bool)reader[GSTRegistered];
 
                             // Add to List.
                             businessList.Add(nBusiness);
@@ -235,7 +235,7 @@ namespace OBVIVAN
                 }
                 finally
                 {
-                    sqlaBB.Close();
+                    reader.Close();
                 }
             }
 
@@ -258,47 +258,47 @@ namespace OBVIVAN
 
                 cmd.Parameters.Add("@BusinessID", SqlDbType.Int).Value = inBusinessID;
 
-                SqlDataReader sqlaBB;
+                SqlDataReader reader;
 
-                sqlaBB = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
 
                 try
                 {
-                    if (sqlaBB.HasRows)
+                    if (reader.HasRows)
                     {
-                        int BusinessID = sqlaBB.GetOrdinal("BusinessID");
-                        int ShopID = sqlaBB.GetOrdinal("ShopID");
-                        int BusinessName = sqlaBB.GetOrdinal("BusinessName");
-                        int BusinessAddr1 = sqlaBB.GetOrdinal("BusinessAddr1");
-                        int BusinessAddr2 = sqlaBB.GetOrdinal("BusinessAddr2");
-                        int BusinessPostCode = sqlaBB.GetOrdinal("BusinessPostCode");
-                        int BusinessState = sqlaBB.GetOrdinal("BusinessState");
-                        int BusinessPhone = sqlaBB.GetOrdinal("BusinessPhone");
-                        int BusinessFax = sqlaBB.GetOrdinal("BusinessFax");
-                        int BusinessABN = sqlaBB.GetOrdinal("BusinessABN");
-                        int BusinessACN = sqlaBB.GetOrdinal("BusinessACN");
-                        int BusinessEmail = sqlaBB.GetOrdinal("BusinessEmail");
-                        int IsActive = sqlaBB.GetOrdinal("IsActive");
-                        int GSTRegistered = sqlaBB.GetOrdinal("GSTRegistered");
+                        int BusinessID = reader.GetOrdinal("BusinessID");
+                        int ShopID = reader.GetOrdinal("ShopID");
+                        int BusinessName = reader.GetOrdinal("BusinessName");
+                        int BusinessAddr1 = reader.GetOrdinal("BusinessAddr1");
+                        int BusinessAddr2 = reader.GetOrdinal("BusinessAddr2");
+                        int BusinessPostCode = reader.GetOrdinal("BusinessPostCode");
+                        int BusinessState = reader.GetOrdinal("BusinessState");
+                        int BusinessPhone = reader.GetOrdinal("BusinessPhone");
+                        int BusinessFax = reader.GetOrdinal("BusinessFax");
+                        int BusinessABN = reader.GetOrdinal("BusinessABN");
+                        int BusinessACN = reader.GetOrdinal("BusinessACN");
+                        int BusinessEmail = reader.GetOrdinal("BusinessEmail");
+                        int IsActive = reader.GetOrdinal("IsActive");
+                        int GSTRegistered = reader.GetOrdinal("GSTRegistered");
 
-                        while (sqlaBB.Read())
+                        while (reader.Read())
                         {
                             CBusiness nBusiness = new CBusiness();
 
-                            nBusiness.BusinessID = (int)sqlaBB[BusinessID];
-                            nBusiness.ShopID = (CShop.enShops)sqlaBB[ShopID];
-                            nBusiness.BusinessName = sqlaBB[BusinessName]?.ToString() ?? "";
-                            nBusiness.BusinessAddr1 = sqlaBB[BusinessAddr1]?.ToString() ?? "";
-                            nBusiness.BusinessAddr2 = sqlaBB[BusinessAddr2]?.ToString() ?? "";
-                            nBusiness.BusinessPostCode = sqlaBB[BusinessPostCode]?.ToString() ?? "";
-                            nBusiness.BusinessState = sqlaBB[BusinessState]?.ToString() ?? "";
-                            nBusiness.BusinessPhone = sqlaBB[BusinessPhone]?.ToString() ?? "";
-                            nBusiness.BusinessFax = sqlaBB[BusinessFax]?.ToString() ?? "";
-                            nBusiness.BusinessABN = sqlaBB[BusinessABN]?.ToString() ?? "";
-                            nBusiness.BusinessACN = sqlaBB[BusinessACN]?.ToString() ?? "";
-                            nBusiness.BusinessEmail = sqlaBB[BusinessEmail]?.ToString() ?? "";
-                            nBusiness.IsActive = (bool)sqlaBB[IsActive];
-                            nBusiness.GSTRegistered = (bool)sqlaBB[GSTRegistered];
+                            nBusiness.BusinessID = (int)reader[BusinessID];
+                            nBusiness.ShopID = (CShop.enShops)reader[ShopID];
+                            nBusiness.BusinessName = reader[BusinessName]?.ToString() ?? "";
+                            nBusiness.BusinessAddr1 = reader[BusinessAddr1]?.ToString() ?? "";
+                            nBusiness.BusinessAddr2 = reader[BusinessAddr2]?.ToString() ?? "";
+                            nBusiness.BusinessPostCode = reader[BusinessPostCode]?.ToString() ?? "";
+                            nBusiness.BusinessState = reader[BusinessState]?.ToString() ?? "";
+                            nBusiness.BusinessPhone = reader[BusinessPhone]?.ToString() ?? "";
+                            nBusiness.BusinessFax = reader[BusinessFax]?.ToString() ?? "";
+                            nBusiness.BusinessABN = reader[BusinessABN]?.ToString() ?? "";
+                            nBusiness.BusinessACN = reader[BusinessACN]?.ToString() ?? "";
+                            nBusiness.BusinessEmail = reader[BusinessEmail]?.ToString() ?? "";
+                            nBusiness.IsActive = (bool)reader[IsActive];
+                            nBusiness.GSTRegistered = (bool)reader[GSTRegistered];
 
                             // Add to List.
                             businessList.Add(nBusiness);
@@ -317,7 +317,7 @@ namespace OBVIVAN
                 }
                 finally
                 {
-                    sqlaBB.Close();
+                    reader.Close();
                 }
             }
 
@@ -339,51 +339,51 @@ namespace OBVIVAN
                 cmd.CommandType = CommandType.StoredProcedure;
                 cmd.CommandText = "spGetActiveBusiness";
                 
-                SqlDataReader sqlaBB = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                SqlDataReader reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
 
                 try
                 {
-                    if (sqlaBB.HasRows)
+                    if (reader.HasRows)
                     {
-                        int ColBusinessID = sqlaBB.GetOrdinal("BusinessID");
-                        int ColShopID = sqlaBB.GetOrdinal("ShopID");
-                        int ColBusinessName = sqlaBB.GetOrdinal("BusinessName");
-                        int BusinessAddr1 = sqlaBB.GetOrdinal("BusinessAddr1");
-                        int BusinessAddr2 = sqlaBB.GetOrdinal("BusinessAddr2");
-                        int AddressLine3 = sqlaBB.GetOrdinal("AddressLine3");
-                        int City = sqlaBB.GetOrdinal("City");
-                        int BusinessPostCode = sqlaBB.GetOrdinal("BusinessPostCode");
-                        int BusinessState = sqlaBB.GetOrdinal("BusinessState");
-                        int BusinessPhone = sqlaBB.GetOrdinal("BusinessPhone");
-                        int BusinessFax = sqlaBB.GetOrdinal("BusinessFax");
-                        int BusinessABN = sqlaBB.GetOrdinal("BusinessABN");
-                        int BusinessACN = sqlaBB.GetOrdinal("BusinessACN");
-                        int BusinessEmail = sqlaBB.GetOrdinal("BusinessEmail");
-                        int ReceiptNote = sqlaBB.GetOrdinal("ReceiptNote");
-                        int IsActive = sqlaBB.GetOrdinal("IsActive");
-                        int GSTRegistered = sqlaBB.GetOrdinal("GSTRegistered");
+                        int ColBusinessID = reader.GetOrdinal("BusinessID");
+                        int ColShopID = reader.GetOrdinal("ShopID");
+                        int ColBusinessName = reader.GetOrdinal("BusinessName");
+                        int BusinessAddr1 = reader.GetOrdinal("BusinessAddr1");
+                        int BusinessAddr2 = reader.GetOrdinal("BusinessAddr2");
+                        int AddressLine3 = reader.GetOrdinal("AddressLine3");
+                        int City = reader.GetOrdinal("City");
+                        int BusinessPostCode = reader.GetOrdinal("BusinessPostCode");
+                        int BusinessState = reader.GetOrdinal("BusinessState");
+                        int BusinessPhone = reader.GetOrdinal("BusinessPhone");
+                        int BusinessFax = reader.GetOrdinal("BusinessFax");
+                        int BusinessABN = reader.GetOrdinal("BusinessABN");
+                        int BusinessACN = reader.GetOrdinal("BusinessACN");
+                        int BusinessEmail = reader.GetOrdinal("BusinessEmail");
+                        int ReceiptNote = reader.GetOrdinal("ReceiptNote");
+                        int IsActive = reader.GetOrdinal("IsActive");
+                        int GSTRegistered = reader.GetOrdinal("GSTRegistered");
 
-                        while (sqlaBB.Read())
+                        while (reader.Read())
                         {
                             CBusiness business = new CBusiness();
 
-                            business.BusinessID = (int)sqlaBB[ColBusinessID];
-                            business.ShopID = (CShop.enShops)sqlaBB[ColShopID];
-                            business.BusinessName = sqlaBB[ColBusinessName]?.ToString() ?? "";
-                            business.BusinessAddr1 = sqlaBB[BusinessAddr1]?.ToString() ?? "";
-                            business.BusinessAddr2 = sqlaBB[BusinessAddr2]?.ToString() ?? "";
-                            business.AddressLine3 = sqlaBB[AddressLine3]?.ToString() ?? "";
-                            business.City = sqlaBB[City]?.ToString() ?? "";
-                            business.BusinessPostCode = sqlaBB[BusinessPostCode]?.ToString() ?? "";
-                            business.BusinessState = sqlaBB[BusinessState]?.ToString() ?? "";
-                            business.BusinessPhone = sqlaBB[BusinessPhone]?.ToString() ?? "";
-                            business.BusinessFax = sqlaBB[BusinessFax]?.ToString() ?? "";
-                            business.BusinessABN = sqlaBB[BusinessABN]?.ToString() ?? "";
-                            business.BusinessACN = sqlaBB[BusinessACN]?.ToString() ?? "";
-                            business.BusinessEmail = sqlaBB[BusinessEmail]?.ToString() ?? "";
-                            business.ReceiptNote = sqlaBB[ReceiptNote]?.ToString() ?? "";
-                            business.IsActive = (bool)sqlaBB[IsActive];
-                            business.GSTRegistered = (bool)sqlaBB[GSTRegistered];
+                            business.BusinessID = (int)reader[ColBusinessID];
+                            business.ShopID = (CShop.enShops)reader[ColShopID];
+                            business.BusinessName = reader[ColBusinessName]?.ToString() ?? "";
+                            business.BusinessAddr1 = reader[BusinessAddr1]?.ToString() ?? "";
+                            business.BusinessAddr2 = reader[BusinessAddr2]?.ToString() ?? "";
+                            business.AddressLine3 = reader[AddressLine3]?.ToString() ?? "";
+                            business.City = reader[City]?.ToString() ?? "";
+                            business.BusinessPostCode = reader[BusinessPostCode]?.ToString() ?? "";
+                            business.BusinessState = reader[BusinessState]?.ToString() ?? "";
+                            business.BusinessPhone = reader[BusinessPhone]?.ToString() ?? "";
+                            business.BusinessFax = reader[BusinessFax]?.ToString() ?? "";
+                            business.BusinessABN = reader[BusinessABN]?.ToString() ?? "";
+                            business.BusinessACN = reader[BusinessACN]?.ToString() ?? "";
+                            business.BusinessEmail = reader[BusinessEmail]?.ToString() ?? "";
+                            business.ReceiptNote = reader[ReceiptNote]?.ToString() ?? "";
+                            business.IsActive = (bool)reader[IsActive];
+                            business.GSTRegistered = (bool)reader[GSTRegistered];
 
                             // Add to List.
                             businessList.Add(business);
@@ -402,7 +402,7 @@ namespace OBVIVAN
                 }
                 finally
                 {
-                    sqlaBB.Close();
+                    reader.Close();
                 }
             }
 
@@ -686,49 +686,49 @@ namespace OBVIVAN
                 // numeric value. What that matches is decided inside spGetBusinessesByShopID.
                 cmd.Parameters.Add("@ShopID", SqlDbType.Int).Value = (int)inShopID;
 
-                SqlDataReader sqlaBB;
+                SqlDataReader reader;
 
-                sqlaBB = cmd.ExecuteReader(CommandBehavior.CloseConnection);
+                reader = cmd.ExecuteReader(CommandBehavior.CloseConnection);
 
                 try
                 {
-                    if (sqlaBB.HasRows)
+                    if (reader.HasRows)
                     {
-                        int BusinessID = sqlaBB.GetOrdinal("BusinessID");
-                        int ShopID = sqlaBB.GetOrdinal("ShopID");
-                        int BusinessName = sqlaBB.GetOrdinal("BusinessName");
-                        int BusinessAddr1 = sqlaBB.GetOrdinal("BusinessAddr1");
-                        int BusinessAddr2 = sqlaBB.GetOrdinal("BusinessAddr2");
-                        int BusinessPostCode = sqlaBB.GetOrdinal("BusinessPostCode");
-                        int BusinessState = sqlaBB.GetOrdinal("BusinessState");
-                        int BusinessPhone = sqlaBB.GetOrdinal("BusinessPhone");
-                        int BusinessFax = sqlaBB.GetOrdinal("BusinessFax");
-                        int BusinessABN = sqlaBB.GetOrdinal("BusinessABN");
-                        int BusinessACN = sqlaBB.GetOrdinal("BusinessACN");
-                        int BusinessEmail = sqlaBB.GetOrdinal("BusinessEmail");
-                        int IsActive = sqlaBB.GetOrdinal("IsActive");
-                        int ReceiptNote = sqlaBB.GetOrdinal("ReceiptNote");
-                        int GSTRegistered = sqlaBB.GetOrdinal("GSTRegistered");
-                        while (sqlaBB.Read())
+                        int BusinessID = reader.GetOrdinal("BusinessID");
+                        int ShopID = reader.GetOrdinal("ShopID");
+                        int BusinessName = reader.GetOrdinal("BusinessName");
+                        int BusinessAddr1 = reader.GetOrdinal("BusinessAddr1");
+                        int BusinessAddr2 = reader.GetOrdinal("BusinessAddr2");
+                        int BusinessPostCode = reader.GetOrdinal("BusinessPostCode");
+                        int BusinessState = reader.GetOrdinal("BusinessState");
+                        int BusinessPhone = reader.GetOrdinal("BusinessPhone");
+                        int BusinessFax = reader.GetOrdinal("BusinessFax");
+                        int BusinessABN = reader.GetOrdinal("BusinessABN");
+                        int BusinessACN = reader.GetOrdinal("BusinessACN");
+                        int BusinessEmail = reader.GetOrdinal("BusinessEmail");
+                        int IsActive = reader.GetOrdinal("IsActive");
+                        int ReceiptNote = reader.GetOrdinal("ReceiptNote");
+                        int GSTRegistered = reader.GetOrdinal("GSTRegistered");
+                        while (reader.Read())
                         {
                             CBusiness nBusiness = new CBusiness();
 
-                            nBusiness.BusinessID = (int)sqlaBB[BusinessID];
-                            nBusiness.ShopID = (CShop.enShops)sqlaBB[ShopID];
-                            nBusiness.BusinessName = sqlaBB[BusinessName]?.ToString() ?? "";
-                            nBusiness.BusinessAddr1 = sqlaBB[BusinessAddr1]?.ToString() ?? "";
-                            nBusiness.BusinessAddr2 = sqlaBB[BusinessAddr2]?.ToString() ?? "";
-                            nBusiness.BusinessPostCode = sqlaBB[BusinessPostCode]?.ToString() ?? "";
-                            nBusiness.BusinessState = sqlaBB[BusinessState]?.ToString() ?? "";
-                            nBusiness.BusinessPhone = sqlaBB[BusinessPhone]?.ToString() ?? "";
-                            nBusiness.BusinessFax = sqlaBB[BusinessFax]?.ToString() ?? "";
-                            nBusiness.BusinessABN = sqlaBB[BusinessABN]?.ToString() ?? "";
-                            nBusiness.BusinessACN = sqlaBB[BusinessACN]?.ToString() ?? "";
-                            nBusiness.BusinessEmail = sqlaBB[BusinessEmail]?.ToString() ?? "";
-                            nBusiness.IsActive = (bool)sqlaBB[IsActive];
-                            nBusiness.ReceiptNote = sqlaBB[ReceiptNote]?.ToString() ?? "";
-                            nBusiness.IsActive = (bool)sqlaBB[IsActive];
-                            nBusiness.GSTRegistered = (bool)sqlaBB[GSTRegistered];
+                            nBusiness.BusinessID = (int)reader[BusinessID];
+                            nBusiness.ShopID = (CShop.enShops)reader[ShopID];
+                            nBusiness.BusinessName = reader[BusinessName]?.ToString() ?? "";
+                            nBusiness.BusinessAddr1 = reader[BusinessAddr1]?.ToString() ?? "";
+                            nBusiness.BusinessAddr2 = reader[BusinessAddr2]?.ToString() ?? "";
+                            nBusiness.BusinessPostCode = reader[BusinessPostCode]?.ToString() ?? "";
+                            nBusiness.BusinessState = reader[BusinessState]?.ToString() ?? "";
+                            nBusiness.BusinessPhone = reader[BusinessPhone]?.ToString() ?? "";
+                            nBusiness.BusinessFax = reader[BusinessFax]?.ToString() ?? "";
+                            nBusiness.BusinessABN = reader[BusinessABN]?.ToString() ?? "";
+                            nBusiness.BusinessACN = reader[BusinessACN]?.ToString() ?? "";
+                            nBusiness.BusinessEmail = reader[BusinessEmail]?.ToString() ?? "";
+                            nBusiness.IsActive = (bool)reader[IsActive];
+                            nBusiness.ReceiptNote = reader[ReceiptNote]?.ToString() ?? "";
+                            nBusiness.IsActive = (bool)reader[IsActive];
+                            nBusiness.GSTRegistered = (bool)reader[GSTRegistered];
                             // Add to List.
                             businessList.Add(nBusiness);
                         }
@@ -746,7 +746,7 @@ namespace OBVIVAN
                 }
                 finally
                 {
-                    sqlaBB.Close();
+                    reader.Close();
                 }
             }
 
