@@ -59,7 +59,7 @@ namespace OBVIVAN
         {
 
 
-            List<CHealthCat> methohealthCatlList = new List<CHealthCat>();
+            List<CHealthCat> healthCatList = new List<CHealthCat>();
 
             using (SqlCommand p_Command = new SqlCommand())
             {
@@ -82,7 +82,7 @@ namespace OBVIVAN
                             // applies.
                             newHealthCat.healthCatName = reader["FoodHealthCategoryName"].ToString() ?? "";
                             
-                            methohealthCatlList.Add(newHealthCat);
+                            healthCatList.Add(newHealthCat);
                         }
                     }
                 }
@@ -93,7 +93,7 @@ namespace OBVIVAN
                 }
             }
 
-            return methohealthCatlList;
+            return healthCatList;
         }
     }
 }
