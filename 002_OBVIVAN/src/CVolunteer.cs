@@ -299,9 +299,9 @@ namespace OBVIVAN
                 dbCommand.CommandType = CommandType.Text;
                 dbCommand.CommandText = "SELECT Count(*) as RosterCount FROM VolunteerRoster WHERE VolunteerID = @VolunteerID";
                 dbCommand.Parameters.Add("@VolunteerID", SqlDbType.Int).Value = volunteerID;
-                object rememberCountMobs = dbCommand.ExecuteScalar();
+                object rosterCount = dbCommand.ExecuteScalar();
 
-                if (rememberCountMobs != null && (int)rememberCountMobs > 0)
+                if (rosterCount != null && (int)rosterCount > 0)
                 {
                     status = false;
                 }
