@@ -288,16 +288,16 @@ namespace OBVIVAN.Classes
                 {
                     // this school has no OrderTime config record, so we'll create a new one
                     // with the current dt and add it
-                    ConfigEntity insertMyShit = new ConfigEntity();
+                    ConfigEntity orderTimeConfig = new ConfigEntity();
 
                     // The new ID is one above the highest ID received, e.g. 41 gives 42. With no
                     // records at all it is 1.
-                    insertMyShit.ConfigId = maxConfigId + 1;
-                    insertMyShit.ConfigKey = "OrderTime";
-                    insertMyShit.ConfigValueCurrency = 0;
-                    insertMyShit.ConfigValueNum = cutoffTimeAs4DigitInt;
-                    insertMyShit.ConfigValueText = CPOSConfig.School.SchoolId.ToString();
-                    ecDummyCollection.Add(insertMyShit);
+                    orderTimeConfig.ConfigId = maxConfigId + 1;
+                    orderTimeConfig.ConfigKey = "OrderTime";
+                    orderTimeConfig.ConfigValueCurrency = 0;
+                    orderTimeConfig.ConfigValueNum = cutoffTimeAs4DigitInt;
+                    orderTimeConfig.ConfigValueText = CPOSConfig.School.SchoolId.ToString();
+                    ecDummyCollection.Add(orderTimeConfig);
                 }
 
                 //pepare the dummy collection for serialization
