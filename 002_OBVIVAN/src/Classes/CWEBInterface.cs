@@ -301,9 +301,9 @@ namespace OBVIVAN.Classes
                 }
 
                 //pepare the dummy collection for serialization
-                string ssch;
-                ecDummyCollection.WriteXml(out ssch);
-                ReturnResult r1c = Sc.UpdateConfigInformation(AuthenticationKey, ssch);
+                string configXml;
+                ecDummyCollection.WriteXml(out configXml);
+                ReturnResult r1c = Sc.UpdateConfigInformation(AuthenticationKey, configXml);
                 if (r1c.ErrorInformation != null)
                 {
                     CLogger.AddErrorLog(r1c.ErrorInformation.Message);
