@@ -328,7 +328,7 @@ namespace OBVIVAN.Classes
             if (LoggedIn && AuthenticationKey != null)
             {
                 // update nutritional info at site
-                var menunutrion = new EntityCollection<MenuNutritionalItemEntity>();
+                var nutritionalItems = new EntityCollection<MenuNutritionalItemEntity>();
 
                 ReturnResult r1 = Sc.GetNutritionalItem(AuthenticationKey);
                 if (r1.ErrorInformation != null)
@@ -339,8 +339,8 @@ namespace OBVIVAN.Classes
                 }
                 else
                 {
-                    menunutrion.ReadXml(r1.SerialzeString);
-                    foreach (MenuNutritionalItemEntity itemEntity in menunutrion.GetList())
+                    nutritionalItems.ReadXml(r1.SerialzeString);
+                    foreach (MenuNutritionalItemEntity itemEntity in nutritionalItems.GetList())
                     {
                         // Only the OrangeLevel and RedLevel thresholds are overwritten from the
                         // local nutritional item before the list is sent back.
@@ -351,7 +351,7 @@ namespace OBVIVAN.Classes
 
                     string ser;
 
-                    menunutrion.WriteXml(out ser);
+                    nutritionalItems.WriteXml(out ser);
                     ReturnResult r2 = Sc.UpdateNutritionalItem(AuthenticationKey, ser);
 
                     if (r2.ErrorInformation != null)
