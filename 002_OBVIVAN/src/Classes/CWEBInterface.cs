@@ -468,14 +468,14 @@ namespace OBVIVAN.Classes
                 {
                     if (n.IsActive)
                     {
-                        var nnew = new NoticeEntity
+                        var notice = new NoticeEntity
                             {
                                 SchoolId = schoolCode,
                                 NoticeId = schoolCode*CNotice.Web_Multiplier + n.NoticeID,
                                 NoticeText = n.NoticeText.Replace(Environment.NewLine, "<BR>"),
                                 Dlu = DateTime.Now
                             };
-                        s.Notice.Add(nnew);
+                        s.Notice.Add(notice);
                     }
                 }
 
