@@ -1996,14 +1996,14 @@ namespace OBVIVAN.Classes
                             ReturnResult rX = Sc.ConfirmReceivedOrder(AuthenticationKey, ord.OrderCode);
                             if (rX.ErrorInformation != null)
                             {
-                                string logErrorMesage = string.Format(
+                                string logErrorMessage = string.Format(
                                     "GetOrders - Failed to Confirm Receipt of Order [{0}] : {1}",
                                     ord.OrderCode, rX.ErrorInformation.Message);
-                                CLogger.AddErrorLog(logErrorMesage);
+                                CLogger.AddErrorLog(logErrorMessage);
                                 CProcessLog.AddLog(CProcessLog.enLogType.Error,
-                                                   logErrorMesage,
+                                                   logErrorMessage,
                                                    ord.OrderCode);
-                                AddLog("ERROR", logErrorMesage);
+                                AddLog("ERROR", logErrorMessage);
                                 ErrorCount++;
                             }
                             else
