@@ -1304,7 +1304,7 @@ namespace OBVIVAN
                 }
                     // The sync is called even when the login above failed. The application version
                     // is passed along with it.
-                    this.MMWebInterface.PeformSync(Application.ProductVersion);
+                    this.MMWebInterface.PerformSync(Application.ProductVersion);
             }
             catch (Exception ex)
             {               

@@ -81,7 +81,7 @@ namespace OBVIVAN.Tests
         {
             var steps = new Dictionary<int, CEventArgs>();
             web.StepCompleted += (s, e) => steps[e.Step] = e;
-            result = web.PeformSync("1.0.0.0");
+            result = web.PerformSync("1.0.0.0");
             return steps;
         }
 

@@ -767,7 +767,7 @@ namespace OBVIVAN.Classes
         ///     Performs Sync. Should be called by timer
         /// </summary>
         /// <returns></returns>
-        public bool PeformSync(string productVersion)
+        public bool PerformSync(string productVersion)
         {
             bool functionSuccessStatus = true;
 

@@ -106,7 +106,7 @@ namespace OBVIVAN.Forms
                 cmdClose.Enabled = false;
                 cmdStart.Enabled = false;
                 Application.DoEvents();
-                _result = webInterface.PeformSync(Application.ProductVersion);
+                _result = webInterface.PerformSync(Application.ProductVersion);
                 if (_result)
                 {
                     // The last sync time is saved only when the sync reports success, in local
@@ -157,7 +157,7 @@ namespace OBVIVAN.Forms
 
         void CmdCloseClick(object sender, EventArgs e)
         {
-            // _result keeps its earlier value when PeformSync throws.
+            // _result keeps its earlier value when PerformSync throws.
             DialogResult = _result ? DialogResult.OK : DialogResult.Cancel;
         }
 
