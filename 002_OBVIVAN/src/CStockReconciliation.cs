@@ -45,7 +45,7 @@ namespace OBVIVAN
             // an empty list.
             using (SqlCommand Cmm = new SqlCommand())
             {
-                List<CStockReconciliation> becs = new List<CStockReconciliation>();
+                List<CStockReconciliation> reconciliations = new List<CStockReconciliation>();
 
                 SqlConnection dbConn = Cmm.Connection = CPOSConnection.DBConnection;
                 try
@@ -74,7 +74,7 @@ namespace OBVIVAN
                                 // logged and rethrown.
                                 csr.SubTotal = (decimal) dr["SubTotal"];
                                 csr.DisplaySign = (int) dr["DisplaySign"];
-                                becs.Add(csr);
+                                reconciliations.Add(csr);
                             }
                         }
                     }
@@ -88,7 +88,7 @@ namespace OBVIVAN
                         dr.Close();
                     }
 
-                    return becs;
+                    return reconciliations;
                 }
                 finally
                 {
