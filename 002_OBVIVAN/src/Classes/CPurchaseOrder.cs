@@ -208,7 +208,7 @@ namespace OBVIVAN.Classes
             return retVal;
         }
 
-        public bool RemovePoDet(int porchaseOrderDetId)
+        public bool RemovePoDet(int purchaseOrderDetId)
         {
             var retVal = false;
             try
@@ -219,7 +219,7 @@ namespace OBVIVAN.Classes
                     cmd.CommandType = CommandType.StoredProcedure;
                     cmd.CommandText = "spDeletePurchaseOrderDet";
                     cmd.Parameters.Add("@PurchaseOrderDetID", SqlDbType.Int).Value =
-                        porchaseOrderDetId;
+                        purchaseOrderDetId;
 
                     cmd.ExecuteNonQuery();
                     Recalculate = true;
