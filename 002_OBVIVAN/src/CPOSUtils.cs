@@ -407,9 +407,9 @@ namespace OBVIVAN
             }
         }
 
-        public static Object GetRegistrySetting(String keyName, String valueName, Object defaltValue)
+        public static Object GetRegistrySetting(String keyName, String valueName, Object defaultValue)
         {
-            return Microsoft.Win32.Registry.GetValue(keyName, valueName, defaltValue);
+            return Microsoft.Win32.Registry.GetValue(keyName, valueName, defaultValue);
         }
 
         public static string GetSqlExceptionMessage(int number)
