@@ -494,7 +494,7 @@ namespace OBVIVAN
             return outAmount;
         }
 
-        public static bool IsMorningSyncSuccessfull()
+        public static bool IsMorningSyncSuccessful()
         {
             bool bRet = false;
             try

@@ -269,7 +269,7 @@ public class FrmStartOfDay : Form
         // The morning sync check applies only to the canteen.
         if (_shopID == CShop.enShops.Canteen)
         {
-            if (CPOSUtils.IsMorningSyncSuccessfull() == false)
+            if (CPOSUtils.IsMorningSyncSuccessful() == false)
             {
                 var message = new StringBuilder();
                 message.AppendLine("You’re running Start of Day too early.");
@@ -975,7 +975,7 @@ public class FrmStartOfDay : Form
             var c = new CConfig("LastSyncDT");
             lblLastSync.Text = c.ConfigValueDT.ToString("dd-MMM-yyyy HH:mm");
 
-            var syncOK = CPOSUtils.IsMorningSyncSuccessfull();
+            var syncOK = CPOSUtils.IsMorningSyncSuccessful();
             if (syncOK)
             {
                 pictureBox1.Image = Properties.Resources.smallsuccess_transparent1;
