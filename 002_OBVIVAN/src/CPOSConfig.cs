@@ -1263,14 +1263,14 @@ namespace OBVIVAN
             }
             set
             {
-                var cfgProxyDomai = GetSetting(ProxyDomainSettingName);
-                if (cfgProxyDomai.Name == string.Empty)
+                var cfgProxyDomain = GetSetting(ProxyDomainSettingName);
+                if (cfgProxyDomain.Name == string.Empty)
                 {
-                    cfgProxyDomai.Name = ProxyDomainSettingName;
-                    cfgProxyDomai.Encryption = true;
+                    cfgProxyDomain.Name = ProxyDomainSettingName;
+                    cfgProxyDomain.Encryption = true;
                 }
-                cfgProxyDomai.Value = value;
-                SetSetting(cfgProxyDomai);
+                cfgProxyDomain.Value = value;
+                SetSetting(cfgProxyDomain);
             }
         }
 
