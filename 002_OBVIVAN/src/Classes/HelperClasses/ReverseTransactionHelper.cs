@@ -41,14 +41,14 @@ namespace OBVIVAN.Classes.HelperClasses
             }
         }
 
-        internal static void ReverseItems(List<CTransactionDet> reverseItems, String accTypeMess, SqlConnection conenction = null, SqlTransaction tran = null, bool showMessage = true)
+        internal static void ReverseItems(List<CTransactionDet> reverseItems, String accTypeMess, SqlConnection connection = null, SqlTransaction tran = null, bool showMessage = true)
         {
             foreach (CTransactionDet transItem in reverseItems)
             {
                 String strDetailLog = String.Format("Transaction Detail({0}) by {1} {2}({3}) for {4}", transItem.TransactionDetID, transItem.QtyToReverse, transItem.MenuItemDescription, transItem.MenuItemID, accTypeMess);
                 try
                 {
-                    SaveReverseTransactionDetail(transItem.TransactionDetID, transItem.QtyToReverse, showMessage, conenction, tran);
+                    SaveReverseTransactionDetail(transItem.TransactionDetID, transItem.QtyToReverse, showMessage, connection, tran);
                     CLogger.AddLog("REVERSE " + strDetailLog);
                 }
                 catch (SqlException err)
@@ -117,12 +117,12 @@ namespace OBVIVAN.Classes.HelperClasses
         }
 
         // Support Methods
-        internal static void SaveReverseTransactionDetail(int TransDetID, int QtyToReverse, bool showMessage, SqlConnection conenction = null, SqlTransaction tran = null)
+        internal static void SaveReverseTransactionDetail(int TransDetID, int QtyToReverse, bool showMessage, SqlConnection connection = null, SqlTransaction tran = null)
         {
             SqlCommand command = new SqlCommand();
             try
             {
-                command.Connection = conenction ?? CPOSConnection.DBConnection;
+                command.Connection = connection ?? CPOSConnection.DBConnection;
                 // With no transaction passed in, this call opens and commits its own; with one
                 // passed in, the caller owns the commit and rollback.
                 command.Transaction = tran ?? command.Connection.BeginTransaction();
@@ -138,7 +138,7 @@ namespace OBVIVAN.Classes.HelperClasses
                 }
                 // The connection is closed only when this method supplied it itself; a caller's
                 // connection stays open for the rest of its work.
-                if (command.Connection.State == System.Data.ConnectionState.Open && conenction == null && tran == null)
+                if (command.Connection.State == System.Data.ConnectionState.Open && connection == null && tran == null)
                 {
                     command.Connection.Close();
                 }
