@@ -109,7 +109,7 @@ public class CLinklyService
 		var amountCent = (int)(amountToRefund * 100);
 
 		// The original total uses the same truncating cent conversion as the refund amount.
-		int totlCnt = (int)(totalTxnAmount * 100);
+		int totalAmountCents = (int)(totalTxnAmount * 100);
 
         var txnRequest = new
 		{
@@ -128,7 +128,7 @@ public class CLinklyService
 				{
 					paymentSystemReference = txnToRefundRfn,  
 					posInformation = $"{CPOSConfig.LinklyPosId}|{System.Windows.Forms.Application.ProductName}",   
-					additionalAmount = $"{totlCnt}",       
+					additionalAmount = $"{totalAmountCents}",       
 					cvvEntryMode = "0000"                      
 				}
 			}
