@@ -165,14 +165,14 @@ namespace OBVIVAN
                 {
                     CMMListViewNode node = (CMMListViewNode)lvStockTake.SelectedItems[0];
 
-                    // A result of 0 is taken as confirmation. The default button is No, so
+                    // A result of Yes is taken as confirmation. The default button is No, so
                     // pressing Enter does not delete.
-                    if ((int)CPOSConfig.MessageBox(
+                    if (CPOSConfig.MessageBox(
                         "Deleting StockTake details. Are you sure?",
                         DynaWindowButtons.YesNo,
                         DynaWindowIcon.Question,
                         DynaWindowButton.No,
-                        0L) == 0)
+                        0L) == DynaWindowButton.Yes)
                     {
                         // Deletes by ID alone, without loading the record first.
                         CStockTake stockTake = new CStockTake(node.ObjectID);

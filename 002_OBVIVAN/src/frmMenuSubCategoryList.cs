@@ -110,8 +110,8 @@ namespace OBVIVAN
                 DynaWindowIcon icon = DynaWindowIcon.Question;
                 DynaWindowButton defaultButton = DynaWindowButton.No;
 
-                // Any result other than 0 leaves the record untouched.
-                if ((int)CPOSConfig.MessageBox(strMessage, buttons, icon, defaultButton, 0L) != 0)
+                // Any result other than Yes leaves the record untouched.
+                if (CPOSConfig.MessageBox(strMessage, buttons, icon, defaultButton, 0L) != DynaWindowButton.Yes)
                     return;
                 mmMenuSubCategory.IsDeleted = true;
                 // If Delete reports failure, the list is not refreshed.
