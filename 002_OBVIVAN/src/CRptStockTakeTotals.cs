@@ -98,7 +98,7 @@ namespace OBVIVAN
                     sqlCommand.CommandText = "[spRptStockTakeTotals]";
                     sqlCommand.Parameters.Add("@StockTakeID", SqlDbType.Int).Value = inStockTakeID;
                     // MenuCategory is always sent as 0 (false) from here.
-                    sqlCommand.Parameters.Add("@MenuCategory", SqlDbType.Bit).Value = (System.Object)0;
+                    sqlCommand.Parameters.Add("@MenuCategory", SqlDbType.Bit).Value = 0;
                     sqlCommand.Parameters.Add("@UseInventoryForMiscGoods", SqlDbType.Bit).Value = CPOSConfig.EnableInventoryForMiscGoods;
                     // CloseConnection closes the connection when the reader is closed in the
                     // finally block below.

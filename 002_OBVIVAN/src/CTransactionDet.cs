@@ -309,7 +309,7 @@ namespace OBVIVAN
             if (iQtyToReverse > QtyAllowedToReverse)
                 iQtyToReverse = 0;
 
-            return (decimal)iQtyToReverse;  
+            return iQtyToReverse;  
 
         }
 

@@ -1341,7 +1341,7 @@ namespace OBVIVAN
                             string _taskName = ((CMMListViewNode)(lvTasks.SelectedItems[0])).Text;
                             ScheduledTasks st = new ScheduledTasks();
                             // The task is deleted only on Yes, and the dialog defaults to No.
-                            if ((int)CPOSConfig.MessageBox("Deleting Task [" + _taskName + "]. Are you sure?", DynaWindowButtons.YesNo, DynaWindowIcon.Question, DynaWindowButton.No, 0) == (int)DynaWindowButton.Yes)
+                            if (CPOSConfig.MessageBox("Deleting Task [" + _taskName + "]. Are you sure?", DynaWindowButtons.YesNo, DynaWindowIcon.Question, DynaWindowButton.No, 0) == DynaWindowButton.Yes)
                                 st.DeleteTask(_taskName);
                             st.Dispose();
                         }

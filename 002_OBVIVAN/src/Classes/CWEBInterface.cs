@@ -344,7 +344,7 @@ namespace OBVIVAN.Classes
                     {
                         // Only the OrangeLevel and RedLevel thresholds are overwritten from the
                         // local nutritional item before the list is sent back.
-                        var nutInfo = CNutritionalItem.GetNutritionalItemByID((int)itemEntity.NutiritionalItemId);
+                        var nutInfo = CNutritionalItem.GetNutritionalItemByID(itemEntity.NutiritionalItemId);
                         itemEntity.OrangeLevel = nutInfo.OrangeLevel;
                         itemEntity.RedLevel = nutInfo.RedLevel;
                     }

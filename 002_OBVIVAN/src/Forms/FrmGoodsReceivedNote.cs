@@ -400,7 +400,7 @@ namespace OBVIVAN.Forms
                     grnDet.GRNDetId = ((CMMListViewNode)lvGRNDetails.SelectedItems[0]).ObjectID;
                     grnDet.Load();
                     // The default button is No, so the delete only happens on an explicit Yes.
-                    if ((int)CPOSConfig.MessageBox("Deleting - are you sure?", DynaWindowButtons.YesNo, DynaWindowIcon.Question, DynaWindowButton.No) == (int)DynaWindowButton.Yes)
+                    if (CPOSConfig.MessageBox("Deleting - are you sure?", DynaWindowButtons.YesNo, DynaWindowIcon.Question, DynaWindowButton.No) == DynaWindowButton.Yes)
                     {
                         grnDet.Delete();
                         RefreshGrList(grnDet.GRNId);

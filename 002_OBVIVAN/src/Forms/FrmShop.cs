@@ -505,7 +505,7 @@ namespace OBVIVAN.Forms
                     case 3:
                         // The cast truncates, e.g. 181.5 - 112.5 - 8 = 61.0 stays 61, and in the
                         // four-row case 26.7 becomes 26.
-                        lTop = (int)(((double)gbMealPeriod.Height / 2) - ((double)lHeight * 1.5) - 8);
+                        lTop = (int)(((double)gbMealPeriod.Height / 2) - (lHeight * 1.5) - 8);
                         if (rbBreakfast.Visible)
                         {
                             rbBreakfast.Top = lTop;
@@ -527,7 +527,7 @@ namespace OBVIVAN.Forms
                         }
                         break;
                     case 4:
-                        lTop = (int)(((double)gbMealPeriod.Height / 2) - ((double)lHeight * 2.0) - 4.8);
+                        lTop = (int)(((double)gbMealPeriod.Height / 2) - (lHeight * 2.0) - 4.8);
                         if (rbBreakfast.Visible)
                         {
                             rbBreakfast.Top = lTop;

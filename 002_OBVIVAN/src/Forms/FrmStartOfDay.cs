@@ -352,14 +352,14 @@ public class FrmStartOfDay : Form
         var fromDate = DateTime.Now.Date;
         // This is the last second of today. A run at 07:40 gives a range of 00:00:00 to 23:59:59
         // on the same day.
-        var toDate = DateTime.Now.Date.AddDays((double)1).AddSeconds((double)-1);
+        var toDate = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
         CPrintOrderLabels.SetNonDuplicatePrintingForCanteen(fromDate, toDate, false);
     }
 
     private void SetNonDuplicatePrintingForSchool()
     {
         var fromDate = DateTime.Now.Date;
-        var toDate = DateTime.Now.Date.AddDays((double)1).AddSeconds((double)-1);
+        var toDate = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
         CPrintOrderLabels.SetNonDuplicatePrintingForSchool(fromDate, toDate, false);
     }
 
@@ -680,7 +680,7 @@ public class FrmStartOfDay : Form
         Application.DoEvents();
 
         var fromDate = DateTime.Now.Date;
-        var toDate = DateTime.Now.Date.AddDays((double)1).AddSeconds((double)-1);
+        var toDate = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
         var pageNo = 6;
 
         // Ask for confirmation before printing.
@@ -766,7 +766,7 @@ public class FrmStartOfDay : Form
         var success = false;
 
         var fromDate = DateTime.Now.Date;
-        var toDate = DateTime.Now.Date.AddDays((double)1).AddSeconds((double)-1);
+        var toDate = DateTime.Now.Date.AddDays(1).AddSeconds(-1);
         var pageNo = 6;
 
         // Ask for confirmation before printing.
@@ -842,8 +842,8 @@ public class FrmStartOfDay : Form
 
         // Ten years either side of today. The school shop labels therefore cover every order dated
         // within that span, not just today's.
-        var startDateTime = DateTime.Now.Date.AddYears((int)-10);
-        var endDateTime = DateTime.Now.Date.AddYears((int)10);
+        var startDateTime = DateTime.Now.Date.AddYears(-10);
+        var endDateTime = DateTime.Now.Date.AddYears(10);
 
         Microsoft.Reporting.WinForms.DisplayMode displayMode;
         // Both branches pick PrintLayout, so the selected shop doesn't change the display mode.

@@ -1252,7 +1252,7 @@ namespace OBVIVAN.Forms
                 var nodeId = ((CMMListViewNode)lvSupplierCodes.SelectedItems[0]).ObjectID;
                 using (var contextOperation = new OBVIVANContext(CPOSConnection.ConnectionString))
                 {
-                    var supplierMenuItemDet = (SupplierMenuItemDet)contextOperation.SupplierMenuItemDets.Find(nodeId);
+                    var supplierMenuItemDet = contextOperation.SupplierMenuItemDets.Find(nodeId);
                     contextOperation.SupplierMenuItemDets.Remove(supplierMenuItemDet);
                     contextOperation.SaveChanges();
                 }

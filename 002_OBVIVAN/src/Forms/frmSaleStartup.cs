@@ -705,11 +705,11 @@ namespace OBVIVAN.Forms
                 txtClass.Text = student.ClassCode;
                 if (student.Photo != null)
                 {
-                    picPhoto.BackgroundImage = (System.Drawing.Image)student.Photo;
+                    picPhoto.BackgroundImage = student.Photo;
                 }
                 else
                 {
-                    picPhoto.BackgroundImage = (System.Drawing.Image)OBVIVAN.Properties.Resources.User_Blue;
+                    picPhoto.BackgroundImage = OBVIVAN.Properties.Resources.User_Blue;
                 }
 
                 if (_shopID == CShop.enShops.Canteen)
