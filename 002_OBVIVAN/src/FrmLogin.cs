@@ -132,7 +132,7 @@ namespace OBVIVAN
                             // signed in here.
                             if (CPOSConfig.CurrentUser.UserTypeID != CUserType.enSystemUserType.Superuser)
                               {
-                                var ret = ExitWindowsEx(EWX_LOGOFF, 0);
+                                ExitWindowsEx(EWX_LOGOFF, 0);
                               }
                             return false;
                           }

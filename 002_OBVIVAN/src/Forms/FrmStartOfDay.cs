@@ -955,15 +955,13 @@ public class FrmStartOfDay : Form
             Application.DoEvents();
 
             frmReport.ShowDialog();
-            var success2 = true;
-            return success2;
+            return true;
         }
         catch (Exception x)
         {
             CPOSConfig.MessageBox(x.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok, 0L);
-            var success2 = false;
             CLogger.AddErrorLog(x);
-            return success2;
+            return false;
         }
     }
 

@@ -294,7 +294,7 @@ namespace OBVIVAN.Forms
             catch (Exception ex)
             {
                 CLogger.AddErrorLog(ex);
-                var dialogResult = CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
             }
 
             // The result is OK only when CmdSaveClick saves successfully. The cancel button
@@ -340,7 +340,7 @@ namespace OBVIVAN.Forms
             }
             catch (System.Data.SqlClient.SqlException ex)
             {
-                var dialogResult = CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                 CLogger.AddErrorLog(ex);
             }
             lvMealItems.EndUpdate();
@@ -466,7 +466,7 @@ namespace OBVIVAN.Forms
                                     var stringBuilder = new System.Text.StringBuilder();
                                     stringBuilder.AppendLine("Saturated Fat Nutritional Information is invalid. Please enter a number.");
                                     stringBuilder.AppendLine(ex.Message);
-                                    var dialogResult = CPOSConfig.MessageBox(stringBuilder.ToString(), DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                                    CPOSConfig.MessageBox(stringBuilder.ToString(), DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                                     CLogger.AddErrorLog(ex);
                                     txtFat.Focus();
                                     return;
@@ -482,7 +482,7 @@ namespace OBVIVAN.Forms
                                     var stringBuilder = new System.Text.StringBuilder();
                                     stringBuilder.AppendLine("Sugar Nutritional Information is invalid. Please enter a number.");
                                     stringBuilder.AppendLine(ex.Message);
-                                    var dialogResult = CPOSConfig.MessageBox(stringBuilder.ToString(), DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                                    CPOSConfig.MessageBox(stringBuilder.ToString(), DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                                     CLogger.AddErrorLog(ex);
                                     txtSugar.Focus();
                                     return;
@@ -498,7 +498,7 @@ namespace OBVIVAN.Forms
                                     var stringBuilder = new System.Text.StringBuilder();
                                     stringBuilder.AppendLine("Sodium Nutritional Information is invalid. Please enter a number.");
                                     stringBuilder.AppendLine(ex.Message);
-                                    var dialogResult = CPOSConfig.MessageBox(stringBuilder.ToString(), DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                                    CPOSConfig.MessageBox(stringBuilder.ToString(), DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                                     CLogger.AddErrorLog(ex);
                                     txtSodium.Focus();
                                     return;
@@ -514,7 +514,7 @@ namespace OBVIVAN.Forms
                                     var stringBuilder = new System.Text.StringBuilder();
                                     stringBuilder.AppendLine("Food Energy Nutritional Information is invalid. Please enter a number.");
                                     stringBuilder.AppendLine(ex.Message);
-                                    var dialogResult = CPOSConfig.MessageBox(stringBuilder.ToString(), DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                                    CPOSConfig.MessageBox(stringBuilder.ToString(), DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                                     CLogger.AddErrorLog(ex);
                                     txtEnergy.Focus();
                                     return;
@@ -533,7 +533,7 @@ namespace OBVIVAN.Forms
                 }
                 catch (Exception ex)
                 {
-                    var dialogResult = CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                    CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                     CLogger.AddErrorLog(ex);
                 }
             }
@@ -548,7 +548,7 @@ namespace OBVIVAN.Forms
             // Release 2.0 - UserInput Format Validations
             if (cbMenuCategory.SelectedIndex == -1)
             {
-                var dialogResult = CPOSConfig.MessageBox("Menu Category is not valid. Please select from available options.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox("Menu Category is not valid. Please select from available options.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                 // An empty category is replaced by the first one before returning, so the next
                 // attempt passes this check.
                 cbMenuCategory.SelectedIndex = 0;
@@ -558,7 +558,7 @@ namespace OBVIVAN.Forms
 
             if (txtItemDesc.Text.Trim().Length == 0)
             {
-                var dialogResult = CPOSConfig.MessageBox("Menu Item Description can not be blank", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox("Menu Item Description can not be blank", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                 txtItemDesc.Focus();
                 return false;
             }
@@ -566,7 +566,7 @@ namespace OBVIVAN.Forms
             decimal amount = 0;
             if (!decimal.TryParse(txtAmount.Text.Trim(), NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands | NumberStyles.AllowCurrencySymbol, null, out amount))
             {
-                var dialogResult = CPOSConfig.MessageBox("Menu Item Price is not a valid number", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox("Menu Item Price is not a valid number", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                 txtAmount.Focus();
                 return false;
             }
@@ -575,7 +575,7 @@ namespace OBVIVAN.Forms
             // The cost box is read untrimmed. FormatForm always writes it in currency format.
             if (!decimal.TryParse(txtCost.Text, NumberStyles.AllowDecimalPoint | NumberStyles.AllowThousands | NumberStyles.AllowCurrencySymbol, null, out cost))
             {
-                var dialogResult = CPOSConfig.MessageBox("Menu Item Cost is not a valid number", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox("Menu Item Cost is not a valid number", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                 txtCost.Focus();
                 return false;
             }
@@ -584,7 +584,7 @@ namespace OBVIVAN.Forms
             // index loop in ShowForm supplies whenever categories exist.
             if (cbFoodCategory.SelectedIndex == -1)
             {
-                var dialogResult = CPOSConfig.MessageBox("Health Category selection is not valid. Please select from available options.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox("Health Category selection is not valid. Please select from available options.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                 cbFoodCategory.SelectedIndex = 0;
                 cbFoodCategory.Focus();
                 return false;
@@ -593,7 +593,7 @@ namespace OBVIVAN.Forms
             decimal weight = 0;
             if (!decimal.TryParse(txtWeight.Text, NumberStyles.AllowDecimalPoint, null, out weight))
             {
-                var dialogResult = CPOSConfig.MessageBox("Weight is not valid. Please enter a number.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox("Weight is not valid. Please enter a number.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                 txtWeight.Focus();
                 return false;
             }
@@ -604,7 +604,7 @@ namespace OBVIVAN.Forms
             // CPOSUtils.GetDecimalFromString.
             if (!decimal.TryParse(txtFat.Text, out fat))
             {
-                var dialogResult = CPOSConfig.MessageBox("Fat Nutritional Information is invalid. Please enter a number.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox("Fat Nutritional Information is invalid. Please enter a number.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                 txtFat.Focus();
                 return false;
             }
@@ -612,7 +612,7 @@ namespace OBVIVAN.Forms
             decimal sugar = 0;
             if (!decimal.TryParse(txtSugar.Text, out sugar))
             {
-                var dialogResult = CPOSConfig.MessageBox("Sugar Nutritional Information is invalid. Please enter a number.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox("Sugar Nutritional Information is invalid. Please enter a number.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                 txtSugar.Focus();
                 return false;
             }
@@ -620,7 +620,7 @@ namespace OBVIVAN.Forms
             decimal sodium = 0;
             if (!decimal.TryParse(txtSodium.Text, out sodium))
             {
-                var dialogResult = CPOSConfig.MessageBox("Sodium Nutritional Information is invalid. Please enter a number.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox("Sodium Nutritional Information is invalid. Please enter a number.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                 txtSodium.Focus();
                 return false;
             }
@@ -628,7 +628,7 @@ namespace OBVIVAN.Forms
             decimal energy = 0;
             if (!decimal.TryParse(txtEnergy.Text, out energy))
             {
-                var dialogResult = CPOSConfig.MessageBox("Food Energy Nutritional Information is invalid. Please enter a number.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox("Food Energy Nutritional Information is invalid. Please enter a number.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                 txtEnergy.Focus();
                 return false;
             }
@@ -640,14 +640,14 @@ namespace OBVIVAN.Forms
             catch (Exception ex)
             {
                 CLogger.AddErrorLog(ex);
-                var dialogResult = CPOSConfig.MessageBox("Additional Cost amount is invalid. Please enter a number.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox("Additional Cost amount is invalid. Please enter a number.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                 txtCostAdditional.Focus();
                 return false;
             }
 
             if (txtMenuBtnDesc.Text.Trim().Length == 0)
             {
-                var dialogResult = CPOSConfig.MessageBox("Menu Item Button Description can not be blank", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox("Menu Item Button Description can not be blank", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                 txtMenuBtnDesc.Focus();
                 return false;
             }
@@ -658,7 +658,7 @@ namespace OBVIVAN.Forms
             {
                 if (chkMeal.Checked && _menuItem.MealItems.Count == 0)
                 {
-                    var dialogResult = CPOSConfig.MessageBox("Please add Meal Items or uncheck the 'Meal' flag.", DynaWindowButtons.Ok, DynaWindowIcon.Stop, DynaWindowButton.Ok);
+                    CPOSConfig.MessageBox("Please add Meal Items or uncheck the 'Meal' flag.", DynaWindowButtons.Ok, DynaWindowIcon.Stop, DynaWindowButton.Ok);
                     chkMeal.Focus();
                     return false;
                 }
@@ -667,7 +667,7 @@ namespace OBVIVAN.Forms
             {
                 if (cbMenuSubCategory.SelectedIndex == -1)
                 {
-                    var dialogResult = CPOSConfig.MessageBox("Please select a Menu Subcategory for this item.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                    CPOSConfig.MessageBox("Please select a Menu Subcategory for this item.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                     cbMenuSubCategory.Focus();
                     return false;
                 }
@@ -678,7 +678,7 @@ namespace OBVIVAN.Forms
             // in CmdSaveClick would accept it.
             if (!chkMaxDailyOrderQty.Checked && !int.TryParse(txtMaxDailyOrderQty.Text, out maxDailyOrderqty))
             {
-                var dialogResult = CPOSConfig.MessageBox("Please enter a Maximum Daily Order Quantity or check the box for 'Unlimited'.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox("Please enter a Maximum Daily Order Quantity or check the box for 'Unlimited'.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                 txtMaxDailyOrderQty.Focus();
                 return false;
             }
@@ -689,7 +689,7 @@ namespace OBVIVAN.Forms
         {
             if (chkMeal.Checked && _menuItem.MealItems.Count == 0)
             {
-                var dialogResult = CPOSConfig.MessageBox("Please add Meal Items or uncheck the 'Meal' flag.", DynaWindowButtons.Ok, DynaWindowIcon.Stop, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox("Please add Meal Items or uncheck the 'Meal' flag.", DynaWindowButtons.Ok, DynaWindowIcon.Stop, DynaWindowButton.Ok);
                 chkMeal.Focus();
                 return false;
             }
@@ -719,7 +719,7 @@ namespace OBVIVAN.Forms
                     }
                     else
                     {
-                        var dialogResult = CPOSConfig.MessageBox("Adding an Item to Itself is not allowed.", DynaWindowButtons.Ok, DynaWindowIcon.Warning, DynaWindowButton.Ok);
+                        CPOSConfig.MessageBox("Adding an Item to Itself is not allowed.", DynaWindowButtons.Ok, DynaWindowIcon.Warning, DynaWindowButton.Ok);
                     }
                 }
             }
@@ -728,7 +728,7 @@ namespace OBVIVAN.Forms
                 var stringBuilder = new System.Text.StringBuilder();
                 stringBuilder.AppendLine("Meal Components can only be added to a Meal Menu Item.");
                 stringBuilder.AppendLine("Please check the 'This Item is A Meal' Check Box");
-                var dialogResult = CPOSConfig.MessageBox(stringBuilder.ToString(), DynaWindowButtons.Ok, DynaWindowIcon.Warning, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox(stringBuilder.ToString(), DynaWindowButtons.Ok, DynaWindowIcon.Warning, DynaWindowButton.Ok);
                 chkMeal.Focus();
             }
             FormatForm();
@@ -768,7 +768,7 @@ namespace OBVIVAN.Forms
             }
             catch (Exception ex)
             {
-                var dialogResult = CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                 CLogger.AddErrorLog(ex);
             }
 
@@ -798,7 +798,7 @@ namespace OBVIVAN.Forms
             }
             catch (Exception ex)
             {
-                var dialogResult = CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                 CLogger.AddErrorLog(ex);
             }
         }
@@ -829,7 +829,7 @@ namespace OBVIVAN.Forms
                 }
                 catch (System.Data.SqlClient.SqlException ex)
                 {
-                    var dialogResult = CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                    CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                     CLogger.AddErrorLog(ex);
                 }
             }
@@ -889,7 +889,7 @@ namespace OBVIVAN.Forms
                 catch (Exception ex)
                 {
                     CLogger.AddErrorLog(ex);
-                    var dialogResult = CPOSConfig.MessageBox("Amount is invalid. Please enter a number.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                    CPOSConfig.MessageBox("Amount is invalid. Please enter a number.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                     txtAmount.Focus();
                 }
             }
@@ -908,7 +908,7 @@ namespace OBVIVAN.Forms
                 catch (Exception ex)
                 {
                     CLogger.AddErrorLog(ex);
-                    var dialogResult = CPOSConfig.MessageBox("Cost Amount is invalid. Please enter a number.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                    CPOSConfig.MessageBox("Cost Amount is invalid. Please enter a number.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                     txtCostAdditional.Focus();
                 }
             }
@@ -920,7 +920,7 @@ namespace OBVIVAN.Forms
             // get here because that tab is removed in ShowForm.
             if (tabControl1.SelectedTab == tabIngredients)
             {
-                var dialogResult = CPOSConfig.MessageBox("The Ingredients inventory function is not available at this time.", DynaWindowButtons.Ok, DynaWindowIcon.Hand, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox("The Ingredients inventory function is not available at this time.", DynaWindowButtons.Ok, DynaWindowIcon.Hand, DynaWindowButton.Ok);
                 tabControl1.SelectedTab = tabMenuItems;
             }
         }
@@ -997,7 +997,7 @@ namespace OBVIVAN.Forms
                     }
                     catch (Exception ex)
                     {
-                        var dialogResult = CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                        CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                         CLogger.AddErrorLog(ex);
                     }
                 }
@@ -1018,7 +1018,7 @@ namespace OBVIVAN.Forms
             }
             catch (Exception ex)
             {
-                var dialogResult = CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Information, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Information, DynaWindowButton.Ok);
                 CLogger.AddErrorLog(ex);
             }
             finally
@@ -1035,7 +1035,7 @@ namespace OBVIVAN.Forms
             {
                 if (_menuItem.MealItems.Count > 0)
                 {
-                    var dialogResult = CPOSConfig.MessageBox("Please remove Meal Items before clearing this flag.", DynaWindowButtons.Ok, DynaWindowIcon.Information, DynaWindowButton.Ok);
+                    CPOSConfig.MessageBox("Please remove Meal Items before clearing this flag.", DynaWindowButtons.Ok, DynaWindowIcon.Information, DynaWindowButton.Ok);
                     chkMeal.Checked = true;
                 }
                 else
@@ -1089,7 +1089,7 @@ namespace OBVIVAN.Forms
                 }
                 catch (Exception ex)
                 {
-                    var dialogResult = CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                    CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                     CLogger.AddErrorLog(ex);
                 }
             }
@@ -1206,7 +1206,7 @@ namespace OBVIVAN.Forms
             }
             catch (System.Data.SqlClient.SqlException ex)
             {
-                var dialogResult = CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                 CLogger.AddErrorLog(ex);
             }
             lvSupplierCodes.EndUpdate();
@@ -1272,7 +1272,7 @@ namespace OBVIVAN.Forms
             }
             catch (Exception ex)
             {
-                var dialogResult = CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                 CLogger.AddErrorLog(ex);
             }
         }
@@ -1288,7 +1288,7 @@ namespace OBVIVAN.Forms
             }
             catch (Exception ex)
             {
-                var dialogResult = CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                 CLogger.AddErrorLog(ex);
             }
         }
@@ -1578,7 +1578,7 @@ namespace OBVIVAN.Forms
                     }
                     catch (Exception ex)
                     {
-                        var dialogResult = CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
+                        CPOSConfig.MessageBox(ex.Message, DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok);
                         status = false;
                         CLogger.AddErrorLog(ex);
                     }

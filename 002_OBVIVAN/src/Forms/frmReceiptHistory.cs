@@ -626,7 +626,6 @@ namespace OBVIVAN.Forms
 				CMMListViewNode node = listVHistory.SelectedItems[0] as CMMListViewNode;
 				selectedIdx = node.Index;
 				int transactionId = node.ObjectID;
-				var session = new CSession();
 				CSession.PrintSalesReceiptReport(transactionId);
 			}
 		}
