@@ -233,7 +233,7 @@ namespace OBVIVAN
             set { _menuTabId = value; if (_bEditing) _bIsDirty = true; }
         }
 
-        public decimal TotalMealAmount { get; set; }
+        public decimal TotalMealAmount { get { return _totalMealAmount; } set { _totalMealAmount = value; } }
         public int MinOrderQty { get; set; }
         public bool OutOfStock { get; set; }
         public int MaxDailyOrderQty { get; set; }
@@ -707,7 +707,7 @@ namespace OBVIVAN
                         // For a meal, MealItems is replaced with a new list instance, so a
                         // reference taken before Load no longer sees the components. For an item
                         // that is not a meal, the existing list is kept.
-                        if (_isMeal) { _colMealItems = GetMealItems(out _totalMealAmount); TotalMealAmount = _totalMealAmount; }
+                        if (_isMeal) _colMealItems = GetMealItems(out _totalMealAmount);
 
                         // This call sits inside the try, so its CPOSException is logged here
                         // rather than thrown to the caller.
