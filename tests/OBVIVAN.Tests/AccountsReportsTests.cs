@@ -170,19 +170,6 @@ namespace OBVIVAN.Tests
             Assert.Contains(eod, r => r.MealPeriodName == "Lunch" && r.SubTotalAmt >= 11.80m);
         }
 
-        /// <summary>Runs action, closing each message box it shows; returns how many it showed.</summary>
-        static int Answering(Action action)
-        {
-            int shown = 0;
-            using (var timer = new Timer { Interval = 100 })
-            {
-                timer.Tick += (s, e) => { foreach (var box in Application.OpenForms.OfType<CMessageBox>().ToList()) { shown++; box.Close(); } };
-                timer.Start();
-                action();
-            }
-            return shown;
-        }
-
         [Fact]
         public void SavingAnAccountTypeWithNoGroupAsksForOne()
         {
@@ -193,7 +180,7 @@ namespace OBVIVAN.Tests
                 Assert.NotEqual(IntPtr.Zero, form.Handle);
                 ((ComboBox)typeof(frmAcctTranTypeEdit).GetField("cbAcctTranTypeGroup", Private).GetValue(form)).SelectedValue = type.AccountTransactionTypeGroupID;
                 form.DialogResult = DialogResult.OK;
-                Assert.Equal(1, Answering(() => typeof(frmAcctTranTypeEdit).GetMethod("cmdSave_Click", Private).Invoke(form, new object[] { form, EventArgs.Empty })));
+                Assert.Equal(1, PeopleTests.Answering(() => typeof(frmAcctTranTypeEdit).GetMethod("cmdSave_Click", Private).Invoke(form, new object[] { form, EventArgs.Empty })));
                 Assert.Equal(DialogResult.None, form.DialogResult);
             }
         }
@@ -209,7 +196,7 @@ namespace OBVIVAN.Tests
                 // The school shop's last stage before the end prints nothing.
                 stage.SetValue(form, Enum.Parse(stage.FieldType, "ChangedLabelsSchoolShopReport"));
                 typeof(FrmStartOfDay).GetMethod("ButCancelClick", Private).Invoke(form, new object[] { null, EventArgs.Empty });
-                Answering(() => typeof(FrmStartOfDay).GetMethod("ButStartClick", Private).Invoke(form, new object[] { null, EventArgs.Empty }));
+                PeopleTests.Answering(() => typeof(FrmStartOfDay).GetMethod("ButStartClick", Private).Invoke(form, new object[] { null, EventArgs.Empty }));
                 Assert.Equal("FinishSchoolShop", stage.GetValue(form).ToString());
             }
         }

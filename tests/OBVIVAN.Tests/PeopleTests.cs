@@ -30,7 +30,7 @@ namespace OBVIVAN.Tests
         }
 
         /// <summary>Runs action, closing each message box it shows; returns how many it showed.</summary>
-        static int Answering(Action action)
+        internal static int Answering(Action action)
         {
             int shown = 0;
             using (var timer = new Timer { Interval = 100 })
