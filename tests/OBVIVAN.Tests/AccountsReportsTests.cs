@@ -196,6 +196,12 @@ namespace OBVIVAN.Tests
                 // The school shop's last stage before the end prints nothing.
                 stage.SetValue(form, Enum.Parse(stage.FieldType, "ChangedLabelsSchoolShopReport"));
                 typeof(FrmStartOfDay).GetMethod("ButCancelClick", Private).Invoke(form, new object[] { null, EventArgs.Empty });
+                // A Cancel click that waits in the queue is handled at the top of the first pass,
+                // so that stage has not run and is where the next Start begins.
+                Assert.NotEqual(IntPtr.Zero, form.Handle);
+                form.BeginInvoke(new Action(() => typeof(FrmStartOfDay).GetMethod("ButCancelClick", Private).Invoke(form, new object[] { null, EventArgs.Empty })));
+                PeopleTests.Answering(() => typeof(FrmStartOfDay).GetMethod("ButStartClick", Private).Invoke(form, new object[] { null, EventArgs.Empty }));
+                Assert.Equal("ChangedLabelsSchoolShopReport", stage.GetValue(form).ToString());
                 PeopleTests.Answering(() => typeof(FrmStartOfDay).GetMethod("ButStartClick", Private).Invoke(form, new object[] { null, EventArgs.Empty }));
                 Assert.Equal("FinishSchoolShop", stage.GetValue(form).ToString());
             }

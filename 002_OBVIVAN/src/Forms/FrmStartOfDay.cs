@@ -309,12 +309,18 @@ public class FrmStartOfDay : Form
             // This loop runs on the UI thread. Each pass runs the current stage and then advances
             // it by one. The loop stops on reaching FinishedCanteen or FinishSchoolShop, so those
             // stages never run here. A canteen run also never reaches the school shop stages. A
-            // stage that is declined or fails only marks its own row, and the loop moves on.
+            // stage that is declined or fails only marks its own row, and the loop moves on. A
+            // Cancel handled before a stage starts leaves that stage for the next Start.
             while (_currentProcessStage != ProcessStage.FinishedCanteen &&
                    _currentProcessStage != ProcessStage.FinishSchoolShop &&
                    _cancelProcess == false)
             {
                 Application.DoEvents();
+
+                if (_cancelProcess)
+                {
+                    break;
+                }
 
                 ExecuteRequiredProcess();
 
