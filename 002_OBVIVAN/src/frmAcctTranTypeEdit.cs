@@ -69,10 +69,10 @@ namespace OBVIVAN
         private void cmdSave_Click(object sender, System.EventArgs e)
         {
             // Needs a selected group; with none, SelectedValue is null, so ask for one and keep the dialog open.
+            // The result is set here, not on the button: Mono closes before running this handler.
             if (cbAcctTranTypeGroup.SelectedValue == null)
             {
                 CPOSConfig.MessageBox("Please select an account transaction type group.", DynaWindowButtons.Ok, DynaWindowIcon.Error);
-                this.DialogResult = DialogResult.None;
                 return;
             }
             acctTranTypeItem.AccountTransactionTypeGroupID = (int)cbAcctTranTypeGroup.SelectedValue;
@@ -80,6 +80,7 @@ namespace OBVIVAN
             // input at 50 characters.
             acctTranTypeItem.AccountTransactionTypeName = txtAcctTranTypeName.Text.Trim();
             acctTranTypeItem.IncludeInStockReports = chkIncludeInStockReports.Checked;
+            this.DialogResult = DialogResult.OK;
         }
 
         private void txtAcctTranTypeName_TextChanged(object sender, System.EventArgs e)
@@ -148,7 +149,6 @@ namespace OBVIVAN
             this.cmdSave.AllowDrop = true;
             this.cmdSave.AutoEllipsis = true;
             this.cmdSave.BackgroundImageLayout = System.Windows.Forms.ImageLayout.Stretch;
-            this.cmdSave.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.cmdSave.Font = new System.Drawing.Font("Verdana", 9.75F, System.Drawing.FontStyle.Bold, System.Drawing.GraphicsUnit.Point, ((byte)(0)));
             this.cmdSave.ImageKey = "Critical.bmp";
             this.cmdSave.Location = new System.Drawing.Point(264, 193);

@@ -177,11 +177,28 @@ namespace OBVIVAN.Tests
             var type = new CAcctTranType { AccountTransactionTypeName = "AR no group" };
             using (var form = new frmAcctTranTypeEdit(type))
             {
-                Assert.NotEqual(IntPtr.Zero, form.Handle);
-                ((ComboBox)typeof(frmAcctTranTypeEdit).GetField("cbAcctTranTypeGroup", Private).GetValue(form)).SelectedValue = type.AccountTransactionTypeGroupID;
-                form.DialogResult = DialogResult.OK;
-                Assert.Equal(1, PeopleTests.Answering(() => typeof(frmAcctTranTypeEdit).GetMethod("cmdSave_Click", Private).Invoke(form, new object[] { form, EventArgs.Empty })));
-                Assert.Equal(DialogResult.None, form.DialogResult);
+                var groups = (ComboBox)typeof(frmAcctTranTypeEdit).GetField("cbAcctTranTypeGroup", Private).GetValue(form);
+                var save = (Button)typeof(frmAcctTranTypeEdit).GetField("cmdSave", Private).GetValue(form);
+                int messages = 0;
+                bool openAfterMessage = false;
+                form.Shown += (s, e) =>
+                {
+                    messages = groups.SelectedValue == null ? PeopleTests.Answering(save.PerformClick) : -1;
+                    // Ticks in the dialog's own loop, so a dialog closed by the first click never gets here.
+                    var next = new Timer { Interval = 100 };
+                    next.Tick += (t, a) =>
+                    {
+                        next.Dispose();
+                        openAfterMessage = form.Visible;
+                        groups.SelectedIndex = 0;
+                        save.PerformClick();
+                    };
+                    next.Start();
+                };
+                Assert.Equal(DialogResult.OK, form.ShowForm());
+                Assert.Equal(1, messages);
+                Assert.True(openAfterMessage);
+                Assert.Equal((int)groups.SelectedValue, type.AccountTransactionTypeGroupID);
             }
         }
 
