@@ -358,7 +358,7 @@ namespace OBVIVAN {
 				_direction = ListSortDirection.Ascending;
 				order = System.Windows.Forms.SortOrder.Ascending;
 			}
-			// The comparer depends on the column index, and for column 6 also on the search mode. Column
+			// The comparer depends on the column index, and for columns 5 and 6 also on the search mode. Column
 			// positions shift between modes: for Transaction ID and Date Range, index 5 is Payment
 			// Type and 6 is Amount; for the other modes, 5 is Amount. Recheck this table when
 			// columns change.
@@ -384,8 +384,13 @@ namespace OBVIVAN {
 					lvSearchResults.ListViewItemSorter = _lvStringComparer;
 					break;
 				case 5:
-					_lvDecimalComparer = new CListViewDecimalComparer(order, e.Column);
-					lvSearchResults.ListViewItemSorter = _lvDecimalComparer;
+					if (_newSearch != null && (_newSearch.SearchBy == CSearchBy.enSearchBy.TransactionID || _newSearch.SearchBy == CSearchBy.enSearchBy.DateRange)) {
+						_lvStringComparer = new CListViewStringComparer(order, e.Column);
+						lvSearchResults.ListViewItemSorter = _lvStringComparer;
+					} else {
+						_lvDecimalComparer = new CListViewDecimalComparer(order, e.Column);
+						lvSearchResults.ListViewItemSorter = _lvDecimalComparer;
+					}
 					break;
 				case 6:
 					if (_newSearch != null && _newSearch.SearchBy == CSearchBy.enSearchBy.StudentName) {

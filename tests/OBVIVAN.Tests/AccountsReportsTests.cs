@@ -252,5 +252,36 @@ namespace OBVIVAN.Tests
                 }
             }
         }
+
+        [Fact]
+        public void SearchResultsSortByPaymentTypeAndAmountBothWays()
+        {
+            CashSale(CPaymentType.PaymentType.Cash);
+            CashSale(CPaymentType.PaymentType.Eftpos);
+            const BindingFlags Private = BindingFlags.NonPublic | BindingFlags.Instance;
+            using (var form = new FrmAdvancedSearch())
+            {
+                var list = (ListView)typeof(FrmAdvancedSearch).GetField("lvSearchResults", Private).GetValue(form);
+                Assert.NotEqual(IntPtr.Zero, form.Handle);
+                Assert.NotEqual(IntPtr.Zero, list.Handle);
+                typeof(FrmAdvancedSearch).GetMethod("FrmAdvancedSearchLoad", Private).Invoke(form, new object[] { form, EventArgs.Empty });
+                ((ComboBox)typeof(FrmAdvancedSearch).GetField("cbSearchBy", Private).GetValue(form)).SelectedIndex = 2;
+                typeof(FrmAdvancedSearch).GetMethod("RefreshTransactionList", Private).Invoke(form, null);
+                Assert.Equal("Payment Type", list.Columns[5].Text);
+                var direction = typeof(FrmAdvancedSearch).GetField("_direction", BindingFlags.NonPublic | BindingFlags.Static);
+                foreach (int column in new[] { 5, 6 })
+                {
+                    for (int i = 0; i < 2; i++)
+                    {
+                        typeof(FrmAdvancedSearch).GetMethod("LVSearchResultsColumnClick", Private).Invoke(form, new object[] { list, new ColumnClickEventArgs(column) });
+                        var shown = list.Items.Cast<ListViewItem>().Select(r => r.SubItems[column].Text.Trim()).ToList();
+                        var sorted = column == 5 ? shown.OrderBy(t => t, StringComparer.CurrentCulture).ToList()
+                                                 : shown.OrderBy(t => decimal.Parse(t, System.Globalization.NumberStyles.Currency)).ToList();
+                        if ((System.ComponentModel.ListSortDirection)direction.GetValue(null) == System.ComponentModel.ListSortDirection.Descending) sorted.Reverse();
+                        Assert.Equal(sorted, shown);
+                    }
+                }
+            }
+        }
     }
 }
