@@ -84,7 +84,7 @@ namespace OBVIVAN
                                                                                    {
                                                                                        StockTakeDT = dr["StockTakeDT"] == DBNull.Value ? DateTime.MinValue : (DateTime)dr["StockTakeDT"],
                                                                                        MenuCategory = dr["MenuCategory"].ToString(),
-                                                                                       PrevStockTakeDT = dr["StockTakeDT"] == DBNull.Value ? DateTime.MinValue : (DateTime)dr["StockTakeDT"],
+                                                                                       PrevStockTakeDT = dr["PrevStockTakeDT"] == DBNull.Value ? DateTime.MinValue : (DateTime)dr["PrevStockTakeDT"],
                                                                                        OpeningAmount = (decimal)dr["OpeningStock"],
                                                                                        ClosingAmount = (decimal)dr["ClosingStock"],
                                                                                        DifferenceAmount = (decimal)dr["Diff"]
@@ -151,7 +151,7 @@ namespace OBVIVAN
                                                                                    {
                                                                                        StockTakeDT = dr["StockTakeDT"] == DBNull.Value ? DateTime.MinValue : (DateTime)dr["StockTakeDT"],
                                                                                        MenuCategory = dr["MenuCategory"].ToString(),
-                                                                                       PrevStockTakeDT = dr["StockTakeDT"] == DBNull.Value ? DateTime.MinValue : (DateTime)dr["StockTakeDT"],
+                                                                                       PrevStockTakeDT = dr["PrevStockTakeDT"] == DBNull.Value ? DateTime.MinValue : (DateTime)dr["PrevStockTakeDT"],
                                                                                        OpeningAmount = (decimal)dr["OpeningStock"],
                                                                                        ClosingAmount = (decimal)dr["ClosingStock"],
                                                                                        DifferenceAmount = (decimal)dr["Diff"]
