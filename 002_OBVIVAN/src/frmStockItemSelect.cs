@@ -53,8 +53,8 @@ namespace OBVIVAN
             {
                 CMMListViewNode item = (CMMListViewNode)lvStockItems.SelectedItems[0];
 
-                // ObjectID holds the item's StockItemID, set when the list is filled.
-                stockItemDet.StockItemDetID = item.ObjectID;
+                // A picked item is a new link, so its own detail ID stays 0 and the save inserts it.
+                stockItemDet.StockItemDetID = 0;
                 CStockItem stockItem = (CStockItem)item.Tag;
                 stockItemDet.StockItemID = stockItem.StockItemID;
                 // txtQty starts at "1".
