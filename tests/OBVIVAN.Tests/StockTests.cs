@@ -2,6 +2,7 @@ using System;
 using System.Collections.Generic;
 using System.Data.SqlClient;
 using System.Linq;
+using System.Windows.Forms;
 using OBVIVAN.Classes;
 using Xunit;
 
@@ -151,6 +152,31 @@ namespace OBVIVAN.Tests
 
             Assert.Contains(CStockTake.colStockTakeDates(CShop.enShops.Canteen), s => s.StockTakeID == stockTake.StockTakeID && s.Notes == "Term count");
             Assert.Equal(-2m, CStockTakeDet.LoadList(stockTake.StockTakeID, CShop.enShops.Canteen).Single(l => l.MenuItemID == Juice).Variance);
+
+            int next = new CStockTake(CShop.enShops.Canteen) { StockTakeDT = DateTime.Today.AddDays(7) }.Save();
+            var rows = CRptStockTakeTotalsByMenuCat.StockTakeTotals(next).Concat(CRptStockTakeTotalsByMenuCat.StockMovementSummary(stockTake.StockTakeID, next, CShop.enShops.Canteen)).ToList();
+            Assert.Equal(new[] { DateTime.Today }, rows.Select(r => r.PrevStockTakeDT).Distinct());
+        }
+
+        [Fact]
+        public void IngredientPickedForOneMenuItemLeavesAnotherItemsIngredientAlone()
+        {
+            Sql("INSERT IGNORE INTO StockItemGroup (ItemGroupID, ItemGroupName, ULU) VALUES (9901, 'Picker test', 'TEST')");
+            new CStockItem { StockItemGroupID = 9901, ItemCode = "SALT", ItemDescription = "Salt", ItemUnitsTypeID = 3, ItemQty = 1, ItemCost = 1m }.Save();
+            int salt = CStockItem.GetStockItemsByGroupID(9901).Single().StockItemID;
+            // Juice's own ingredient link happens to carry the same number as the salt item.
+            Sql("INSERT INTO MenuStockDet (MenuStockDetID, MenuItemID, StockItemID, Qty, ULU) VALUES (" + salt + ", " + Juice + ", " + salt + ", 2, 'TEST')");
+
+            var picker = new frmStockItemSelect();
+            using (var timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) => { timer.Stop(); ((ComboBox)picker.Controls["cbStockItemGroup"]).SelectedValue = 9901; ((Button)picker.Controls["cmdOK"]).PerformClick(); };
+                timer.Start();
+                new CMenuItem(Water).AddStockDetail(picker.ShowForm());
+            }
+
+            Assert.Equal(salt, new CMenuItem(Juice).GetStockItems().Single().StockItemDetID);
+            Assert.Equal(salt, new CMenuItem(Water).GetStockItems().Single().StockItemID);
         }
 
         [Fact]
