@@ -149,6 +149,33 @@ namespace OBVIVAN.Tests
         }
 
         [Fact]
+        public void SavingACategoryOfAShopWithNoTabsShowsTheMessageAndKeepsTheForm()
+        {
+            // As the GL account list's Add opens it: AllShops has no menu tabs.
+            int shown = 0;
+            bool stayed = false;
+            Exception error = null;
+            using (var editor = new frmMenuCategoryEdit(new CMenuCategory { ShopID = CShop.enShops.AllShops, MenuCategoryDesc = "MT No tab" }))
+            using (var timer = new System.Windows.Forms.Timer { Interval = 300 })
+            {
+                var save = (System.Windows.Forms.Button)typeof(frmMenuCategoryEdit).GetField("cmdSave", BindingFlags.Instance | BindingFlags.NonPublic).GetValue(editor);
+                timer.Tick += (s, e) =>
+                {
+                    if (!editor.Visible) return;
+                    timer.Stop();
+                    try { shown = PeopleTests.Answering(save.PerformClick); }
+                    catch (Exception ex) { error = ex; }
+                    stayed = editor.Visible;
+                    editor.Close();
+                };
+                timer.Start();
+                editor.ShowForm();
+            }
+            Assert.Null(error);
+            Assert.Equal((1, true), (shown, stayed));
+        }
+
+        [Fact]
         public void TabButtonsAreSavedLoadedAndCleared()
         {
             var item = Item(Category("MT Tabs", 8).MenuCategoryID, "Tab Pie", 4.5m);

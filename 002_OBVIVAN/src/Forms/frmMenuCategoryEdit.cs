@@ -125,7 +125,7 @@ namespace OBVIVAN.Forms
 
             if (this.cbMenuTab.SelectedIndex == -1) {
                 CPOSConfig.MessageBox("Menu Tab is not valid. Please select from available options.", DynaWindowButtons.Ok, DynaWindowIcon.Error, DynaWindowButton.Ok, 0);
-                this.cbMenuTab.SelectedIndex = 0;
+                if (this.cbMenuTab.Items.Count > 0) { this.cbMenuTab.SelectedIndex = 0; }
                 this.cbMenuTab.Focus();
                 return false;
             }
