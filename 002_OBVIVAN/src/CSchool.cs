@@ -311,7 +311,7 @@ namespace OBVIVAN
                         if (this.columnExists(reader, "AllowOrders"))
                             _allowOrders = (bool)reader["AllowOrders"];
                         // A null cutoff becomes MinValue, which SaveSchoolDetails sends back as
-                        // SmallDateTime.
+                        // NULL.
                         _orderCutoffTime = (reader["OrderCutoffTime"] == DBNull.Value) ? DateTime.MinValue : (DateTime)reader["OrderCutoffTime"];
                         _lastStudentUpdateDt = (reader["LastStudentUpdateDT"] == DBNull.Value) ? DateTime.MinValue : (DateTime)reader["LastStudentUpdateDT"];
 
@@ -407,8 +407,8 @@ namespace OBVIVAN
                 p_Command.Parameters.Add("@AllowOrders", SqlDbType.Bit).Value = _allowOrders;
                 // This needs CPOSConfig.CurrentUser to be set before saving.
                 p_Command.Parameters.Add("@OperatorName", SqlDbType.VarChar, 100).Value = CPOSConfig.CurrentUser.UserName;
-                p_Command.Parameters.Add("@OrderCutoffTime", SqlDbType.SmallDateTime).Value = _orderCutoffTime;
-                p_Command.Parameters.Add("@LastStudentUpdateDT", SqlDbType.SmallDateTime).Value = _lastStudentUpdateDt;
+                p_Command.Parameters.Add("@OrderCutoffTime", SqlDbType.SmallDateTime).Value = _orderCutoffTime == DateTime.MinValue ? (object)DBNull.Value : _orderCutoffTime;
+                p_Command.Parameters.Add("@LastStudentUpdateDT", SqlDbType.SmallDateTime).Value = _lastStudentUpdateDt == DateTime.MinValue ? (object)DBNull.Value : _lastStudentUpdateDt;
                 p_Command.Parameters.Add("@AcctAdjFee", SqlDbType.Money).Value = _acctAdjFee;
                 p_Command.Parameters.Add("@CashAdjFee", SqlDbType.Money).Value = _cashAdjFee;
                 p_Command.Parameters.Add("@MenuPriceAdj", SqlDbType.Money).Value = _menuPriceAdj;

@@ -181,6 +181,8 @@ namespace OBVIVAN.Tests
         [Fact]
         public void SchoolAndCanteenDetailsSaveAndLoadBack()
         {
+            // A school whose order cut-off time was never set.
+            Sql("UPDATE School SET OrderCutoffTime = NULL");
             var school = new CSchool();
             school.Load();
             school.SchooName = "Test Primary";
@@ -195,7 +197,7 @@ namespace OBVIVAN.Tests
             var loaded = new CSchool();
             loaded.Load();
             Assert.Equal(new[] { "Test Primary", "02 1234 5678", "Tuckshop", "No nuts" }, new[] { loaded.SchooName, loaded.ContactPhone, loaded.CanteenName, loaded.CanteenRules });
-            Assert.Equal(DateTime.MinValue, loaded.StartOrdersDt);
+            Assert.Equal((DateTime.MinValue, DateTime.MinValue), (loaded.StartOrdersDt, loaded.OrderCutoffTime));
 
             loaded.StartOrdersDt = new DateTime(2031, 2, 1);
             loaded.StopOrdersDt = new DateTime(2031, 12, 15);
