@@ -7,6 +7,7 @@ using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Reflection;
+using System.Windows.Forms;
 using EllaLio.EntityClasses;
 using EllaLio.HelperClasses;
 using OBVIVAN.Classes;
@@ -190,6 +191,24 @@ namespace OBVIVAN.Tests
             var logs = CProcessLog.GetLogs(false);
             Assert.Contains(logs, l => l.LogMsg == "before the backup");
             Assert.DoesNotContain(logs, l => l.LogMsg == "after the backup");
+
+            // Web Backup: a download over the local copy that fails (web down once the list was
+            // read), answered Yes to "Overwrite local Backup?", leaves the local copy in place.
+            string url = CPOSConfig.UrlMMdbBackup;
+            using (var form = new frmWebBackup())
+            using (var timer = new Timer { Interval = 100 })
+            {
+                Func<string, Control> control = name => (Control)typeof(frmWebBackup).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(form);
+                form.Show();
+                ((ListView)control("lvWEBFiles")).Items.Cast<ListViewItem>().Single(i => i.Text == Path.GetFileName(backup)).Selected = true;
+                CPOSConfig.UrlMMdbBackup = "http://127.0.0.1:1/POSBackup/Service1.asmx";
+                timer.Tick += (s, e) => { foreach (var box in Application.OpenForms.OfType<CMessageBox>().ToList()) box.Controls.OfType<Button>().First(b => b.Text == "Yes" || b.Text == "OK").PerformClick(); };
+                timer.Start();
+                ((Button)control("cmdFromWeb")).PerformClick();
+                for (int i = 0; i < 300 && !control("cmdFromWeb").Enabled; i++) { Application.DoEvents(); System.Threading.Thread.Sleep(100); }
+                CPOSConfig.UrlMMdbBackup = url;
+            }
+            Assert.True(File.Exists(backup));
         }
     }
 }

@@ -105,9 +105,9 @@ namespace OBVIVAN.Classes
             // fails without fetching anything.
             string targetPath = GetBackupTargetPath(inFileToDownloadFromWeb);
             byte[] result = webBackup.GetDocument(inFileToDownloadFromWeb);
-            // CreateNew throws if the file already exists, so an existing backup is never
-            // overwritten; the stream is not closed if the write throws.
-            FileStream fs = new FileStream(targetPath, FileMode.CreateNew, FileAccess.Write);
+            // An existing backup is overwritten only once the download has succeeded (the form
+            // asks first); the stream is not closed if the write throws.
+            FileStream fs = new FileStream(targetPath, FileMode.Create, FileAccess.Write);
             int fileSize = result.Length;
             fs.Write(result, 0, fileSize);
             fs.Close();

@@ -243,12 +243,6 @@ namespace OBVIVAN.Forms
 						return;
 					}
 
-					// The local copy is removed before the download begins.
-					if (File.Exists(CPOSConfig.BackupPath + sFileToDownloadFromWEB))
-					{
-						File.Delete(CPOSConfig.BackupPath + sFileToDownloadFromWEB);
-					}
-
 					FormatFormForCommenceTransfer();
 
 					// This must follow FormatFormForCommenceTransfer, which sets Continuous. The
