@@ -268,19 +268,20 @@ namespace OBVIVAN
                                 try
                                 {
                                     splash.Status = "Please wait: updating database - running Script_1.sql...";
-                                    // The scripts run in a fixed order. If one throws, the later
-                                    // scripts and the version row are skipped and the error is
-                                    // only logged, so startup continues.
-                                    CPOSUtils.ExecuteScriptFile("Script_1.sql");
+                                    // The scripts run in a fixed order. ExecuteScriptFile shows and
+                                    // logs its own error and returns false; Main then returns at
+                                    // once, so the later scripts, the version row and login are
+                                    // skipped.
+                                    if (!CPOSUtils.ExecuteScriptFile("Script_1.sql")) return;
 
                                     splash.Status = "Please wait: updating database - running Script_2.sql...";
-                                    CPOSUtils.ExecuteScriptFile("Script_2.sql");
+                                    if (!CPOSUtils.ExecuteScriptFile("Script_2.sql")) return;
 
                                     splash.Status = "Please wait: updating database - running Script_3.sql...";
-                                    CPOSUtils.ExecuteScriptFile("Script_3.sql");
+                                    if (!CPOSUtils.ExecuteScriptFile("Script_3.sql")) return;
 
                                     splash.Status = "Please wait: updating database - running Script_4.sql...";
-                                    CPOSUtils.ExecuteScriptFile("Script_4.sql");
+                                    if (!CPOSUtils.ExecuteScriptFile("Script_4.sql")) return;
 
                                     splash.Status = "Please wait: updating database version...";
                                     try
@@ -328,10 +329,10 @@ namespace OBVIVAN
                                 else
                                 {
                                     System.Windows.Forms.MessageBox.Show("Please ensure the Master unit has been upgraded first!", "Terminating Application", MessageBoxButtons.OK, MessageBoxIcon.Error);
-                                    // Exit is requested here, but execution still falls through to
-                                    // the preload and the login code below, because runApplication
-                                    // is still set to true afterwards.
+                                    // Main returns after the exit request, so neither the preload
+                                    // nor login runs.
                                     System.Windows.Forms.Application.Exit();
+                                    return;
                                 }
                             }
                         }
