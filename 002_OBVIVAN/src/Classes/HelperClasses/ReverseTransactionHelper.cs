@@ -181,15 +181,16 @@ namespace OBVIVAN.Classes.HelperClasses
                     // transaction, so a failure on any item rolls back the saved reversal
                     // transaction and the card-payment status too.
                     ReverseItems(reverseItems, accTypeMess, conn, tran, showMessage);
+                    // The status is updated before the refund, so the drawer opens only after
+                    // every database step of the reversal has run.
+                    CEFTPOSTransaction.UpdateEftposTransactionStatus(transactionId, transactionStatus, conn, tran);
                     // Refunds are shown as positive amounts: the stored reverse value is negated
                     // first, so -12.50 becomes "$12.50" padded to width 8 (currency symbol from
                     // the current culture).
                     ProcessAccountRefund(cTransact, bInvolvesAccount, bInvolvesCash, String.Format("{0,8:C2}", reverseValue * -1), conn, tran, showMessage);
 
-                    CEFTPOSTransaction.UpdateEftposTransactionStatus(transactionId, transactionStatus, conn, tran);
-
-                    // Commit happens only after every step succeeds. The cash drawer may already
-                    // have opened by this point and a later rollback does not close it.
+                    // Commit happens only after every step succeeds; only the commit itself comes
+                    // after the drawer has opened.
                     tran.Commit();
                     functionReturnValue = true;
                 }
