@@ -380,13 +380,12 @@ namespace EllaLio.EntityClasses {
 			}
 		}
 
-		/// <summary>Gets a list of all entity instances which are depending on this entity instance, that is, entity instances which have to be saved first because they will be depended on when saving this entity instance.</summary>
+		/// <summary>Gets a list of all entity instances which depend on this entity instance (this entity is the PK side of their FK fields), that is, entity instances which have to be saved after this entity instance is saved.</summary>
 		/// <returns></returns>
 		public override List<IEntity2> GetDependingRelatedEntities()
 		{
-			// MmSchoolNotice is listed as something to save before this school. The one-to-one is
-			// keyed on SchoolId and is flagged false (this side is not the FK side) in the sync
-			// calls, which matches the save order the framework uses.
+			// MmSchoolNotice is saved after this school. The one-to-one is keyed on SchoolId and is
+			// flagged false (this side is not the FK side) in the sync calls.
 			List<IEntity2> toReturn = new List<IEntity2>();
 			if(this._mmSchoolNotice != null)
 			{
@@ -395,13 +394,13 @@ namespace EllaLio.EntityClasses {
 			return toReturn;
 		}
 		
-		/// <summary>Gets a list of all entity instances which depend on this entity instance, that is, entity instances which have to be saved after this entity instance is saved.</summary>
+		/// <summary>Gets a list of all entity instances which this entity instance depends on (this entity is the FK side of their PK fields), that is, entity instances which have to be saved before this entity instance is saved.</summary>
 		/// <returns></returns>
 		public override List<IEntity2> GetDependentRelatedEntities()
 		{
 			List<IEntity2> toReturn = new List<IEntity2>();
-			// SelveTixType is listed as depending on this school. The framework uses these two
-			// lists to order the saves of a graph.
+			// SelveTixType is saved before this school, which holds its key in ServiceTypeId. The
+			// framework uses these two lists to order the saves of a graph.
 			if(this._selveTixType != null)
 			{
 				toReturn.Add(this._selveTixType);
